@@ -1,0 +1,10 @@
+namespace Alvorio.XSDHelper.Bizlogic
+{
+    /// <summary>
+    /// XSDInfo
+    /// </summary>
+    public class XSDInfo
+    {
+        private string xsdcode { get; set; }
+    }
+}

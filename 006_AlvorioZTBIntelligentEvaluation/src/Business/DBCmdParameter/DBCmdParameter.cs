@@ -1,0 +1,40 @@
+using System.Data;
+
+namespace Alvorio.ZTBIntelligentEvaluation.Entity
+{
+    public class DBCmdParameter
+    {
+        /// <summary>
+        /// 字段名
+        /// </summary>
+        private string _FieldName = string.Empty;
+
+        public string FieldName
+        {
+            get { return _FieldName; }
+            set { _FieldName = value; }
+        }
+
+        /// <summary>
+        /// Sql语句类型
+        /// </summary>
+        private DbType _DbType;
+
+        public DbType DbType
+        {
+            get { return _DbType; }
+            set { _DbType = value; }
+        }
+
+        /// <summary>
+        /// 值
+        /// </summary>
+        private object _Value;
+
+        public object Value
+        {
+            get { return _Value; }
+            set { _Value = value; }
+        }
+    }
+}

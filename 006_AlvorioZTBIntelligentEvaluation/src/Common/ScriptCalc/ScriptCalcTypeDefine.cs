@@ -1,0 +1,3 @@
+namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
+{
+}

@@ -1,0 +1,6 @@
+namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
+{
+    public partial class ZTBFileImport
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
+{
+    public partial class BiaoJiaCalc
+    {
+    }
+}

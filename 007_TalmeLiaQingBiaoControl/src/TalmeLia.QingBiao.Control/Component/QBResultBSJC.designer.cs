@@ -1,0 +1,6 @@
+namespace TalmeLia.QingBiao.Control.Component
+{
+	public partial class QBResultBSJC : DSkin.Controls.DSkinUserControl
+	{
+	}
+}

@@ -1,0 +1,11 @@
+namespace ZaldaLio.Common.Enum
+{
+#pragma warning disable 1591
+
+    public enum FormTarget
+    {
+        blank,
+        tab
+    }
+
+}
