@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using ExpertPdf.HtmlToPdf;
 using System.Runtime.InteropServices;
-using Microsoft.Office.Interop.Word;
 
 namespace Alvorio.Common
 {

@@ -31,7 +31,7 @@ namespace ElnoLia
             FileStream ZipEntryFile = null;
             try
             {
-                Regex re = new Regex("^(([a-zA-Z]:)|(\\\\{2}\\w+)\\$?)(\\\\(\\w[\\w   ]*.*))");
+                Regex re = new Regex("^(([a-zA-Z]:)|(\\\\{2}\\w+)\\$?)(\\\\(\\w[\\w   ]*.*))|^/.+");
                 if (!re.Match(Zipedfiledname).Success)
                 {
                     File.Delete(Zipedfiledname);
@@ -47,7 +47,7 @@ namespace ElnoLia
                     DirectoryOpi.GetListFiles(f, ref tmps);
                 }
 
-                using (ZipFile = File.Open(Zipedfiledname, FileMode.OpenOrCreate))
+                using (ZipFile = File.Open(Zipedfiledname, FileMode.Create))
                 {
                     using (ZipStream = new ZipOutputStream(ZipFile))
                     {

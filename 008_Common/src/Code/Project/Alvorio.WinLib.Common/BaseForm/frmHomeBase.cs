@@ -10,12 +10,10 @@ using System.ComponentModel;
 using ZaldaLio.Common.Entity;
 using ZaldaLio.Common.Enum;
 using ZaldaLio.Common.Interfaces;
-using ZaldaLio.Common.Litepoint;
 using ZaldaLio.Common.Resource;
 using ZaldaLio.Common.SysForms;
 using CCWin;
 using Alvorio.CtlSkin;
-using ZaldaLio.Common.Controls;
 
 namespace ZaldaLio.Common.BaseForm
 {
