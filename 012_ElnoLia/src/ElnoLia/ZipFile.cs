@@ -47,6 +47,7 @@ namespace ElnoLia
                     DirectoryOpi.GetListFiles(f, ref tmps);
                 }
 
+                ZipConstants.DefaultCodePage = Encoding.GetEncoding("gbk").CodePage;
                 using (ZipFile = File.Open(Zipedfiledname, FileMode.Create))
                 {
                     using (ZipStream = new ZipOutputStream(ZipFile))

@@ -648,7 +648,10 @@ namespace ZaldaLio.Common.BaseForm
             {
                 Directory.CreateDirectory(tPath);
             }
-            tScreenImage.Save(tPath + "\\Screen" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            using (FileStream tFile = File.Create(tPath + "\\Screen" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".jpg"))
+            {
+                tScreenImage.Save(tFile, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
         }
 
         #endregion
