@@ -160,7 +160,7 @@ namespace Alvorio.PingBiao.QingBiao
 
 		public static bool IsDBNullOrEmpty(object value)
 		{
-			bool result = !Convert.IsDBNull(value) && !string.IsNullOrEmpty(value.ToString());
+			bool result = Convert.IsDBNull(value) || string.IsNullOrEmpty(value.ToString());
 			return result;
 		}
 

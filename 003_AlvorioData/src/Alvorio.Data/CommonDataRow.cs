@@ -112,7 +112,7 @@ namespace Alvorio.Data
             set
             {
                 mKeyField = value;
-                SaveField_Add(mKeyField.FieldName, value);
+                SaveField_Add(mKeyField.FieldName, value.FieldValue);
             }
             get
             {

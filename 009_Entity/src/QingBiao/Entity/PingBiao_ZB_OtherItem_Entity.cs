@@ -168,9 +168,9 @@ namespace Alvorio.PingBiao.QingBiao.Entity
 			string sqlStr = "";
 			if (db.DbProviderFactory.ToString() == "System.Data.OleDb.OleDbFactory")//如果是OLEDB访问(ACCESS)
 			{
-				sqlStr = "select a.*,";
+				sqlStr = "select";
 				sqlStr += " d.DANWEIGCNO,d.DanWeiGCName,";
-				sqlStr += " e.DW,e.DanWeiGuid,e.DanWeiName";
+				sqlStr += " e.DW,e.DanWeiGuid,e.DanWeiName,a.*";
 				sqlStr += " from PingBiao_ZB_OtherItem A";
 				sqlStr += " inner join BiaoDuan_ZB B on B.RowGuid = A.BiaoDuanGuid";
 				sqlStr += " inner join Project_DANWEIGC D on B.DANWEIGCGuid = D.DANWEIGCGuid";
@@ -179,9 +179,9 @@ namespace Alvorio.PingBiao.QingBiao.Entity
 			}
 			else if (db.DbProviderFactory.ToString() == "System.Data.SqlClient.SqlClientFactory")//如果是SQL Server
 			{
-				sqlStr = "select a.*,";
+				sqlStr = "select";
 				sqlStr += " d.DANWEIGCNO,d.DanWeiGCName,";
-				sqlStr += " e.DW,e.DanWeiGuid,e.DanWeiName";
+				sqlStr += " e.DW,e.DanWeiGuid,e.DanWeiName,a.*";
 				sqlStr += " from PingBiao_ZB_OtherItem A";
 				sqlStr += " inner join BiaoDuan_ZB B on B.RowGuid = A.BiaoDuanGuid";
 				sqlStr += " inner join Project_DANWEIGC D on B.DANWEIGCGuid = D.DANWEIGCGuid";
@@ -190,9 +190,9 @@ namespace Alvorio.PingBiao.QingBiao.Entity
 			}
 			else
 			{
-				sqlStr = "select a.*,";
+				sqlStr = "select";
 				sqlStr += " d.DANWEIGCNO,d.DanWeiGCName,";
-				sqlStr += " e.DW,e.DanWeiGuid,e.DanWeiName";
+				sqlStr += " e.DW,e.DanWeiGuid,e.DanWeiName,a.*";
 				sqlStr += " from PingBiao_ZB_OtherItem A";
 				sqlStr += " inner join BiaoDuan_ZB B on B.RowGuid = A.BiaoDuanGuid";
 				sqlStr += " inner join Project_DANWEIGC D on B.DANWEIGCGuid = D.DANWEIGCGuid";
