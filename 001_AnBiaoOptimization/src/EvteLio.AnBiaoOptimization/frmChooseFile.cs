@@ -104,7 +104,7 @@ namespace EvteLio.AnBiaoOptimization
                     }
                     catch (Exception ex)
                     {
-                        Alvorio.KF11b.Bizlogic.Util.Log.Write2LogFiles("文件不存在" + ex.Message + Environment.NewLine + ex.StackTrace);
+                        Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("文件不存在" + ex.Message + Environment.NewLine + ex.StackTrace);
                         return;
                     }
                 }
@@ -113,7 +113,7 @@ namespace EvteLio.AnBiaoOptimization
                 if (!QingBiaoCommonHelper.FormatDanWeiName(fileDWName).Equals(QingBiaoCommonHelper.FormatDanWeiName(dwName)))
                 {
                     new MessageForm("解压出现异常，请确认图形清标文件格式及用友密码是否正确", 2).ShowDialog(this);
-                    Alvorio.KF11b.Bizlogic.Util.Log.Write2LogFiles("清标文件单位名称：" + fileDWName + "，当前单位名称：" + dwName);
+                    Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("清标文件单位名称：" + fileDWName + "，当前单位名称：" + dwName);
                     return;
                 }
                 string techFileDirectory = Path.GetDirectoryName(separateResult.ZBFilePath) + "\\DBTemp\\";
@@ -180,7 +180,7 @@ namespace EvteLio.AnBiaoOptimization
             uint num = Sense5.GetDWName(ref s);
             if (num != 0u)
             {
-                Alvorio.KF11b.Bizlogic.Util.Log.Write2LogFiles("获取当前用友设置出错" + num.ToString());
+                Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("获取当前用友设置出错" + num.ToString());
                 new MessageForm("请插入加密锁", 2).ShowDialog(this);
                 return "";
             }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml.Schema;
 using System.Xml;
-using Alvorio.KF11b.Bizlogic.Util;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 
 namespace Alvorio.XSDHelper.Bizlogic
 {

@@ -370,7 +370,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
                 return;
             }
 
-            if ("=> <".IndexOf(prog[curPos]) >= 0)
+            if ("+-*^/%=;(),><|&".IndexOf(prog[curPos]) >= 0)
             // Process delimiters
             {
                 if (string.Compare(prog.Substring(curPos, 2), ">=")==0
@@ -653,7 +653,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
             {
                 get_token();
                 hold = null;
-                level3(ref hold);
+                level4(ref hold);
                 arith(op, ref result, ref hold);
                 op = tokenVal.ToString()[0];
             }
@@ -1290,7 +1290,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
             else
                 putback();
 
-            if (Convert.ToInt32(v) > stckvar.target)
+            if (Convert.ToInt32(variables[s1].Val) > stckvar.target)
             {
                 // skip the loop body
                 while (token != Token.NEXT && token != Token.FINISHED)

@@ -48,7 +48,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
         /// <param name="keyValuePairs">参数</param>
         public decimal CalcBasePrice(DataView p_sTBDanWeiLst, Dictionary<string, object> keyValuePairs)
         {
-            string formula = GetForulma(_bidFormula.FormulaName, _bidFormula.ParamValues);
+            string formula = GetForulma(_bidFormula.FormulaText, _bidFormula.ParamValues);
 
             return baseBaoJiaCalc.GetJJZ(p_sTBDanWeiLst, Convert.ToDecimal(keyValuePairs[CalcParameterKey.ControlPrice.ToString()]), formula);
         }
@@ -58,7 +58,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
         /// <param name="keyValuePairs"></param>
         public decimal CalcEconMark(decimal TBPrice, decimal BasePrice, Dictionary<string, object> keyValuePairs)
         {
-            string formula = GetForulma(_kouFenFormula.FormulaName, _kouFenFormula.ParamValues);
+            string formula = GetForulma(_kouFenFormula.FormulaText, _kouFenFormula.ParamValues);
             return kouFenBaoJiaCalc.GetEconMark(_totalMark, BasePrice, TBPrice, keyValuePairs[CalcParameterKey.DanWeiGuid.ToString()].ToString(), formula);
         }
         #endregion

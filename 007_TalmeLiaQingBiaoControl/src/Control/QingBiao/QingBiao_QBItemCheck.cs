@@ -2,7 +2,7 @@ using EvteLio.AnBiaoOptimization.CheckControl;
 using DSkin.Common;
 using DSkin.Controls;
 using DSkin.DirectUI;
-using Alvorio.KF11b.Bizlogic.Util;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 using Alvorio.QB.QingBiaoHelper;
 using Alvorio.QB.QingBiaoModel;
 using Alvorio.ZTBIntelligentEvaluation.Entity;

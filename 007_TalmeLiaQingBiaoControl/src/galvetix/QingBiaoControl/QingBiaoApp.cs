@@ -6,7 +6,7 @@ using TalmeLia.QingBiao.Control.Becomponent;
 using Alvorio.QB.QingBiaoCommon;
 using Alvorio.QB.QingBiaoBizlogic;
 using TalmeLia.QingBiao.Control.Utils;
-using Alvorio.KF11b.Bizlogic.Util;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 using Microsoft.Win32;
 using DSkin.Forms;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using EvteLio.AnBiaoOptimization.Bizlogic;
 using Alvorio.QB.ZLGLEntity;
 using Alvorio.CommonUI.Forms;
-using Alvorio.KF11b.Bizlogic.Util;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 
 namespace EvteLio.AnBiaoOptimization
 {

@@ -1,4 +1,3 @@
-using Alvorio.KF11b.Bizlogic.Util;
 using Alvorio.ZTBIntelligentEvaluation.Common;
 using System;
 using System.Collections.Specialized;

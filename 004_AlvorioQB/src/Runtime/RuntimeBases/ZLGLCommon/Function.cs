@@ -20,7 +20,7 @@ namespace Alvorio.QB.ZLGLCommon
     using System.Xml.Serialization;
     using BrasaVo.Auth;
     using BrasaVo.Util;
-    using Alvorio.KF11b.Bizlogic.Util;
+    using Alvorio.ZTBIntelligentEvaluation.Common;
     using Alvorio.QB.QingBiaoCommon;
 
     public class Function

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Alvorio.KF11b.Bizlogic.Util;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 using System.Data;
 
 namespace Alvorio.QB.QingBiaoCommon

@@ -421,7 +421,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
        
         protected override string GetTableFields()
         {
-            return "cpr_PingBiao_PFD";
+            return "*";
         }
 
         #endregion

@@ -167,12 +167,8 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
             sqlCommand.Append(GetTableFields());
             sqlCommand.Append(" from ");
             sqlCommand.Append(m_sTableName);
-            if (!string.IsNullOrEmpty(sSqlWhere))
-            {
-                sqlCommand.Append(" where ");
-                sqlCommand.Append(sSqlWhere);
-                sqlCommand.Append(" and ");
-            }
+            sqlCommand.Append(" where 1=1 ");
+            sqlCommand.Append(sSqlWhere);
             Dictionary<string, DBCmdParameter> dicParam = new Dictionary<string, DBCmdParameter>();
             foreach (DBCmdParameter param in p_lstCmdParameter)
             {
@@ -181,10 +177,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
             string sWhereCmd = GetWhereSql(dicParam);
             if (!string.IsNullOrEmpty(sWhereCmd))
             {
-                if (string.IsNullOrEmpty(sSqlWhere))
-                {
-                    sqlCommand.Append(" where ");
-                }
+                sqlCommand.Append(" and ");
                 sqlCommand.Append(sWhereCmd);
             }
             return sqlCommand.ToString();
@@ -313,6 +306,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
         protected BaseDBEntity()
         {
             dicDataCmdParameter = new Dictionary<string, DBCmdParameter>();
+            m_sTableName = GetType().Name;
         }
 
 

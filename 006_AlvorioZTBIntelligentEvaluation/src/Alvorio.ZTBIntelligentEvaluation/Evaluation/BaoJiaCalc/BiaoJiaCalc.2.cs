@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using O2S.Components.PDFRender4NET;
-using Alvorio.PingBiao.QingBiao;
 using System.Windows.Forms;
 namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
 {

@@ -251,7 +251,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
                 dValue = result;
                 AddSepFun(ProtectedStrings.Get(14578), new ArrayList(), ProtectedStrings.Get(14588), average, ProtectedStrings.Get(14598));
                 AddSepFun(ProtectedStrings.Get(14628) + args[0] + ProtectedStrings.Get(14644), new ArrayList(), average + ProtectedStrings.Get(14650) + args[0] + ProtectedStrings.Get(14656), firstLimit, ProtectedStrings.Get(14662) + args[0] + ProtectedStrings.Get(14674));
-                AddSepFun(ProtectedStrings.Get(14680) + args[1] + ProtectedStrings.Get(14696), new ArrayList(), average + ProtectedStrings.Get(14702) + args[1] + ProtectedStrings.Get(14708), secondLimit, ProtectedStrings.Get(14714) + args[0] + ProtectedStrings.Get(14726));
+                AddSepFun(ProtectedStrings.Get(14680) + args[1] + ProtectedStrings.Get(14696), new ArrayList(), average + ProtectedStrings.Get(14702) + args[1] + ProtectedStrings.Get(14708), secondLimit, ProtectedStrings.Get(14714) + args[1] + ProtectedStrings.Get(14726));
                 if (view.Count <= Convert.ToInt32(args[2].ToString()))
                 {
                     AddSepFun(funcName, args, "", dValue, ProtectedStrings.Get(14788) + firstLimit + ProtectedStrings.Get(14806) + secondLimit + ProtectedStrings.Get(14812));

@@ -18,6 +18,11 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase
 
         protected readonly DBOperateBase m_dbOptBase;
 
+        public DBTableHelper(DBOperateBase dbOptBase)
+        {
+            m_dbOptBase = dbOptBase;
+        }
+
         /// <summary>
         /// 执行增删改命令
         /// </summary>

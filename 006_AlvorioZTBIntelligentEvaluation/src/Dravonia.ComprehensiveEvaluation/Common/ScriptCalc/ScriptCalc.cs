@@ -8,9 +8,9 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
 	{
 		public delegate void VariableEventHandler(ref string Variable, ref decimal Value, ref short Accept);
 
-		private const string VariablePattern = "VARIABLE_PATTERN";
+		private const string VariablePattern = @"\G[^+\-*/()\s]+[+\-*/()\s]";
 
-		private const string VariableTerminator = "VARIABLE_TERMINATOR";
+		private const string VariableTerminator = " ";
 
 		private VariableEventHandler variableHandler;
 
@@ -67,6 +67,15 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
 			}
 		}
 
+		/// <summary>
+		/// 设置要计算的表达式（函数调用由 Variable 事件计算）
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void Function(string Expression)
+		{
+			L = Expression;
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static decimal CalcStr(string Expression)
 		{
@@ -90,7 +99,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
 				{
 					postfix = postfix + GetNum(Expression, ref pos) + "|";
 				}
-				else if (pos > 0 && current == '(')
+				else if (current == '(')
 				{
 					operators.Push("(");
 					pos++;
@@ -119,7 +128,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
 					string token = new Regex(VariablePattern).Match(Expression, pos).Value;
 					if (string.IsNullOrEmpty(token))
 					{
-						token = Expression + VariableTerminator;
+						token = Expression.Substring(pos) + VariableTerminator;
 					}
 					if (token.Contains("("))
 					{

@@ -251,7 +251,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
                     item.Attributes[EncryptedStrings.Get(13334)].Value = strvalue;
                 }
             }
-            string xmlData = (string)xdoc.InnerText;
+            string xmlData = (string)xdoc.OuterXml;
             xdoc = null;
             index = 0;
             return xmlData;

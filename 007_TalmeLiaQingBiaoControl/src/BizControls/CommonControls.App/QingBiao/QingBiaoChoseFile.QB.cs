@@ -71,7 +71,7 @@ namespace TalmeLia.QingBiao.Control.App
 
                     if (!isSameDW)
                     {
-                        Alvorio.KF11b.Bizlogic.Util.Log.Write2LogFiles(string.Concat(new string[] { "加密狗单位：", dwName, "，投标文件单位：", jbDWName, "，", tbDWName }));
+                        Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles(string.Concat(new string[] { "加密狗单位：", dwName, "，投标文件单位：", jbDWName, "，", tbDWName }));
                         new MessageForm("加密狗单位与投标文件单位不一致，无法进行清标。", 2).ShowDialog(this);
                         QingBiaoCommonHelper.CallWebBrowserRun(_mainUrl + "/DealWith/QingBiaoClientDealWith.aspx");
                         return;
@@ -102,7 +102,7 @@ namespace TalmeLia.QingBiao.Control.App
                 }
                 catch (Exception ex)
                 {
-                    Alvorio.KF11b.Bizlogic.Util.Log.Write2LogFiles(string.Concat("清标控件发生错误：", ex.Message, Environment.NewLine, ex.StackTrace));
+                    Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles(string.Concat("清标控件发生错误：", ex.Message, Environment.NewLine, ex.StackTrace));
                 }
             }
         }

@@ -172,7 +172,7 @@ namespace TalmeLia.QingBiao.Control.App
             uint retID = Sense5.GetDWName(ref dwName);
             if (retID != 0)
             {
-                Alvorio.KF11b.Bizlogic.Util.Log.Write2LogFiles(string.Concat("请插入有效力加密狗：", retID.ToString()));
+                Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles(string.Concat("请插入有效力加密狗：", retID.ToString()));
                 new MessageForm("请插入有效的加密狗。", 2).ShowDialog(this);
 
                 return "";

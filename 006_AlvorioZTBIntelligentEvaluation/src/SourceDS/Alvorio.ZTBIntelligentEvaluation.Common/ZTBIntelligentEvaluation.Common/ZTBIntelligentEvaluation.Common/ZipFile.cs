@@ -452,7 +452,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common
                 myXceedZipClass.UnzipToFolder = PathTo;//解压路径
                 myXceedZipClass.FilesToProcess = FileName;//要解压的文件
                 myXceedZipClass.ProcessSubfolders = false;//压缩包子文件夹中文件是否解压
-                myXceedZipClass.PreservePaths = false;//解压后是否保持文件夹结构
+                myXceedZipClass.PreservePaths = true;//解压后是否保持文件夹结构
                 myXceedZipClass.SkipIfExisting = false;//是否跳过已存在的文件
                 myXceedZipClass.SkipIfExisting = false;
                 myXceedZipClass.SkipIfNotExisting = false;

@@ -8,7 +8,6 @@ using System.Data;
 
 using Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc;
 
-using Alvorio.ZTBIntelligentEvaluation.Evaluation.ScriptCalc;
 
 
 
@@ -92,6 +91,8 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
         {
 
             DataView dataView = new DataView(dv.Table);
+
+            dataView.RowFilter = dv.RowFilter;
 
             dataView.Sort = ValueField + "";
 

@@ -1,10 +1,5 @@
 using System.Data.OleDb;
 using System.Collections;
-using Alvorio.PingBiao.QingBiao;
-using Microsoft.Practices.EnterpriseLibrary.Data;
-using Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaBll;
-using Alvorio.ZTBIntelligentEvaluation.SQLServerDAL;
-using Alvorio.PingBiao.QingBiao.HtmlParsing;
 
 namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
 {

@@ -372,7 +372,7 @@ namespace TalmeLia.QingBiao.Control.Component
 
         internal static void WriteLog(System.Object d)
         {
-            Alvorio.KF11b.Bizlogic.Util.Log.Write2LogFiles((global::System.String)d);
+            Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles((global::System.String)d);
         }
 
         internal static System.Object GetShowMaterialUnitPrice(System.Object d)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DSkin.Controls;
 using Alvorio.QB.QingBiaoModel;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
-using Alvorio.KF11b.Bizlogic.Util;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 using Alvorio.QB.QingBiaoHelper;
 namespace TalmeLia.QingBiao.Control.Component
 {

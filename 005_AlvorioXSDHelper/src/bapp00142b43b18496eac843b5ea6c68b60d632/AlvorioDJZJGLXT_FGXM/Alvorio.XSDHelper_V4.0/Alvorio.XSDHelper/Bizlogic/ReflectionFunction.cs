@@ -1,4 +1,4 @@
-using Alvorio.KF11b.Bizlogic.Util;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
