@@ -1,12 +1,49 @@
 // Stand-in for DSkin.dll (DSkin.Controls): each control is the nearest Windows Forms control doing its own
 // work; the skin settings (colours, radii, borders) are kept as plain properties.
+using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Text;
 using System.Windows.Forms;
+using DSkin.Common;
+using DSkin.Core;
+using DSkin.DirectUI;
 
 namespace DSkin.Controls
 {
+    public enum TabStyle
+    {
+        Default,
+        Custom
+    }
+
+    public enum ePageImagePosition
+    {
+        Left,
+        Top,
+        Right,
+        Bottom
+    }
+
+    public enum DGradientMode
+    {
+        Horizontal,
+        Vertical,
+        ForwardDiagonal,
+        BackwardDiagonal
+    }
+
+    public class TabStyleCustom
+    {
+    }
+
     public class DSkinLabel : Label
     {
+        public bool IsDrawText { get; set; }
+        public Padding TextPadding { get; set; }
+        public int TextPixelHeightPadding { get; set; }
+        public bool TransparentChildControls { get; set; }
     }
 
     public class DSkinButton : Button
@@ -28,6 +65,220 @@ namespace DSkin.Controls
 
     public class DSkinPictureBox : PictureBox
     {
-        public Image[] Images { get; set; }
+        private Image[] images;
+
+        /// <summary>图片帧；未设 Image 时显示第一帧</summary>
+        public Image[] Images
+        {
+            get { return images; }
+            set
+            {
+                images = value;
+                if (Image == null && value != null && value.Length > 0)
+                {
+                    Image = value[0];
+                }
+            }
+        }
+
+        public Color TransparentColor { get; set; }
+    }
+
+    public class DSkinPanel : Panel
+    {
+        public DSkinPanel()
+        {
+            Borders = new Borders();
+        }
+
+        public Borders Borders { get; private set; }
+        public bool AntiAlias { get; set; }
+        public Image RightBottom { get; set; }
+        public int TextBarHeight { get; set; }
+    }
+
+    /// <summary>带边框的底框</summary>
+    public class DSkinBaseControl : Control
+    {
+        public DSkinBaseControl()
+        {
+            Borders = new Borders();
+            DuiBackgroundRender = new DuiBackgroundRender();
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
+        }
+
+        public Borders Borders { get; private set; }
+        public DuiBackgroundRender DuiBackgroundRender { get; private set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Borders.Draw(e.Graphics, ClientRectangle);
+            if (DuiBackgroundRender.RenderBorders)
+            {
+                using (Pen pen = new Pen(DuiBackgroundRender.BorderColor))
+                {
+                    e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
+                }
+            }
+        }
+    }
+
+    public class DSkinUserControl : UserControl
+    {
+        public string SkinFile { get; set; }
+    }
+
+    public class DSkinTabControl : TabControl
+    {
+        public bool BitmapCache { get; set; }
+        public Image SkinImage { get; set; }
+        public TabStyle TabStyle { get; set; }
+        public TabStyleCustom TabStyleCustom { get; set; }
+        public ePageImagePosition TitleItemBackgroundImagePosition { get; set; }
+        public bool TitleItemLeftSplitLine { get; set; }
+        public bool TitleItemRightSplitLine { get; set; }
+        public ePageImagePosition PageImagePosition { get; set; }
+        public Image ItemBackgroundImage { get; set; }
+        public Image ItemBackgroundImageHover { get; set; }
+        public Image ItemBackgroundImageSelected { get; set; }
+        public Color[] NormalBackColors { get; set; }
+        public Color[] HoverBackColors { get; set; }
+        public Color[] SelectedBackColors { get; set; }
+        public Color UpdownBtnArrowNormalColor { get; set; }
+        public Color UpdownBtnArrowPressColor { get; set; }
+        public Color UpdownBtnBackColor { get; set; }
+        public Color UpdownBtnBorderColor { get; set; }
+    }
+
+    public class DSkinTabPage : TabPage
+    {
+        public Color BorderColor { get; set; }
+        public Image TabItemImage { get; set; }
+    }
+
+    /// <summary>下拉框：各项为 DuiLabel，显示并比较其文字</summary>
+    public class DSkinComboBox : ComboBox
+    {
+        private string lastText;
+
+        public DSkinComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
+        public bool AutoDrawSelecedItem { get; set; }
+        public Color ItemHoverBackColor { get; set; }
+        public int PaddingLeft { get; set; }
+        public bool ShowArrow { get; set; }
+
+        /// <summary>选项变了即文字变了（Mono 的下拉列表选择时不发 TextChanged）</summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            OnTextChanged(EventArgs.Empty);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (Text == lastText)
+            {
+                return;
+            }
+            lastText = Text;
+            base.OnTextChanged(e);
+        }
+    }
+
+    public class DSkinTextBox : TextBox
+    {
+        public DSkinTextBox()
+        {
+            Borders = new Borders();
+        }
+
+        public Borders Borders { get; private set; }
+        public bool BitmapCache { get; set; }
+        public Color BorderColor { get; set; }
+        public Color FocusedBorderColor { get; set; }
+        public Color HoverBorderColor { get; set; }
+        public Color TransparencyKey { get; set; }
+        public Color WaterColor { get; set; }
+        public Font WaterFont { get; set; }
+        public string WaterText { get; set; }
+        public Point WaterTextOffset { get; set; }
+    }
+
+    public class DSkinProgressBar : ProgressBar
+    {
+        public DSkinProgressBar()
+        {
+            DuiBackgroundRender = new DuiBackgroundRender();
+        }
+
+        public DuiBackgroundRender DuiBackgroundRender { get; private set; }
+        public Color[] ForeColors { get; set; }
+        public float ForeColorsAngle { get; set; }
+        public ContentAlignment TextAlign { get; set; }
+        public TextEffects TextEffect { get; set; }
+    }
+
+    /// <summary>提示框：自绘时画出背景、边框与文字</summary>
+    public class DSkinToolTip : ToolTip
+    {
+        public DSkinToolTip()
+        {
+            Draw += DrawTip;
+        }
+
+        public DSkinToolTip(IContainer container) : base(container)
+        {
+            Draw += DrawTip;
+        }
+
+        public TextRenderingHint TextRenderingHint { get; set; }
+        public Color Border { get; set; }
+        public double Opacity { get; set; }
+
+        private void DrawTip(object sender, DrawToolTipEventArgs e)
+        {
+            e.DrawBackground();
+            e.DrawBorder();
+            e.DrawText();
+        }
+    }
+
+    public class BlendColor
+    {
+        public Color Color { get; set; }
+        public float BlendPosition { get; set; }
+        public float Position { get { return BlendPosition; } set { BlendPosition = value; } }
+    }
+
+    public class DSkinBrush : Component
+    {
+    }
+
+    public class DSkinLinearGradientBrush : DSkinBrush
+    {
+        public DSkinLinearGradientBrush()
+        {
+            Colors = new Collection<BlendColor>();
+        }
+
+        public BlendColor[] Blend { get; set; }
+        public Collection<BlendColor> Colors { get; private set; }
+        public Color StartColor { get; set; }
+        public Color EndColor { get; set; }
+        public DGradientMode GradientMode { get; set; }
+        public bool ShowText { get; set; }
+        public float TextAngle { get; set; }
+        public Color TextColor { get; set; }
+        public Font TextFont { get; set; }
+        public DVerticalAlignment TextVerticalAlignment { get; set; }
+        public bool UseGammaCorrection { get; set; }
+        public bool GammaCorrection { get; set; }
+        public bool UseImageLikeQuality { get; set; }
+        public WrapMode WrapMode { get; set; }
     }
 }
