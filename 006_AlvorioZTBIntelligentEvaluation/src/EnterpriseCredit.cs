@@ -31,7 +31,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Util
             D.Add("tENDEREE", EnterPriseName);
             D.Add("cOLLECTIONNAME", "bad_behavior");
             string postMsg = "{\"data\":" + JsonConvert.SerializeObject(D) + ",\"miscMethodName\":\"queryBadBehavior\"}";
-            dynamic ret = JsonConvert.DeserializeObject(new Common.Http().Post("https://www.procurement-portal.example/afsfrontservice/controller/portal/secondComments/miscApi", postMsg, "application/json"));
+            dynamic ret = JsonConvert.DeserializeObject(new Common.Http().Post(System.Configuration.ConfigurationManager.AppSettings["EnterpriseCreditUrl"], postMsg, "application/json"));
 
             List<BadBehaviorEntity> results = new List<BadBehaviorEntity>();
             foreach (var item in ret.data.datalist)

@@ -117,7 +117,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Util
             postParam.Add("sql_PMName", PMName);
             string postData = $"param={JsonConvert.SerializeObject(postParam)}";
             Http http = new ZTBIntelligentEvaluation.Common.Http();
-            return JsonConvert.DeserializeObject<dynamic>(http.Post("https://pm-query.example/api/ManagerPM", postData, "application/x-www-form-urlencoded"));
+            return JsonConvert.DeserializeObject<dynamic>(http.Post(System.Configuration.ConfigurationManager.AppSettings["ManagerPMUrl"], postData, "application/x-www-form-urlencoded"));
         }
     }
 }

@@ -8,7 +8,7 @@ using Alvorio.ZTBIntelligentEvaluation.Model;
 
 namespace Alvorio.ZTBIntelligentEvaluation
 {
-    public class ZTBIntelEvalHelper
+    public partial class ZTBIntelEvalHelper
     {
         /// <summary>
         /// 数据库操作Helper
@@ -88,6 +88,7 @@ namespace Alvorio.ZTBIntelligentEvaluation
             {
                 File.Delete(ZTBIntelligentEvaluationGlobalCache.Instance.DBSourceFilePath);
             }
+            Directory.CreateDirectory(ZTBIntelligentEvaluationGlobalCache.Instance.RootDirPath + @"\Config");
             File.WriteAllBytes(ZTBIntelligentEvaluationGlobalCache.Instance.DBSourceFilePath, Resources.db2);
             //初始化清标所需的数据库链接字符串,数据库类型,初始化数据库操作类实例
             _dbOptBase = new DBOperateBase(ZTBIntelligentEvaluationGlobalCache.Instance.GetConnectionString(), Alvorio.ZTBIntelligentEvaluation.Common.ClmSpace.ProviderType.Sqlite);

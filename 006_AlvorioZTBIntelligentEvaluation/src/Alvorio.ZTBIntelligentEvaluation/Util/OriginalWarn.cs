@@ -77,8 +77,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Util
         public List<OriginalWarnEntity> GetOriginalWarnInfo()
         {
             List<OriginalWarnEntity> listEntity = new List<OriginalWarnEntity>();
-            string sql = @"select * from PingBiao_ZB_TechFile 
-                           where Status='1' and  BiaoDuanGuid=@BiaoDuanGuid";
+            string sql = @" and Status='1'";
             List<PingBiao_ZB_TechFile> list = PingBiao_ZB_TechFile.QueryList(ztbHelper.DBOptBase, sql, new DBCmdParameter[] {
                 new DBCmdParameter
                 {

@@ -4,12 +4,32 @@ namespace Alvorio.ZTBIntelligentEvaluation.Entity
 {
     public class DBCmdParameter
     {
+        public DBCmdParameter()
+        {
+        }
+
+        public DBCmdParameter(string p_sFieldName, DbType p_dbType, object p_Value)
+        {
+            _FieldName = p_sFieldName;
+            _DbType = p_dbType;
+            _Value = p_Value;
+        }
+
         /// <summary>
         /// 字段名
         /// </summary>
         private string _FieldName = string.Empty;
 
         public string FieldName
+        {
+            get { return _FieldName; }
+            set { _FieldName = value; }
+        }
+
+        /// <summary>
+        /// 参数名（同字段名）
+        /// </summary>
+        public string ParameterName
         {
             get { return _FieldName; }
             set { _FieldName = value; }

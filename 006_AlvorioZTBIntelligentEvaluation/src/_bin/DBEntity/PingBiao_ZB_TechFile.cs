@@ -12,7 +12,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
     /// <summary>
     /// 技术文件表
     /// </summary>
-    public class PingBiao_ZB_TechFile : BaseDBEntity
+    public partial class PingBiao_ZB_TechFile : BaseDBEntity
     {
         #region 属性
         private string _biaoDuanGuid;

@@ -5,7 +5,7 @@ using System.Data;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
 namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
 {
-    public class PingBiao_BiaoDuan : BaseDBEntity
+    public partial class PingBiao_BiaoDuan : BaseDBEntity
     {
         #region Members
 

@@ -21,7 +21,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
     /// </summary>
     public
 
-        class PingBiao_TB_TechFile : BaseDBEntity
+        partial class PingBiao_TB_TechFile : BaseDBEntity
     {
         private string _biaoDuanGuid;
 

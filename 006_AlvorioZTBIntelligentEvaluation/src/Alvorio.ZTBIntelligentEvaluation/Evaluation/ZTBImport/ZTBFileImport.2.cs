@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using XceedPX;
 
 namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
 {

@@ -40,7 +40,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
             string sTempDirPath;
             if (File.Exists(p_sZBFilePath))
             {
-                sTempDirPath = m_sRootDirPath + "Temp";
+                sTempDirPath = m_sRootDirPath + "/Temp";
                 if (Directory.Exists(sTempDirPath))
                     Directory.Delete(sTempDirPath, true);
                 Directory.CreateDirectory(sTempDirPath);
@@ -64,11 +64,11 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                 xmlTZDoc.Load(sEco_ZbFilePath);
                 try
                 {
-                    XmlNode xmlNodeInfo = xmlTZDoc.SelectNodes("info").Item(0);
+                    XmlNode xmlNodeInfo = xmlTZDoc.SelectNodes("doc/info").Item(0);
                     if (xmlNodeInfo != null)
                     {
                         DBCmdParameter[] cmdParameterArray = new DBCmdParameter[] { 
-                            new DBCmdParameter("@BiaoDuanGuid", DbType.String, ziEvalHelper.BiaoDuan.Value)
+                            new DBCmdParameter("BiaoDuanGuid", DbType.String, ziEvalHelper.BiaoDuan.Value)
                         };
                         PingBiao_BiaoDuan biaoDuan = PingBiao_BiaoDuan.QueryOne(ziEvalHelper.DBOperater, "", cmdParameterArray);
                         biaoDuan.ReviewMethod = xmlNodeInfo.Attributes["ReviewMethod"].Value;
@@ -180,7 +180,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                     }
 
                     //保存
-                    p_sEco_ZbFilePath = p_sTempPath + "eco.xml";
+                    p_sEco_ZbFilePath = p_sTempPath + "/eco.xml";
                     if (File.Exists(p_sEco_ZbFilePath))
                         File.Delete(p_sEco_ZbFilePath);
 
@@ -211,7 +211,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
             }
 
             //保存xml
-            p_sTech_ZbFilePath = p_sTempPath + "technical.xml";
+            p_sTech_ZbFilePath = p_sTempPath + "/technical.xml";
             if (File.Exists(p_sTech_ZbFilePath))
                 File.Delete(p_sTech_ZbFilePath);
 

@@ -6,7 +6,7 @@ using Alvorio.ZTBIntelligentEvaluation.Common.ClmSpace;
 
 namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
 {
-    public class PingBiao_KaiBiaoTouBiao : BaseDBEntity
+    public partial class PingBiao_KaiBiaoTouBiao : BaseDBEntity
     {
         private string _biaoDuanGuid;
 
@@ -147,9 +147,9 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
             if (dataReader["TBMakeMacAddress"] != null)
                 _tBMakeMacAddress = dataReader["TBMakeMacAddress"].ToString();
             if (dataReader["TBCreateDate"] != null)
-                _tBCreateDate = DateTime.Parse((string)CommonFunctions.GetDataReaderValue(dataReader, "TBCreateDate", "string"));
+                _tBCreateDate = DateTime.Parse((string)CommonFunctions.GetDataReaderValue(dataReader, "TBCreateDate", "0001-01-01"));
             if (dataReader["EndBiaoShuDate"] != null)
-                _endBiaoShuDate = DateTime.Parse((string)CommonFunctions.GetDataReaderValue(dataReader, "EndBiaoShuDate", "date"));
+                _endBiaoShuDate = DateTime.Parse((string)CommonFunctions.GetDataReaderValue(dataReader, "EndBiaoShuDate", "0001-01-01"));
             if (dataReader["SuoNumber"] != null)
                 _suoNumber = dataReader["SuoNumber"].ToString();
             if (dataReader["JiaoYanNumber"] != null)

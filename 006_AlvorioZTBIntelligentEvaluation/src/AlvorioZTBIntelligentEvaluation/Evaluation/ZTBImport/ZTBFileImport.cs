@@ -62,12 +62,6 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                     bw.Write(oByte);
 
                     bw.Flush();
-
-                    //如果xtr.Name返回EndElement时需要跳出
-                    if (xtr.Name == sElementName && xtr.Name == "")
-                    {
-                        break;
-                    }
                 }
             }
             catch

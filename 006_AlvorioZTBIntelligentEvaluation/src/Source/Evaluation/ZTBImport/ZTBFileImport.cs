@@ -10,14 +10,8 @@ using Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity;
 
 namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
 {
-    public class ZTBFileImport
+    public partial class ZTBFileImport
     {
-        protected ZTBIntelEvalHelper ziEvalHelper;
-        protected string m_sRootDirPath;
-        protected string m_sBiaoDuanGuid;
-        protected string m_sDanWeiGuid;
-        protected string m_sDanWeiName;
-
         #region 解析相应的技术文件
 
         protected virtual void ImportTechFile(string p_sTechFilePath, string p_sBiaoShuDirPath)
@@ -50,7 +44,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
 
                     System.Collections.Specialized.NameValueCollection nvc = new System.Collections.Specialized.NameValueCollection();
                     techXmlR.MoveToContent();
-                    while (techXmlR.Read())
+                    while (techXmlR.Read() && techXmlR.Name != "Sheets")
                     {
                         nvc.Add(techXmlR.Name, techXmlR.ReadString());
                     }
@@ -81,7 +75,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                     kbtw.Update(ziEvalHelper.DBOperate);
 
                     //遍历技术文件，组织数据。
-                    this.ziEvalHelper.DBOperate.ExecuteSql("DELETE FROM dbo.PingBiao_TB_TechFile WHERE BiaoDuanGuid=@BiaoDuanGuid AND DanWeiGuid=@DanWeiGuid",
+                    this.ziEvalHelper.DBOperate.ExecuteSql("DELETE FROM PingBiao_TB_TechFile WHERE BiaoDuanGuid=@BiaoDuanGuid AND DanWeiGuid=@DanWeiGuid",
                                                             ziEvalHelper.DBOperate.CreateParameter(ConstNameList.FIELDNAME_BiaoDuanGuid, System.Data.DbType.String, m_sBiaoDuanGuid),
                                                             ziEvalHelper.DBOperate.CreateParameter(ConstNameList.FIELDNAME_DanWeiGuid, System.Data.DbType.String, m_sDanWeiGuid)
                         );
@@ -90,13 +84,11 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                     {
                         Dictionary<String, String> node = new Dictionary<string, string>();
 
-                        while (techXmlR.Read())
+                        while (techXmlR.Read() && techXmlR.Name != "Sheets")
                         {
-                            if (techXmlR.Name != "Sheets" || techXmlR.ReadString() != "")
-                            {
-                                node.Add(techXmlR.Name, techXmlR.ReadString());
-                            }
+                            node.Add(techXmlR.Name, techXmlR.ReadString());
                         }
+                        techXmlR.Read();
                         #region 技术文件List
                         string strNewGuid = node["TableGuid"];
                         if (StringHelper.IsNewID(strNewGuid))
@@ -270,7 +262,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
             string sXmlPath;
             if (FileHelper.IsExistedFilePath(p_sTBFilePath))//如果xml文件上传，则用上传的xml文件
             {
-                sXmlPath = m_sRootDirPath + "Temporary" + @"\";
+                sXmlPath = m_sRootDirPath + @"\Temporary" + @"\";
             }
             else//否则需要从报表设计的到文件
             {
@@ -339,7 +331,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                 //解压文件到指定文件路径
                 FileHelper.UnZip(strReadEchoFileGuid + "\\" + strNormalSheetName, new string[] { strXmlToRead + "\\" + strNormalSheetName }, strXmlToRead + "\\" + "EchoFile_New" + @"\");
 
-                ImportEchoFile(strXmlToRead + "EchoFile_New" + @"\", m_sBiaoDuanGuid, BIAO_BIAO_Type_ConstingDefine.SOURCE_BIAO_Type_ShuJiaZhuangao, strStandardSheetName, strReadEchoFileGuid, strNormalSheetName);
+                ImportEchoFile("hebing", m_sBiaoDuanGuid, m_sDanWeiGuid, m_sDanWeiName, strReadEchoFileGuid + "\\" + strNormalSheetName);
 
             }
             finally

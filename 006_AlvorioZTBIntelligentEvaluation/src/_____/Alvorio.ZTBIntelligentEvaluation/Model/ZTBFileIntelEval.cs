@@ -75,7 +75,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Model
             try
             {
                 //获取对应的缓存文件夹
-                DirectoryInfo[] v_Directory = new DirectoryInfo(ZTBIntelligentEvaluationGlobalCache.Instance.AppStartupPath + @"\" + ZTBIntelligentEvaluationGlobalCache.Instance.UserGuid).GetDirectories();
+                DirectoryInfo[] v_Directory = new DirectoryInfo(ZTBIntelligentEvaluationGlobalCache.Instance.AppStartupPath + @"\TempFiles\" + ZTBIntelligentEvaluationGlobalCache.Instance.UserGuid).GetDirectories();
                 for (int i = 0; i < v_Directory.Length; i++)
                 {
                     DirectoryInfo v_Info = v_Directory[i];
