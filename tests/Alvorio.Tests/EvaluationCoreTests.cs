@@ -16,6 +16,7 @@ using Xunit;
 
 namespace Alvorio.Tests
 {
+    [Collection("ZTB全局缓存")]
     public class EvaluationCoreTests
     {
         // 三家投标人的报价，招标控制价 1,000,000，价格分满分 30

@@ -48,18 +48,12 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                 // Create a writer and open the file:
                 bw = new BinaryWriter(fs);
 
-                while ((iBytes = xtr.ReadValueChunk(buff, 0, iLen)) > 0)
+                while ((iBytes = xtr.ReadContentAsBase64(oByte, 0, iLen)) > 0)
                 {
                     iTotalBytes += iBytes;
 
-                    //将buff的内容转换成byte[]
-                    String sValue = new string(buff, 0, iBytes);
-
-
-                    oByte = Convert.FromBase64String(sValue);
-
                     //写入到文件
-                    bw.Write(oByte);
+                    bw.Write(oByte, 0, iBytes);
 
                     bw.Flush();
                 }
