@@ -17,6 +17,8 @@ namespace Alvorio.Tests
     public class ZtbServices : IDisposable
     {
         public static readonly string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ztb");
+        /// <summary>评标的程序目录（标段、数据库与文件都在其下）</summary>
+        public static readonly string AppDir = Path.Combine(Path.GetTempPath(), "ztb-tests-" + Guid.NewGuid().ToString("N"));
         private readonly OCRWeb.OcrServer ocr = new OCRWeb.OcrServer("http://127.0.0.1:3579/OCRWeb/");
         private readonly PMQuery.PMQueryServer pm = new PMQuery.PMQueryServer("http://127.0.0.1:3580/api/", Path.Combine(DataDir, "pm-projects.json"));
         private readonly CreditPortal.CreditPortalServer credit = new CreditPortal.CreditPortalServer("http://127.0.0.1:3581/afsfrontservice/", Path.Combine(DataDir, "credit.json"));
@@ -33,6 +35,10 @@ namespace Alvorio.Tests
             ocr.Stop();
             pm.Stop();
             credit.Stop();
+            if (Directory.Exists(AppDir))
+            {
+                Directory.Delete(AppDir, true);
+            }
         }
     }
 
@@ -40,7 +46,7 @@ namespace Alvorio.Tests
     public class ZTBEvaluationTests : IClassFixture<ZtbServices>
     {
         private const string Company = "江苏恒远建设有限公司";
-        private static readonly string AppDir = Path.Combine(Path.GetTempPath(), "ztb-tests-" + Guid.NewGuid().ToString("N"));
+        private static readonly string AppDir = ZtbServices.AppDir;
 
         private static string Sample(string name)
         {
