@@ -48,26 +48,14 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                 // Create a writer and open the file:
                 bw = new BinaryWriter(fs);
 
-                while ((iBytes = xtr.ReadValueChunk(buff, 0, iLen)) > 0)
+                while ((iBytes = xtr.ReadContentAsBase64(oByte, 0, iLen)) > 0)
                 {
                     iTotalBytes += iBytes;
 
-                    //将buff的内容转换成byte[]
-                    String sValue = new string(buff, 0, iBytes);
-
-
-                    oByte = Convert.FromBase64String(sValue);
-
                     //写入到文件
-                    bw.Write(oByte);
+                    bw.Write(oByte, 0, iBytes);
 
                     bw.Flush();
-
-                    //如果xtr.Name返回EndElement时需要跳出
-                    if (xtr.Name == sElementName && xtr.Name == "")
-                    {
-                        break;
-                    }
                 }
             }
             catch
