@@ -86,6 +86,7 @@ namespace Alvorio.Tests
                 string rowGuid = frm.SendReport();
                 Assert.Contains("打开清标结果时出错", File.ReadAllText(Path.Combine(store, rowGuid, "report.xml")));
                 Assert.Equal("日志内容", File.ReadAllText(Path.Combine(store, rowGuid, "log.txt")));
+                Assert.NotNull(System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"]);
             }
             finally
             {

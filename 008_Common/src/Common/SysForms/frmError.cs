@@ -1,6 +1,8 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ZaldaLio.Common.SysForms
@@ -77,6 +79,24 @@ namespace ZaldaLio.Common.SysForms
         public string SendReport()
         {
             bool hasLog = txtLogFile.Text.Trim() != "" && File.Exists(txtLogFile.Text.Trim());
+            //Mono：首次调用SOAP代理时System.Web会把ConfigurationManager换成网站的配置，程序的App.config从此读不到，调用后换回
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object appConfig = configSystem == null ? null : configSystem.GetValue(null);
+            try
+            {
+                return Send(hasLog);
+            }
+            finally
+            {
+                if (appConfig != null)
+                {
+                    configSystem.SetValue(null, appConfig);
+                }
+            }
+        }
+
+        private string Send(bool hasLog)
+        {
             ZTBTools_ErrorInfo service = new ZTBTools_ErrorInfo();
             service.Url = AppSetting.SysOption.LogUrl;
             string rowGuid = service.InsertErrorBasicInfo(txtContacter.Text, txtEmail.Text, txtTel.Text, txtErrorInfo.Text, txtOperDesc.Text,
