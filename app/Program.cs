@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Alvorio.QB.QingBiaoModel;
 using ZaldaLio.Common.BaseForm;
 
 namespace Alvorio
@@ -14,6 +15,8 @@ namespace Alvorio
         static void Main()
         {
             Application.EnableVisualStyles();
+            //清标初始化：用户、本机、地区与检查设置
+            GlobalQingBiao.InitQingBiao();
             frmHomeBase home = new frmHomeBase();
             TabControl tabs = new TabControl();
             tabs.Location = new Point(0, 119);

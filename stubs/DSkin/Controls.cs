@@ -30,4 +30,12 @@ namespace DSkin.Controls
     {
         public Image[] Images { get; set; }
     }
+
+    public class DSkinProgressBar : ProgressBar
+    {
+    }
+
+    public class DSkinGridListColumn : DataGridViewTextBoxColumn
+    {
+    }
 }

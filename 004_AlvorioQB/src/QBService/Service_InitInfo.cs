@@ -4,7 +4,6 @@ using Alvorio.ZTBIntelligentEvaluation;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using Alvorio.ZTBIntelligentEvaluation.CommonControls;
 using System.Security.Cryptography;
 using Alvorio.ZTBIntelligentEvaluation.Common;
 using System.Security.Cryptography.X509Certificates;

@@ -1,4 +1,3 @@
-using DataBaseInterFace;
 using Alvorio.ZTBIntelligentEvaluation.Common;
 using System;
 using Alvorio.QB.QingBiaoModel;

@@ -27,7 +27,7 @@ namespace Alvorio.QB.QingBiaoHelper
             bool status;
             try
             {
-                System.Net.NetworkInformation.PingReply status_ = new Ping().Send("www.baidu.com");
+                System.Net.NetworkInformation.PingReply status_ = new Ping().Send(System.Configuration.ConfigurationManager.AppSettings["PingHost"]);
                 if (status_.Status == System.Net.NetworkInformation.IPStatus.Success)
                 {
                     status = true;
@@ -114,7 +114,7 @@ namespace Alvorio.QB.QingBiaoHelper
             try
             {
                 StreamReader reader;
-                Uri uri = new Uri("http://big5.tool.chinaz.com/address/ip/");   //可以换成其它任意封装了IP地址的网页
+                Uri uri = new Uri(System.Configuration.ConfigurationManager.AppSettings["IPAreaUrl"]);   //可以换成其它任意封装了IP地址的网页
                 WebRequest wr = WebRequest.Create(uri);
                 Stream s = wr.GetResponse().GetResponseStream();
 
@@ -141,7 +141,7 @@ namespace Alvorio.QB.QingBiaoHelper
             try
             {
                 StreamReader reader;
-                Uri uri = new Uri("http://ip.chinaz.com/?IP=");   //可以换成其它任意封装了IP地址的网页
+                Uri uri = new Uri(System.Configuration.ConfigurationManager.AppSettings["IPAddressUrl"]);   //可以换成其它任意封装了IP地址的网页
                 WebRequest wr = WebRequest.Create(uri);
                 Stream s = wr.GetResponse().GetResponseStream();
 

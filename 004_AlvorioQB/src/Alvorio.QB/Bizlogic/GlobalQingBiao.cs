@@ -1,7 +1,9 @@
 using Alvorio.QB.QingBiaoHelper;
+using Alvorio.QB.QingBiaoService;
 using Alvorio.ZTBIntelligentEvaluation.Common;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Diagnostics;
@@ -90,23 +92,24 @@ namespace Alvorio.QB.QingBiaoModel
 
                 gPro.IsInitSuccess = true;
 
-                //测试用东莞市
-                QingBiaoInfo testInfo = new QingBiaoInfo();
-                testInfo.AreaCode = "areacode";
-                testInfo.CityCode = "citycode";
-                testInfo.AreaName = "东莞市";
-                testInfo.DllName = "";
-                testInfo.DllVersion = "";
-                testInfo.ZBFileSuffix = "";
-                testInfo.ZBSuffix = ".E5";
-                testInfo.TBSuffix = ".E6";
-                testInfo.KZJSuffix = "kzjsuffix";
-                testInfo.UnencryptedTBFileSuffix = "tbsuffix";
-                testInfo.FileUrl = "";
-                testInfo.XsdCode = "xsdcode";
-                testInfo.IsAnBiao = "0";
-                testInfo.IsBPHBJ = "0";
-                gInfo.listQingBiaoInfo.Add(testInfo);
+                //地区列表取自清标中心的地区服务，取不到时为空
+                Service_InitInfo2 areaService = new Service_InitInfo2(new Dictionary<string, object>());
+                if (areaService.GetTask().Result)
+                {
+                    gInfo.listQingBiaoInfo = areaService.QingBiaoInfos;
+                    gSet.Instance.AreasInfo = areaService.AreasInfo;
+                }
+                else
+                {
+                    Log.Write2LogFiles("获取清标地区列表失败：" + areaService.ExceptionInfo);
+                }
+
+                //用户所在地区取自设置
+                string areaCode = ConfigurationManager.AppSettings["AreaCode"];
+                gSet.Instance.CurAreaInfo = gSet.Instance.AreasInfo.FirstOrDefault(a => a.AreaCode == areaCode)
+                    ?? new Area { AreaCode = areaCode, QBAreaCode = areaCode, FileFilter = "", TBFileFilter = "" };
+                gSet.Instance.AreaCode = gSet.Instance.CurAreaInfo.AreaCode;
+                gSet.Instance.CurAreaName = gSet.Instance.CurAreaInfo.AreaSmallName;
 
                 gSet.listDQCheckInfo = DQCheckItemHelper.GetDQCheckInfo();
                 gSet.listNewDBCheckInfo = DQCheckItemHelper.GetNewDBCheckInfo();
@@ -116,6 +119,8 @@ namespace Alvorio.QB.QingBiaoModel
 
                 gSql.oldCheckSql = DQCheckSearchItemHelper.GetOldDQCheckSql();
                 gSql.newCheckSql = DQCheckSearchItemHelper.GetNewDQCheckSql();
+
+                InitQB();
                 #endregion
             }
             catch (Exception ex)
@@ -137,6 +142,7 @@ namespace Alvorio.QB.QingBiaoModel
             gPro.IsTecCheck = false;
             gPro.IsAllowAnBiao = false;
             gPro.IsAllowBPHBj = false;
+            if (qbInfo == null) return;
             if (qbInfo.IsAnBiao != null && qbInfo.IsBPHBJ != null)
             {
                 gPro.IsAllowAnBiao = Convert.ToBoolean(Convert.ToInt32(qbInfo.IsAnBiao));
@@ -146,6 +152,7 @@ namespace Alvorio.QB.QingBiaoModel
             gPro.CityCode = String.IsNullOrEmpty(qbInfo.CityCode) == false ? qbInfo.CityCode : ""; ;
             gPro.CheckXsdCode = String.IsNullOrEmpty(qbInfo.XsdCode) == false ? qbInfo.XsdCode : "";
             gInfo.CurQBInfo = qbInfo;
+            gSet.LicenseID = gSet.listLicenseID.FirstOrDefault(l => l.CityCode == gPro.CityCode);
         }
 
 
@@ -164,7 +171,7 @@ namespace Alvorio.QB.QingBiaoModel
             }
             else
             {
-                oSI = gInfo.listQingBiaoInfo.Where((s) => { return s.AreaCode == gSet.Instance.AreasInfo[0].AreaCode; }).FirstOrDefault();
+                oSI = gInfo.listQingBiaoInfo.Where((s) => { return s.AreaCode == gSet.Instance.CurAreaInfo.AreaCode; }).FirstOrDefault();
             }
             InitQBProInfo(oSI);
         }

@@ -32,7 +32,7 @@ namespace Alvorio.QB.QingBiaoCommon
             try
             {
                 //通过Ping来判断当前是否能上网
-                if (new Ping().Send("ztb.example").Status != IPStatus.Success)
+                if (new Ping().Send(System.Configuration.ConfigurationManager.AppSettings["PingHost"]).Status != IPStatus.Success)
                 {
                     return false;
                 }

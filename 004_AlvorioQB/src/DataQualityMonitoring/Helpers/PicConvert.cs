@@ -54,7 +54,10 @@ namespace Alvorio.QB.ZLGLPicConvert
 
             try
             {
-                outBmp.Save(dFile, imgFormat);
+                using (FileStream fs = File.Create(dFile))
+                {
+                    outBmp.Save(fs, imgFormat);
+                }
                 return true;
             }
             catch (Exception ex)
@@ -167,7 +170,10 @@ namespace Alvorio.QB.ZLGLPicConvert
 
             try
             {
-                outBmp.Save(dFile, imgFormat);
+                using (FileStream fs = File.Create(dFile))
+                {
+                    outBmp.Save(fs, imgFormat);
+                }
             }
             catch (Exception ex)
             {

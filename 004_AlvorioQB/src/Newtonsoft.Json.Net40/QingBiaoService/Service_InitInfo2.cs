@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
+using Alvorio.QB.QingBiaoModel;
 
 namespace Alvorio.QB.QingBiaoService
 {
@@ -18,6 +19,11 @@ namespace Alvorio.QB.QingBiaoService
         {
             get { return _qingbiaoInfos; }
         }
+
+        /// <summary>
+        /// 地区信息（文件后缀过滤等）
+        /// </summary>
+        public List<Area> AreasInfo { get; private set; }
 
         protected override bool Do()
         {
@@ -38,6 +44,7 @@ namespace Alvorio.QB.QingBiaoService
                 }
 
                 _qingbiaoInfos = Newtonsoft.Json.JsonConvert.DeserializeObject<List<QingBiaoInfo>>(ret["List"].ToString());
+                AreasInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Area>>(ret["List"].ToString());
                 if (!(_qingbiaoInfos.Count > 0))
                 {
                     return false;

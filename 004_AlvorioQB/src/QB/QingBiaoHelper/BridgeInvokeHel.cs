@@ -27,8 +27,8 @@ namespace Alvorio.QB.QingBiaoHelper
             LoginEntity entity = new LoginEntity();
             Service_Login service = new Service_Login(new Dictionary<string, object> 
             { 
-                {"loginID",loginID},
-                {"Pwd",Pwd},
+                {"userName",loginID},
+                {"userPw",Pwd},
                 {"IP",IP},
                 {"IPAreaName",IPAreaName},
                 {"OSVersion",OSVersion},
@@ -184,7 +184,7 @@ namespace Alvorio.QB.QingBiaoHelper
         {
             Service_DownQB service = new Service_DownQB(new Dictionary<string, object>()
             {
-                {"areaCode",areaCode}
+                {"dllFilePath",areaCode}
             });
             if (service.GetTask().Result)
             {
@@ -291,7 +291,7 @@ namespace Alvorio.QB.QingBiaoHelper
         {
             string returnStr = "";
             Service_GetCurrentTimeStamp service = new Service_GetCurrentTimeStamp(new Dictionary<string, object>());
-            if (service.GetTask().Result)
+            if (!service.GetTask().Result)
             {
                 ///计算时间戳
                 TimeSpan ts = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);

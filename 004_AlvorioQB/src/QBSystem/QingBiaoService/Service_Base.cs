@@ -21,7 +21,22 @@ namespace Alvorio.QB.QingBiaoService
 
         protected Task<bool> _task;
 
-        protected Dictionary<string, object> _arguments;
+        protected Arguments _arguments;
+
+        /// <summary>
+        /// 调用参数：键不区分大小写，调用方未传的键取空串
+        /// </summary>
+        protected class Arguments : Dictionary<string, object>
+        {
+            public Arguments(Dictionary<string, object> arguments)
+                : base(arguments ?? new Dictionary<string, object>(), StringComparer.OrdinalIgnoreCase) { }
+
+            public new object this[string key]
+            {
+                get { object value; return TryGetValue(key, out value) ? value : ""; }
+                set { base[key] = value; }
+            }
+        }
 
         private Service_Base()
         {
@@ -35,6 +50,11 @@ namespace Alvorio.QB.QingBiaoService
 
         public Task<bool> GetTask()
         {
+            //子类构造完成后才开始执行
+            if (this._task.Status == TaskStatus.Created)
+            {
+                this._task.Start();
+            }
             return this._task;
         }
 
@@ -50,9 +70,8 @@ namespace Alvorio.QB.QingBiaoService
             _client = new WebClient();
             _client.Headers["Accept"] = "application/json;charset=UTF-8;";
             _client.Encoding = Encoding.UTF8;
-            _arguments = arguments;
+            _arguments = new Arguments(arguments);
             _task = new Task<bool>(Do);
-            _task.Start();
         }
 
 
@@ -87,7 +106,7 @@ namespace Alvorio.QB.QingBiaoService
 
                 string timeStamp = "";
                 Service_GetCurrentTimeStamp serviceGetCurrentTimeStamp = new Service_GetCurrentTimeStamp(new Dictionary<string, object>());
-                if (serviceGetCurrentTimeStamp.GetTask().Result == false)
+                if (serviceGetCurrentTimeStamp.GetTask().Result)
                 {
                     timeStamp = serviceGetCurrentTimeStamp.TimeStamp;
                 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using NPOI.XSSF.UserModel;
 using Newtonsoft.Json.Linq;
-using Alvorio.QB.BaseLib;
 
 namespace Alvorio.QB.QingBiaoModel
 {

@@ -134,6 +134,12 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common
         public string DBSourceFilePath { get { return dbSourceFilePath; } set { dbSourceFilePath = value; } }
 
         /// <summary>
+        /// 加密锁序列号
+        /// </summary>
+        public string SerialNo { get { return serialno; } set { serialno = value; } }
+        private string serialno = "";
+
+        /// <summary>
         /// 获取sqliteConnectionString
         /// </summary>
         /// <returns></returns>

@@ -32,6 +32,7 @@ namespace Alvorio.QB.ZLGLSenDog5
         private static List<uint> GetLicenseID()
         {
             List<uint> lstLid = new List<uint>();
+            if (GlobalQingBiao.gSet == null) return lstLid;
             //获取锁列表
             if (GlobalQingBiao.gSet.LicenseID != null && !string.IsNullOrEmpty(GlobalQingBiao.gSet.LicenseID.QingBiaoServiceCode))
             {
@@ -60,6 +61,7 @@ namespace Alvorio.QB.ZLGLSenDog5
         /// <returns></returns>
         private static string InitPin(Object strPin)
         {
+            if (string.IsNullOrEmpty((string)strPin)) return "";
             byte[] base64key = Convert.FromBase64String((string)strPin); //用Base64.Decode解码获得key的原始内容  
             byte[] PrimaryKey = new byte[32];
             byte[] base64xor = new byte[16];

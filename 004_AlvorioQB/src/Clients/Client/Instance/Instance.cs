@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using DSkin.Controls;
-using DSkin.Lib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 namespace Alvorio.QB.QingBiaoModel

@@ -1,6 +1,4 @@
 using Alvorio.ZTBIntelligentEvaluation.Common;
-using Alvorio.ZTBIntelligentEvaluation.Model;
-using Alvorio.ZTBIntelligentEvaluation.Service;
 using System.Collections.Concurrent;
 
 namespace Alvorio.QB.QingBiaoModel

@@ -36,7 +36,7 @@ namespace Alvorio.QB.ZLGLCommon
             try
             {
                 string configpath = System.IO.Path.GetFullPath(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(634));
-                string logonServerName = ini.ProfileReadValue(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(600), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(618), configpath);
+                string logonServerName = ZaldaLio.Common.Utils.IniRead(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(600), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(618), configpath);
                 int flag = Convert.ToInt32(logonServerName);
                 AlvoRioCA.CAInit(flag);
                 str = AlvoRioCA.GetCurrentMachineKey2();
@@ -252,7 +252,7 @@ namespace Alvorio.QB.ZLGLCommon
         [MethodImpl(MethodImplOptions.NoInlining)]
         public String getDogNo()
         {
-            return HttpUtility.UrlEncode(QingBiaoCommon.TripleDES.DES3Encrypt(Encoding.UTF8.GetBytes(GlobalCache.Instance.SerialNo), QingBiaoCommon.TripleDES.GetSK192()));
+            return HttpUtility.UrlEncode(QingBiaoCommon.TripleDES.DES3Encrypt(Encoding.UTF8.GetBytes(ZTBIntelligentEvaluationGlobalCache.Instance.SerialNo), QingBiaoCommon.TripleDES.GetSK192()));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -89,7 +89,7 @@ namespace Alvorio.QB.QingBiaoHelper
                     string version = GetVersion(AppDomain.CurrentDomain.BaseDirectory + "Dll\\" + info.AreaCode + "\\QDPDFWriterDlg.Dll");
                     if (CompareVersion(info.DllVersion, version))
                     {
-                        Service_DownQB qb = new Service_DownQB(new Dictionary<string, object>() { { "AreaCode", info.AreaCode } });
+                        Service_DownQB qb = new Service_DownQB(new Dictionary<string, object>() { { "dllFilePath", info.AreaCode } });
                         if(qb.GetTask().Result)
                         {
                             foreach (DllInfo d in qb.DllInfos)
