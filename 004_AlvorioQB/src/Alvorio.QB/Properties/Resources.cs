@@ -39,5 +39,28 @@ namespace Alvorio.QB.Properties
         {
             get { return ResourceManager.GetString("DQCheckSearchItem", Culture); }
         }
+
+        /// <summary>
+        /// 检查状态图标：有问题、完成、正常、错误
+        /// </summary>
+        internal static System.Drawing.Bitmap warning
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("warning", Culture); }
+        }
+
+        internal static System.Drawing.Bitmap finish
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("finish", Culture); }
+        }
+
+        internal static System.Drawing.Bitmap normal
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("normal", Culture); }
+        }
+
+        internal static System.Drawing.Bitmap error
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("error", Culture); }
+        }
     }
 }

@@ -72,7 +72,7 @@ namespace Alvorio.QB.QingBiaoHelper
                 dicItemFrom.Add("量近似或量为 0 重复", "LLSCF");
                 sql = "SELECT * From CheckResult WHERE ItemFrom in ('LDJLYL','LDJLCF','DJJSZ','WJJ','DJHZ','PGWYJ','PDWYJ','DJPG','HSQJ','HSQX','HBCF','LLSCF','MXBHL')";
                 DataTable dtErrorCode = (DataTable)GetDataTable(db, sql);
-                var listError = OldQingBiaoDataHelper.DatabTableToList<QD_Data_Errors>(dtErrorCode);
+                var listError = DatabTableToList<QD_Data_Errors>(dtErrorCode);
                 foreach (var item in GlobalQingBiao.gSet.showDQCheckInfo.Where(f => f.IsVisibility && f.ItemFrom == "BSJC").ToList())
                 {
                     bsjcSqlInfo = GetBsjcSqlInfo(item.Table);
@@ -122,7 +122,7 @@ namespace Alvorio.QB.QingBiaoHelper
                             break;
                         case "措施项目":
                             dt = (DataTable)GetDataTable(db, bsjcSqlInfo.Sql);
-                            GlobalQingBiao.gDate.listQDCsXmQingDan = OldQingBiaoDataHelper.DatabTableToList<QD_CsXm_QingDan>(dt);
+                            GlobalQingBiao.gDate.listQDCsXmQingDan = DatabTableToList<QD_CsXm_QingDan>(dt);
                             Log.Write2LogFiles("措施项目数据读取完成");
                             break;
                         case "WJJ":

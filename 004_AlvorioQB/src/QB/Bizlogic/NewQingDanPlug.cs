@@ -118,7 +118,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                         return false;
                     }
 
-                    DBOperateBase _dbOptBase = new DBOperateBase(_connString, Alvorio.ZTBIntelligentEvaluation.Common.ClmSpace.ProviderType.Sql);
+                    DBOperateBase _dbOptBase = new DBOperateBase(_connString, Alvorio.ZTBIntelligentEvaluation.Common.ClmSpace.ProviderType.Sqlite);
                     if (!GetNewQBResult(_dbOptBase, isHasKzj))
                     {
                         return false;

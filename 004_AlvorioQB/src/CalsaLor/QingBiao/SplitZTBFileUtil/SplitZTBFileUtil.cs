@@ -18,7 +18,7 @@ namespace Alvorio.QB.QingBiaoCommon
             string strp = strZBFPath.Substring(strZBFPath.Length - 2, 2).ToUpper();
             if (strp == ".Z" || strp == "??")
             {
-                ZBFileInfo zbfInfo = new ZBFileInfo();
+                ElnoLia.ZBFileInfo zbfInfo = new ElnoLia.ZBFileInfo();
                 zbfInfo.tmpPath = Application.StartupPath + "\\tmp\\" + Guid.NewGuid().ToString();
                 ElnoLia.DirectoryOpi.Exists(zbfInfo.tmpPath, true);
                 return zbfInfo.GetEcoXml(strZBFPath);

@@ -57,7 +57,7 @@ namespace Alvorio.QB.QingBiaoHelper
 
                     var directoryInfo = new DirectoryInfo(unZipPath);
 
-                    fileName = unZipPath + @"\" + directoryInfo.GetFiles().FirstOrDefault().ToString();
+                    fileName = unZipPath + @"\" + directoryInfo.GetFiles().FirstOrDefault().Name;
                 }
                 else
                 {
@@ -262,6 +262,12 @@ namespace Alvorio.QB.QingBiaoHelper
             shas.shaname = shaname;
             shas.xmlname = xmlname;
             shas.newFile = newFile;
+            //调用方所用的名称：基本信息（document.xml）、版本信息（app.txt）、数据文件
+            shas.JBInfoPath = xmlname;
+            shas.VersionPath = shaname;
+            shas.DBFilePath = xmlname;
+            shas.ZBFilePath = xmlname;
+            shas.TBFilePath = newFile;
             return shas;
         }
         #region 审批包文件解密及封装

@@ -96,7 +96,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                         else if (f == "gc" && (File.Exists(fileDic["gc"])))
                         {
                             
-                            s = XSDHelper.ChecXSD("filezbType", _areaCode, fileDic["gc"], "","", _xsdCheckPath,false);
+                            s = Alvorio.QB.QingBiaoHelper.XSDHelper.ChecXSD("filezbType", _areaCode, fileDic["gc"], "","", _xsdCheckPath,false);
                             if (! (Convert.ToBoolean(s["xsdResult"])))
                             {
                                 return s;
@@ -105,7 +105,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                         }
                         else if (f == "cost" && File.Exists(fileDic["cost"]))
                         {
-                            s = XSDHelper.ChecXSD("filezbType",_areaCode,fileDic["cost"],"","",_xsdCheckPath, false);
+                            s = Alvorio.QB.QingBiaoHelper.XSDHelper.ChecXSD("filezbType",_areaCode,fileDic["cost"],"","",_xsdCheckPath, false);
                             if (!(Convert.ToBoolean(s["xsdResult"])))
                             {
                                 return s;
@@ -114,7 +114,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                         }
                         else if (f == "finance" && File.Exists(fileDic["finance"]))
                         {
-                            s = XSDHelper.ChecXSD("filezbType", _areaCode, fileDic["finance"], "", "", _xsdCheckPath, false);
+                            s = Alvorio.QB.QingBiaoHelper.XSDHelper.ChecXSD("filezbType", _areaCode, fileDic["finance"], "", "", _xsdCheckPath, false);
                             if (!(Convert.ToBoolean(s["xsdResult"])))
                             {
                                 return s;
@@ -183,7 +183,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                         else if (f == "gc" && (File.Exists(fileDic["gc"])))
                         {
                            
-                            s = XSDHelper.ChecXSD("filezbType", _areaCode, "", fileDic["gcFile"], "", _xsdCheckPath, false);
+                            s = Alvorio.QB.QingBiaoHelper.XSDHelper.ChecXSD("filezbType", _areaCode, "", fileDic["gcFile"], "", _xsdCheckPath, false);
                             if (!(Convert.ToBoolean(s["xsdResult"])))
                             {
                                 return s;
@@ -194,7 +194,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                         else if (f == "cost" && (File.Exists(fileDic["costFile"])))
                         {
                             
-                            s = XSDHelper.ChecXSD("filezbType", _areaCode, "", fileDic["costFile"], "", _xsdCheckPath, false);
+                            s = Alvorio.QB.QingBiaoHelper.XSDHelper.ChecXSD("filezbType", _areaCode, "", fileDic["costFile"], "", _xsdCheckPath, false);
                             if (!(Convert.ToBoolean(s["xsdResult"])))
                             {
                                 return s;
@@ -204,7 +204,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                         else if (f == "finance" && (File.Exists(fileDic["financeFile"])))
                         {
                             
-                            s = XSDHelper.ChecXSD("filezbType", _areaCode, "", fileDic["financeFile"], "", _xsdCheckPath, false);
+                            s = Alvorio.QB.QingBiaoHelper.XSDHelper.ChecXSD("filezbType", _areaCode, "", fileDic["financeFile"], "", _xsdCheckPath, false);
                             if (!(Convert.ToBoolean(s["xsdResult"])))
                             {
                                 return s;
