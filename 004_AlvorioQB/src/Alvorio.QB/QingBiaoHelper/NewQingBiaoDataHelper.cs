@@ -137,6 +137,12 @@ namespace Alvorio.QB.QingBiaoHelper
                             qdDataErrors["项目编码重复"] = listError.Where(s => s.ErrorCode.StartsWith(bsjcSqlInfo.ErrorCode)).ToList();
                             Log.Write2LogFiles("项目编码重复数据读取完成");
                             break;
+                        default:
+                            //其他检查项：按检查项自己的语句取出，以检查项名称为键
+                            dt = (DataTable)GetDataTable(db, bsjcSqlInfo.Sql);
+                            qdDataErrors[item.Mc] = DatabTableToList<QD_Data_Errors>(dt);
+                            Log.Write2LogFiles(item.Mc + "数据读取完成");
+                            break;
                     }
                 }
             }

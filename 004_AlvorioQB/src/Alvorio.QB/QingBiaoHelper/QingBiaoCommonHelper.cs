@@ -40,6 +40,8 @@ namespace Alvorio.QB.QingBiaoHelper
                 GlobalQingBiao.gDate = new QingBiao_Date();
                 GlobalQingBiao.gPro.AreaCode = areaCode;
                 formControlShow.SetProgressBar(bar, msgLb, percentLb, 10, "正在下载清标插件....");
+                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Dll");
+                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Common");
                 DownDllHelper.DownloadDll(bar, msgLb, percentLb);
 
                 string runPath = Path.Combine("QBTemp", Guid.NewGuid().ToString());

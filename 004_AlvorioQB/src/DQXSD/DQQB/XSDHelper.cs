@@ -39,8 +39,9 @@ namespace Alvorio.QB.QingBiaoHelper
 
             try
             {
-                dic.Add("Result", "");
-                dic.Add("Msg", "通过");
+                dic.Add("Result", "True");
+                dic.Add("Message", "通过");
+                dic.Add("xsdResult", "True");
 
 
 
@@ -130,14 +131,14 @@ namespace Alvorio.QB.QingBiaoHelper
                 }
                 #endregion
 
-                dic["Msg"] = QDName + (GlobalQingBiao.gPro.IsYSQD ? "不符合格式，请修改后再上传。" : "格式错误，请修改后，再action");
+                dic["Message"] = QDName + (GlobalQingBiao.gPro.IsYSQD ? "不符合格式，请修改后再上传。" : "格式错误，请修改后，再action");
 
-                dic["Result"] = "格式错误，请修改后，再选择【发放标书】功能";
+                dic["Result"] = dic["xsdResult"] = "False";
             }
             catch (Exception Ex)
             {
-                dic["Msg"] = "计算机XSD格式验证功能报错,请联系管理员检查数据。错误信息为：" + QDName + Environment.NewLine + Ex.Message + Environment.NewLine + Ex.StackTrace;
-                dic["Result"] = "格式错误，请修改后，再选择【发放标书】功能";
+                dic["Message"] = "计算机XSD格式验证功能报错,请联系管理员检查数据。错误信息为：" + QDName + Environment.NewLine + Ex.Message + Environment.NewLine + Ex.StackTrace;
+                dic["Result"] = dic["xsdResult"] = "False";
             }
             return dic;
         }

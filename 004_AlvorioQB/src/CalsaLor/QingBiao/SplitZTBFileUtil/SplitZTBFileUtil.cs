@@ -39,6 +39,7 @@ namespace Alvorio.QB.QingBiaoCommon
             string codeRarFile = "";
             Dictionary<string, string> dr = new Dictionary<string, string>();
             dr.Add("ret", "0");
+            dr.Add("sqlite", "");
 
             string strZBQDFile = "";
             try
@@ -67,7 +68,7 @@ namespace Alvorio.QB.QingBiaoCommon
                         {
                             try
                             {
-                                DotZLib.Decompress(fileName, destDir + "myTemp.zip");
+                                DotZLib.Decompress(fileName, destDir + "code.zip");
                             }
                             catch
                             {
@@ -83,7 +84,7 @@ namespace Alvorio.QB.QingBiaoCommon
                         {
                             try
                             {
-                                DotZLib.Decompress(fileName, destDir + "myCodeRarTemp.zip");
+                                DotZLib.Decompress(fileName, destDir + "coderar.zip");
                             }
                             catch
                             {
@@ -91,6 +92,13 @@ namespace Alvorio.QB.QingBiaoCommon
                             }
                             codeRarFile = destDir + "coderar.zip";
                         }
+                    }
+                    else
+                    {
+                        //分册清单（gc、cost、finance 等）按类型返回
+                        dr[name] = fileName;
+                        dr[name + "File"] = fileName;
+                        dr["sqlite"] = "有数据需要导入";
                     }
                 }
                 dr["ret"] = "1";
@@ -120,6 +128,7 @@ namespace Alvorio.QB.QingBiaoCommon
 
             Dictionary<string, string> dr = new Dictionary<string, string>();
             dr.Add("ret", "0");
+            dr.Add("sqlite", "");
             try
             {
                 if (!System.IO.File.Exists(tbQDFile))
@@ -136,13 +145,14 @@ namespace Alvorio.QB.QingBiaoCommon
                 XmlNode root = doc.SelectSingleNode("DOCUMENT");
                 if (root != null)
                 {
-                    if (!string.IsNullOrEmpty(root.Attributes["Encode"].Value) && root.Attributes["ENCODE"].Value.ToLower() == "base64")
+                    if (!string.IsNullOrEmpty(root.Attributes["Encode"].Value) && root.Attributes["Encode"].Value.ToLower() == "base64")
                     {
                         byte[] content = Convert.FromBase64String(root.InnerXml);
                         System.IO.FileStream fileStream = null;
                         System.IO.BinaryWriter bs = null;
                         try
                         {
+                            tempDir = tempDir + "tbqd.zip";
                             if (System.IO.File.Exists(tempDir)) { System.IO.File.Delete(tempDir); }
                             fileStream = new System.IO.FileStream(tempDir, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
                             bs = new System.IO.BinaryWriter(fileStream);
@@ -161,7 +171,10 @@ namespace Alvorio.QB.QingBiaoCommon
                 }
 
                 string destDir = tbRarFile + @"\";
-                ZipFile.UnZipFile(tempDir, destDir, "");
+                if (System.IO.File.Exists(tempDir))
+                {
+                    ZipFile.UnZipFile(tempDir, destDir, "");
+                }
 
                 if (System.IO.File.Exists(destDir + "ZBDJInfo.XML"))
                 {
@@ -197,7 +210,7 @@ namespace Alvorio.QB.QingBiaoCommon
                         {
                             try
                             {
-                                DotZLib.Decompress(fileName, destDir + "myTemp.zip");
+                                DotZLib.Decompress(fileName, destDir + "code.zip");
                             }
                             catch
                             {
@@ -213,7 +226,7 @@ namespace Alvorio.QB.QingBiaoCommon
                         {
                             try
                             {
-                                DotZLib.Decompress(fileName, destDir + "myCodeRarTemp.zip");
+                                DotZLib.Decompress(fileName, destDir + "coderar.zip");
                             }
                             catch
                             {
@@ -221,6 +234,13 @@ namespace Alvorio.QB.QingBiaoCommon
                             }
                             codeRarFile = destDir + "coderar.zip";
                         }
+                    }
+                    else
+                    {
+                        //分册清单（gc、cost、finance 等）按类型返回
+                        dr[name] = fileName;
+                        dr[name + "File"] = fileName;
+                        dr["sqlite"] = "有数据需要导入";
                     }
                 }
                 dr["ret"] = "1";
@@ -265,7 +285,7 @@ namespace Alvorio.QB.QingBiaoCommon
                 {
                     return false;
                 }
-                if (node.Attributes["ENCODE"].Value.ToLower() != "base64")
+                if (node.Attributes["Encode"].Value.ToLower() != "base64")
                 {
                     return true;
                 }

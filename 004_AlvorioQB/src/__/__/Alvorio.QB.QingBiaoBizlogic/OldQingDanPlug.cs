@@ -95,12 +95,13 @@ namespace Alvorio.QB.QingBiaoBizlogic
                 throw new Exception(Alvorio.QB.QingBiaoCommon.AlvorioQBProperties.AlvorioQBSetting.AreaCodeName + areaCode + "暂不支持请按华北旧版清标导入清单！");
             }
             SQLiteFunction.RegisterFunction(typeof(OldQingDanPlug.Round));
-            this.db = DatabaseFactory.CreateDatabase(path + this._dbPath, "SQLiteDataBase");
+            this.db = DatabaseFactory.CreateDatabase("Data Source=" + path + this._dbPath, "SQLiteDataBase");
             this.conn = db.CreateConnection();
             this.conn.Open();
 
             this._assWrite = Assembly.LoadFile(this._fileWrite);
             QingBiaoFactory.QDassembly = this._assWrite;
+            this.mQDImport = new MultiQDImport(zbQDFile, tbQDFile, db, conn, this._fileWrite, areaCode, xsdCheckPath, bar, msgLb, percentLb);
         }
         /// <summary>
         /// 启动

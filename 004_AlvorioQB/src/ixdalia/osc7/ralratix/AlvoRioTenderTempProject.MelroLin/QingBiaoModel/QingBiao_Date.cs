@@ -37,14 +37,12 @@ namespace Alvorio.QB.QingBiaoModel
             listQDTBQingDan = new List<QD_TB_QingDan>();
             listQDCsXmQingDan =new List<QD_CsXm_QingDan>();
             DicQDDataErrors = new Dictionary<string, List<QD_Data_Errors>>();
-            DicQDDataErrors.Add("查询文件数据源", new List<QD_Data_Errors>());
-            DicQDDataErrors.Add("查询厂商响应数据源", new List<QD_Data_Errors>());
-            DicQDDataErrors.Add("数据库Ken_APP_Data_Tender中被评审厂商保证金信息为空", new List<QD_Data_Errors>());
-            DicQDDataErrors.Add("数据库Ken_APP_Data_Tender中被评审厂商报价文件大纲号有误", new List<QD_Data_Errors>());
-            DicQDDataErrors.Add("查询数据库中的建标单位询标工作量表", new List<QD_Data_Errors>());
-            DicQDDataErrors.Add("查询数据库中的建标单位询标工作量表.计算项目", new List<QD_Data_Errors>());
-            DicQDDataErrors.Add("获取招标文件中投标人须知中计算机打印填写", new List<QD_Data_Errors>());
-            DicQDDataErrors.Add("清单报价分析.特殊标记", new List<QD_Data_Errors>());
+            //键为检查项名称（DQCheckItem 中的 name），由 NewQingBiaoDataHelper 填入
+            foreach (string checkItem in new[] { "清单记录遗漏", "清单记录多余", "清单记录重复", "未计价或未综合计价清单", "单价和合价为0的清单", "项目编码重复",
+                "工程量与招标清单不一致", "清单合价不符合计算规则", "投标清单合计检查错误", "单价偏高的清单" })
+            {
+                DicQDDataErrors.Add(checkItem, new List<QD_Data_Errors>());
+            }
             BphBjInfo = new BphInfo();
             AnBiaoInfo = new QingBiao_Data_AnBiao();
             listAnBiaoErrDetail = new List<QingBiao_Data_AnBiaoErrDetail>();
