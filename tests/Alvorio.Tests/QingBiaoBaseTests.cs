@@ -102,7 +102,7 @@ namespace Alvorio.Tests
             Assert.Contains("FROM QD_TB_QingDan", sql.listNewCheckSqlBsjc.Single(b => b.Table == "工程量清单").Sql);
             Assert.Equal(new[] { "TbZj", "TbCsf" }, sql.listNewCheckSqlKzj.Select(k => k.Type));
             Assert.Equal(new[] { "BiaoDuanDatabase", "BiaoDuanMessage" }, sql.listNewCheckSqlTbtz.Select(k => k.Type));
-            Assert.Equal(8, GlobalQingBiao.gSql.oldCheckSql.listOldCheckSqlBsjc.Count);
+            Assert.Equal(13, GlobalQingBiao.gSql.oldCheckSql.listOldCheckSqlBsjc.Count);
         }
 
         [Fact]

@@ -125,19 +125,13 @@ namespace Alvorio.Tests
                 bool ok = QingBiaoCommonHelper.QBPrepare(a[2], a[3], a[4], a[0], form, bar, msg, percent, "1");
                 QingBiao_Date date = GlobalQingBiao.gDate;
                 List<string> result = new List<string> { ok + " " + bar.Value + " " + percent.Text + string.Concat(dialogs) };
-                if (GlobalQingBiao.gPro.IsNewQb)
-                {
-                    result.AddRange(date.DicQDDataErrors.SelectMany(d => d.Value.Select(e => Row(d.Key, e.DanWeiGCNo, e.Bh, e.Mc, e.StrRight, e.StrError))));
-                    result.Add("未计价 " + date.listQDTBQingDan.Count + "，投标单位 " + date.gTbtz_Qdxx.qdtbdw + "，加密锁 "
-                        + string.Join(",", date.gTbtz_Qdxx.listTbTz_QingDanMessage.Select(m => m.Qdjmssh)) + "，总价 " + string.Join(",", date.listKzjBj_TbZj));
-                }
-                else
-                {
-                    result.AddRange(date.listQingDanAccordCheck.Select(e => Row(e.ErrorType, e.DanWeiGCNo, e.QingDanNO, e.QingDanName, e.RightContent, e.ErrorContent)));
-                    result.Add("未计价 " + date.listQingDanItem.Count + "，投标单位 " + date.gTbtz_Qdxx.qdtbdw + "，加密锁 "
-                        + string.Join(",", date.gTbtz_Qdxx.listTbTz_QingDanMessage.Select(m => m.Qdjmssh)) + "，总价 " + string.Join(",", date.listKzjBj_TbZj));
-                }
-                result.Add("结果表 " + string.Join(",", GlobalQingBiao.gSet.showDQCheckInfo.Select(c => c.Table + "=" + QingBiaoCommonHelper.getCheckItemResultCnt(c.Table))));
+                bool isNew = GlobalQingBiao.gPro.IsNewQb;
+                result.AddRange(isNew ? date.DicQDDataErrors.SelectMany(d => d.Value.Select(e => Row(d.Key, e.DanWeiGCNo, e.Bh, e.Mc, e.StrRight, e.StrError)))
+                    : date.listQingDanAccordCheck.Select(e => Row(e.ErrorType, e.DanWeiGCNo, e.QingDanNO, e.QingDanName, e.RightContent, e.ErrorContent)));
+                result.Add("未计价 " + (isNew ? date.listQDTBQingDan.Count : date.listQingDanItem.Count) + "，投标单位 " + date.gTbtz_Qdxx.qdtbdw + "，加密锁 "
+                    + string.Join(",", (date.gTbtz_Qdxx.listTbTz_QingDanMessage ?? new List<QingBiao_Data_TbTz_QingDanMessage>()).Select(m => m.Qdjmssh))
+                    + "，总价 " + string.Join(",", date.listKzjBj_TbZj));
+                result.Add("结果表 " + string.Join(",", (GlobalQingBiao.gSet.showDQCheckInfo ?? new List<QingBiao_Set_DQCheckInfoMx>()).Select(c => c.Table + "=" + QingBiaoCommonHelper.getCheckItemResultCnt(c.Table))));
                 AppDomain.CurrentDomain.SetData("result", result.ToArray());
             }
         }
@@ -175,6 +169,150 @@ namespace Alvorio.Tests
             Assert.Equal(summary, result[result.Length - 2]);
             Assert.Equal("结果表 LDJLYL=1,LDJLDY=1,LDJLCF=0,GCLBYZ=1,WJJ=0,DJHZ=0,DJJSZ=1,HJJC=1,DJPG=1,HBCF=0,工程量清单=0,措施项目=2", result[result.Length - 1]);
             Assert.True(File.Exists(Program + area + "/1.0/GB50500-2013.xsd"));
+        }
+
+        [Fact]
+        public void CleanBidGivesNoFaults()
+        {
+            StartServer();
+            string samples = Path.Combine(work, "samples");
+            string[] result = QBPrepare("AREA_CODE", "441900", Path.Combine(samples, "zb.xml"), Path.Combine(samples, "tb-clean.xml"), Path.Combine(samples, "kzj.xml"));
+
+            Assert.Equal(new[]
+            {
+                "True 100 100%",
+                "未计价 0，投标单位 东莞市恒基建筑工程有限公司，加密锁 QD-LOCK-0001,QD-LOCK-0002，总价 228835,239800,-0.05",
+                "结果表 LDJLYL=0,LDJLDY=0,LDJLCF=0,GCLBYZ=0,WJJ=0,DJHZ=0,DJJSZ=0,HJJC=0,DJPG=0,HBCF=0,工程量清单=0,措施项目=2"
+            }, result);
+        }
+
+        /// <summary>
+        /// 新库清标前先做 XSD 校验：不合规范的投标清单不进入清标，提示投标清单格式错误
+        /// </summary>
+        [Fact]
+        public void InvalidBidIsRefusedBeforeTheCheck()
+        {
+            StartServer();
+            string samples = Path.Combine(work, "samples");
+            string bad = Path.Combine(work, "tb-bad.xml");
+            File.WriteAllText(bad, File.ReadAllText(Path.Combine(samples, "tb-clean.xml")).Replace("Sl=\"980\"", "Sl=\"九百八十\""));
+            string[] result = QBPrepare("AREA_CODE", "441900", Path.Combine(samples, "zb.xml"), bad, Path.Combine(samples, "kzj.xml"));
+
+            Assert.StartsWith("False ", result[0]);
+            Assert.Contains("投标报价工程量清单格式错误", result[0]);
+            Assert.StartsWith("未计价 0，投标单位 ，加密锁 ，总价", result[1]);
+        }
+
+        /// <summary>在程序应用域里按地区的规范 GB50500-2013 校验清单，返回 [合规清单的结果, 不合规清单的结果, 清单自身规范的校验]</summary>
+        private static void XsdCheckInProgram()
+        {
+            string[] a = (string[])AppDomain.CurrentDomain.GetData("args");
+            AppDomain.CurrentDomain.SetData("result", new[]
+            {
+                XSDCheckHelper.XsdCheck("", "", "", a[0], "", "", "AREA_CODE", "GB50500-2013", "1", "441900"),
+                XSDCheckHelper.XsdCheck("", "", "", a[1], "", "", "AREA_CODE", "GB50500-2013", "1", "441900"),
+                XSDCheckHelper.ChecXSD("AREA_CODE", a[0], "", "GB50500-2013", "441900", "", "1") + " " + XSDCheckHelper.ChecXSD("AREA_CODE", a[1], "", "GB50500-2013", "441900", "", "1")
+            });
+        }
+
+        [Fact]
+        public void XsdCheckPassesValidBillAndNamesTheElementOfAnInvalidOne()
+        {
+            Copy(Path.Combine(Data, "downloads", "XSD"), Program.TrimEnd(Path.DirectorySeparatorChar));
+            string good = Path.Combine(work, "samples", "kzj.xml");
+            string bad = Path.Combine(work, "kzj-bad.xml");
+            File.WriteAllText(bad, File.ReadAllText(good).Replace("Bh=\"011407001001\"", "Bh=\"0114070\""));
+            string[] result = (string[])RunInProgram(XsdCheckInProgram, good, bad);
+
+            Assert.Equal("", result[0]);
+            Assert.Contains("BioDataSheet/DanWeiGc/QingDan", result[1]);
+            Assert.Contains("Bh", result[1]);
+            Assert.Equal("True False", result[2]);
+        }
+
+        /// <summary>
+        /// 城市编码前两位按编译器的字符串 switch 散列（FNV-1a）选地区的 XSD 插件，没有专门插件的地区为空
+        /// </summary>
+        [Fact]
+        public void CityCodePicksTheAreaXsdPlugin()
+        {
+            XSDCommonHelper helper = new XSDCommonHelper("", "", "", "", "", "", false);
+            Assert.Equal("SX", helper.GetXSDAreaCode("320500"));
+            Assert.Equal("EPROINT", helper.GetXSDAreaCode("450100"));
+            Assert.Equal("", helper.GetXSDAreaCode("441900"));
+        }
+
+        /// <summary>
+        /// 投标文件封装包：zip 包或 app 信封都分离出 document.xml（清单）与 app.txt，调用方所用的名称都有值
+        /// </summary>
+        [Fact]
+        public void SeparateTBSplitsZipPackageAndAppEnvelope()
+        {
+            QBFileDecompressHelper helper = new QBFileDecompressHelper();
+            dynamic zip = helper.SeparateTB(Path.Combine(work, "samples", "tb.E6"), Path.Combine(work, "zip") + "/");
+            XmlDocument doc = new XmlDocument();
+            doc.Load((string)zip.JBInfoPath);
+            Assert.Equal("BioDataSheet", doc.DocumentElement.Name);
+            Assert.Contains("东莞市恒基建筑工程有限公司", File.ReadAllText((string)zip.VersionPath));
+            Assert.Equal((string)zip.JBInfoPath, (string)zip.DBFilePath);
+
+            string envelope = Path.Combine(work, "tb-app.E6");
+            File.WriteAllText(envelope, "<app DWName=\"东莞市恒基建筑工程有限公司\"><data>c2lnbg==</data><file>"
+                + File.ReadAllText(Path.Combine(work, "samples", "tb-clean.xml")).Substring(39) + "</file></app>");
+            dynamic app = helper.SeparateTB(envelope, Path.Combine(work, "app") + "/");
+            doc.Load((string)app.JBInfoPath);
+            Assert.Equal("TB", doc.SelectSingleNode("app/file/BioDataSheet/BaseInfo/@QDLx").Value);
+            Assert.Contains("<data>c2lnbg==</data>", File.ReadAllText((string)app.VersionPath));
+        }
+
+        /// <summary>
+        /// zlib 文件（4 字节原长加 zlib 流）解压还原；base64 正文的投标分册文件解出知识树索引与各册
+        /// </summary>
+        [Fact]
+        public void ZlibFileAndBase64PartsAreUnpacked()
+        {
+            byte[] bill = File.ReadAllBytes(Path.Combine(work, "samples", "zb.xml"));
+            string zlib = Path.Combine(work, "zb.zlib");
+            using (FileStream fs = File.Create(zlib))
+            {
+                fs.Write(BitConverter.GetBytes(bill.Length), 0, 4);
+                using (DeflaterOutputStream z = new DeflaterOutputStream(fs))
+                {
+                    z.Write(bill, 0, bill.Length);
+                }
+            }
+            Assert.Equal("3", new QBFileTypeHelper().JudgeQBFile(zlib).msg);
+            string xml = new QBFileDecompressHelper().GetDecompressFilePath("ZBFile", zlib, "", Path.Combine(work, "zb-unzlib.xml"));
+            Assert.Equal(bill, File.ReadAllBytes(xml));
+
+            string dir = Path.Combine(work, "doc");
+            Directory.CreateDirectory(dir);
+            string tb = Path.Combine(dir, "tb.xml");
+            byte[] parts = File.ReadAllBytes(Path.Combine(work, "samples", "multi", "zb.bdcqd"));
+            File.WriteAllText(tb, "<DOCUMENT Encode=\"base64\">" + Convert.ToBase64String(parts) + "</DOCUMENT>");
+            Dictionary<string, string> files = new SplitZTBFileUtil().SplitNXTBZipFile(tb);
+            Assert.Equal("有数据需要导入", files["sqlite"]);
+            Assert.Equal(File.ReadAllText(Path.Combine(dir, "databus", "gc01")), File.ReadAllText(files["gcFile"]));
+            Assert.True(File.Exists(files["costFile"]));
+        }
+
+        /// <summary>
+        /// 广西控制价文件（NoteContent 中 base64 的文件清单）解出 BD 包；招标文件 zip 中取出经济标清单
+        /// </summary>
+        [Fact]
+        public void Base64NoteAndTenderZipGiveTheirBills()
+        {
+            byte[] bd = File.ReadAllBytes(Path.Combine(work, "samples", "multi", "zb.bdcqd"));
+            string root = "<FileRoot><NoteFiles><NoteFile EliminateID=\"1\" NoteName=\"bd.zip\" FileName=\"bd.zip\"><Content>" + Convert.ToBase64String(bd) + "</Content></NoteFile></NoteFiles></FileRoot>";
+            string kzj = Path.Combine(work, "kzj.GXKZJ");
+            File.WriteAllText(kzj, "<Root><NoteContent>" + Convert.ToBase64String(Encoding.UTF8.GetBytes(root)) + "</NoteContent></Root>");
+            string bdFile = new KzjOperate().SeparateBDFile(kzj, "DQGuangXi");
+            Assert.Equal(bd, File.ReadAllBytes(bdFile));
+
+            ZBFileInfo info = new ZBFileInfo();
+            info.tmpPath = Path.Combine(work, "eco");
+            string eco = info.GetEcoXml(Path.Combine(work, "samples", "tb.E6"));
+            Assert.EndsWith("document.xml", eco);
         }
     }
 }
