@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvteLio.AnBiaoOptimization.Bizlogic;
 using Alvorio.QB.ZLGLEntity;
+using Alvorio.QB.AnBiaoBizlogic;
 using Alvorio.CommonUI.Forms;
 using Alvorio.ZTBIntelligentEvaluation.Common;
 
