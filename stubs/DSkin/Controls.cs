@@ -44,6 +44,16 @@ namespace DSkin.Controls
         public Padding TextPadding { get; set; }
         public int TextPixelHeightPadding { get; set; }
         public bool TransparentChildControls { get; set; }
+
+        /// <summary>DSkin 的标签按文字伸展：设计时没有文字（宽 2）的标签有了文字后按文字定宽</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (Width <= 2 && Text != "")
+            {
+                AutoSize = true;
+            }
+        }
     }
 
     public class DSkinButton : Button

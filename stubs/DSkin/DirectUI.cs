@@ -91,6 +91,7 @@ namespace DSkin.DirectUI
 
         public DuiBaseControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Borders = new Borders();
         }
 

@@ -179,7 +179,7 @@ namespace EvteLio.AnBiaoOptimization
             this.ShowInTaskbar = false;
             this.ShowShadow = true;
             this.ShowSystemButtons = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "暗标检查";
             this.Shown += new System.EventHandler(this.frmCheckNew_Shown);
             this.ResumeLayout(false);

@@ -43,7 +43,7 @@ namespace EvteLio.AnBiaoOptimization
                 string str2 = fileNames[i];
                 str = str + str2 + ";";
             }
-            this.txtTechFilePath.Text = str.TrimEnd("".ToCharArray());
+            this.txtTechFilePath.Text = str.TrimEnd(';');
             this.dSkinToolTip.SetToolTip(this.txtTechFilePath, str);
         }
 
@@ -53,7 +53,7 @@ namespace EvteLio.AnBiaoOptimization
             {
                 return;
             }
-            if (this.txtTechFilePath.Text.Equals(""))
+            if (this.selectFiles == null || this.txtTechFilePath.Text.Equals(""))
             {
                 new MessageForm("请先选择备案包", 2).ShowDialog(this);
                 return;
@@ -92,6 +92,14 @@ namespace EvteLio.AnBiaoOptimization
             {
                 return;
             }
+            this.CheckFiles(dwName, strArray, anbiaoformatPath);
+        }
+
+        /// <summary>
+        /// 读到加密锁单位后：分离清表包并核对单位，检查文件是否被占用，打开检查窗体
+        /// </summary>
+        public void CheckFiles(string dwName, string[] strArray, string anbiaoformatPath)
+        {
             GlobalQingBiao.gPro.DWName = dwName;
             if (this.txtTechFilePath.Text.ToLower().EndsWith("." + this.FileFilter.ToLower()))
             {
@@ -190,6 +198,7 @@ namespace EvteLio.AnBiaoOptimization
         private void frmChooseFile_Load(object sender, EventArgs e)
         {
             Sense5.GetSense5Key((Alvorio.QB.ZLGLSenDog5.callback)null);
+            new Bizlogic.UpdateThread().SoftUpdate(false, this);
         }
 
         public bool ExistFormatTxtPath()

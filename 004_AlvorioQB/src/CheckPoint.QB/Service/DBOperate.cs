@@ -31,7 +31,7 @@ namespace Alvorio.QB.AnBiaoBizlogic
         /// <returns>错误信息列表</returns>
         public List<CheckPointError> GetErrorInfo(string cpType)
         {
-            string sql = "select cp_type as CpType, cp as CP, error_desc as MSG, line as Line, checkpoint_id as CheckPointId FROM check_point_error WHERE cp_type = @cpType";
+            string sql = "select cp_type as CheckPointType, cp as CheckPointName, requirement as CheckPointRequirement, doc_name as DocName, section_index as SectionIndex, cast(line as text) as ErrorParagraph, cast(run as text) as ErrorRun, error_summary as ErrorSummary, error_desc as ErrorSummaryDetail, check_date as Date, checkpoint_id as CheckPointId FROM check_point_error WHERE cp_type = @cpType";
             var result = connection.Query<CheckPointError>(sql, new { cpType });
             return result.ToList();
         }
@@ -42,7 +42,7 @@ namespace Alvorio.QB.AnBiaoBizlogic
         /// <returns>错误信息列表</returns>
         public List<CheckPointError> GetShowErrorInfo()
         {
-            string sql = "select cp_type as CpType, cp as CP, error_desc as MSG, line as Line, checkpoint_id as CheckPointId FROM check_point_error WHERE line = 0";
+            string sql = "select cp_type as CheckPointType, cp as CheckPointName, requirement as CheckPointRequirement, doc_name as DocName, section_index as SectionIndex, cast(line as text) as ErrorParagraph, cast(run as text) as ErrorRun, error_summary as ErrorSummary, error_desc as ErrorSummaryDetail, check_date as Date, checkpoint_id as CheckPointId FROM check_point_error WHERE line = 0";
             var result = connection.Query<CheckPointError>(sql);
             return result.ToList();
         }

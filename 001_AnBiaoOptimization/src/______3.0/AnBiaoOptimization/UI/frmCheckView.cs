@@ -108,14 +108,14 @@ namespace EvteLio.AnBiaoOptimization
         private void BindGrid(List<CheckPointError> listError)
         {
             gridErrorList.Columns.Clear();
-            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "行号", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "Case_No" });
-            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "包号", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "Packer_No" });
-            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "子句号", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "Can_No" });
-            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "采购man号", Width = Convert.ToInt32(gridErrorList.Width * 0.2), DataPropertyName = "Purchase_No" });
-            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "具体信息错误项", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "Detail_Info_Item" });
-            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "具体信息错误值", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "Detail_Error_Value" });
-            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "错误原因", Width = Convert.ToInt32(gridErrorList.Width * 0.3), DataPropertyName = "Error_Reason" });
-            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "错误修改建议", Width = Convert.ToInt32(gridErrorList.Width * 0.3), DataPropertyName = "Modify_Advice" });
+            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "行号", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "ErrorParagraph" });
+            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "文档", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "DocName" });
+            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "子句号", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "ErrorRun" });
+            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "章节号", Width = Convert.ToInt32(gridErrorList.Width * 0.2), DataPropertyName = "SectionIndex" });
+            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "具体信息错误项", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "CheckPointName" });
+            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "具体信息错误值", Width = Convert.ToInt32(gridErrorList.Width * 0.1), DataPropertyName = "ErrorSummary" });
+            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "错误原因", Width = Convert.ToInt32(gridErrorList.Width * 0.3), DataPropertyName = "ErrorSummaryDetail" });
+            gridErrorList.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "错误修改建议", Width = Convert.ToInt32(gridErrorList.Width * 0.3), DataPropertyName = "CheckPointRequirement" });
 
             gridErrorList.DataSource = listError;
             foreach (DSkin.Controls.DSkinGridListRow row in gridErrorList.Rows)
