@@ -48,6 +48,12 @@ namespace Alvorio.QB.QingBiaoModel
         public static DSkin.Controls.DSkinProgressBar processBar { get; set; }
         public static DSkin.Controls.DSkinLabel processMsgLabel { get; set; }
         public static DSkin.Controls.DSkinLabel processPerLabel { get; set; }
+
+        //参数检查表导入的计价方式、是否项目管理招标、电缆类型
+        public static bool bIsQingDanFa { get; set; }
+        public static BiaoDuanKind.TenderKind TenderWay { get; set; }
+        public static bool bIsXmglzb { get; set; }
+        public static bool bIsGaoYaDianLan { get; set; }
         /// <summary>
         /// 初始化青标软件
         /// </summary>

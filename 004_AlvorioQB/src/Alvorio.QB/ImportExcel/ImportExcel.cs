@@ -27,21 +27,21 @@ namespace Alvorio.QB.QingBiaoBizlogic
         private DataTable GenExcelTable_TbZj()
         {
             DataTable gen = new DataTable();
-            gen.Columns.Add("项目编码");
-            gen.Columns.Add("项目名称");
+            gen.Columns.Add("项目");
+            gen.Columns.Add("数值");
             DataRow dataRow = gen.NewRow();
-            dataRow[0] = "投标序列";
-            dataRow[1] = ((QingBiao_Date)this.GetContext()).listKzjBj_TbZj[0];
+            dataRow[0] = "投标总价";
+            dataRow[1] = GlobalQingBiao.gDate.listKzjBj_TbZj[0];
             gen.Rows.Add(dataRow);
             DataRow dataRow2 = gen.NewRow();
-            dataRow2[0] = "报价";
-            dataRow2[1] = ((QingBiao_Date)this.GetContext()).listKzjBj_TbZj[1];
+            dataRow2[0] = "控制总价";
+            dataRow2[1] = GlobalQingBiao.gDate.listKzjBj_TbZj[1];
             gen.Rows.Add(dataRow2);
             DataRow dataRow3 = gen.NewRow();
-            dataRow3[0] = "报价轮次";
-            if (((QingBiao_Date)this.GetContext()).listKzjBj_TbZj.Count() > 2)
+            dataRow3[0] = "下浮率";
+            if (GlobalQingBiao.gDate.listKzjBj_TbZj.Count() > 2)
             {
-                dataRow3[1] = ((QingBiao_Date)this.GetContext()).listKzjBj_TbZj[2];
+                dataRow3[1] = GlobalQingBiao.gDate.listKzjBj_TbZj[2];
             }
 
             gen.Rows.Add(dataRow3);
@@ -55,44 +55,44 @@ namespace Alvorio.QB.QingBiaoBizlogic
         private DataTable GenExcelTable_TbDj()
         {
             DataTable gen = new DataTable();
-            gen.Columns.Add("项目成员编号", typeof(int));
-            gen.Columns.Add("项目成员姓名", typeof(string));
-            gen.Columns.Add("专业", typeof(string));
-            gen.Columns.Add("序列编号", typeof(string));
-            gen.Columns.Add("序列名称", typeof(string));
-            gen.Columns.Add("报价费率(%)", typeof(double));
-            gen.Columns.Add("限价下降比例(%)", typeof(double));
-            gen.Columns.Add("进入清单(是否参与计分)", typeof(string));
+            gen.Columns.Add("序号", typeof(int));
+            gen.Columns.Add("单位工程", typeof(string));
+            gen.Columns.Add("项目编码", typeof(string));
+            gen.Columns.Add("项目名称", typeof(string));
+            gen.Columns.Add("项目特征", typeof(string));
+            gen.Columns.Add("投标综合单价", typeof(double));
+            gen.Columns.Add("控制价综合单价", typeof(double));
+            gen.Columns.Add("偏差率", typeof(string));
 
-            if (((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx != null)
+            if (GlobalQingBiao.gDate.listKzjBj_TbDjSx != null && GlobalQingBiao.gDate.listKzjBj_TbDjSx.Count > 0)
             {
-                for (int j = 0; j < ((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx.Count; j++)
+                for (int j = 0; j < GlobalQingBiao.gDate.listKzjBj_TbDjSx.Count; j++)
                 {
                     DataRow dataRow = gen.NewRow();
-                    dataRow["项目成员编号"] = Convert.ToInt32(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Rcbh);
-                    dataRow["项目成员姓名"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Rcmc);
-                    dataRow["专业"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Zymc);
-                    dataRow["序列编号"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Xzbh);
-                    dataRow["序列名称"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Xzmc);
-                    dataRow["报价费率(%)"] = string.IsNullOrEmpty(Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Bjfl)) ? "0" : Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Bjfl);
-                    dataRow["限价下降比例(%)"] = string.IsNullOrEmpty(Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Xjxjbl)) ? "0" : Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Xjxjbl);
-                    dataRow["进入清单(是否参与计分)"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDjSx[j].Sfxjql);
+                    dataRow["序号"] = Convert.ToInt32(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].Row_ID);
+                    dataRow["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].DanWeiGCName);
+                    dataRow["项目编码"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].QingDanNO);
+                    dataRow["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].QingDanName);
+                    dataRow["项目特征"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].XiangMuTZ);
+                    dataRow["投标综合单价"] = string.IsNullOrEmpty(Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].ZongHeUnitPrice)) ? "0" : Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].ZongHeUnitPrice);
+                    dataRow["控制价综合单价"] = string.IsNullOrEmpty(Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].ZongHeTotalPrice)) ? "0" : Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].ZongHeTotalPrice);
+                    dataRow["偏差率"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDjSx[j].ShowUnitPercent);
                     gen.Rows.Add(dataRow);
                 }
             }
             else
             {
-                for (int i = 0; i < ((QingBiao_Date)this.GetContext()).listKzjBj_TbDj.Count; i++)
+                for (int i = 0; i < GlobalQingBiao.gDate.listKzjBj_TbDj.Count; i++)
                 {
                     DataRow dataRow2 = gen.NewRow();
-                    dataRow2["项目成员编号"] = Convert.ToInt32(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Rcbh);
-                    dataRow2["项目成员姓名"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Rcmc);
-                    dataRow2["专业"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Zymc);
-                    dataRow2["序列编号"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Xzbh);
-                    dataRow2["序列名称"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Xzmc);
-                    dataRow2["报价费率(%)"] = string.IsNullOrEmpty(Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Bjfl)) ? "0" : Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Bjfl);
-                    dataRow2["限价下降比例(%)"] = string.IsNullOrEmpty(Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Xjxjbl)) ? "0" : Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Xjxjbl);
-                    dataRow2["进入清单(是否参与计分)"] = Convert.ToString(((QingBiao_Date)this.GetContext()).listKzjBj_TbDj[i].Sfxjql);
+                    dataRow2["序号"] = Convert.ToInt32(GlobalQingBiao.gDate.listKzjBj_TbDj[i].Row_ID);
+                    dataRow2["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].DanWeiGCName);
+                    dataRow2["项目编码"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].QingDanNO);
+                    dataRow2["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].QingDanName);
+                    dataRow2["项目特征"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].XiangMuTZ);
+                    dataRow2["投标综合单价"] = string.IsNullOrEmpty(Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].ZongHeUnitPrice)) ? "0" : Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].ZongHeUnitPrice);
+                    dataRow2["控制价综合单价"] = string.IsNullOrEmpty(Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].ZongHeTotalPrice)) ? "0" : Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].ZongHeTotalPrice);
+                    dataRow2["偏差率"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_TbDj[i].ShowUnitPercent);
                     gen.Rows.Add(dataRow2);
                 }
             }

@@ -11,7 +11,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
     public partial class ImportExcel
     {
         /// <summary>
-        /// 读取Excel 内容转DataSet
+        /// 各检查项的结果表（表名为检查项名称）加入DataSet
         /// </summary>
         public void Sheet_qdj(string filePath, List<QingBiao_Set_DQCheckInfoMx> list)
         {
@@ -21,30 +21,17 @@ namespace Alvorio.QB.QingBiaoBizlogic
                 string f = (string)k.Table;
                 switch (f)
                 {
-                    case PublicCs.ZB_TD_BK:
-                        table = Sheet_jscwjc();
-                        break;
-                    case PublicCs.ZB_TD_WLY:
+                    case "工程量清单":
                         table = Sheet_qddjwlylb();
                         break;
-                    case PublicCs.ZB_TD_XMFH:
-                        table = Sheet_qtxmfhxjc();
-                        break;
-                    case PublicCs.ZB_TD_CSXMFH:
-                        table = Sheet_csxmfhxjc();
-                        break;
-                    case PublicCs.ZB_TD_CSDJW:
+                    case "措施项目":
                         table = Sheet_csdjwljc();
                         break;
-                    case PublicCs.ZB_TD_QF:
-                        table = Sheet_qfjc();
-                        break;
-                    case PublicCs.ZB_TD_QDFH:
-                        table = Sheet_qdfhxjc();
-                        break;
                     default:
-                        continue;
+                        table = Sheet_qdfhxjc(k.Mc);
+                        break;
                 }
+                table.TableName = k.Mc;
                 ds.Tables.Add(table);
             }
         }

@@ -1,5 +1,5 @@
+using System;
 using System.Data;
-using AlvorioCommon;
 using Alvorio.QB.QingBiaoModel;
 
 namespace Alvorio.QB.QingBiaoBizlogic {
@@ -7,44 +7,44 @@ namespace Alvorio.QB.QingBiaoBizlogic {
 		public DataTable Sheet_csdjwljc(){
 
 			DataTable dataTable = new DataTable();
-			dataTable.TableName = "其他行政监管警告";
-			dataTable.Columns.Add(@"标段号", typeof(string));
-			dataTable.Columns.Add(@"甲方签订合同名称", typeof(string));
-			dataTable.Columns.Add(@"乙方签订合同名称", typeof(string));
-			dataTable.Columns.Add(@"甲方最终结算金额(元)", typeof(string));
-			dataTable.Columns.Add(@"乙方最终结算金额(元)", typeof(string));
-			dataTable.Columns.Add(@"甲方扣除违约金比例金额", typeof(string));
-			dataTable.Columns.Add(@"违约金额计提方", typeof(string));
-			dataTable.Columns.Add(@"异议后违约金额(元)", typeof(string));
-			if (IsQingDanCheck(GetCheckType()))
+			dataTable.TableName = "措施项目清单";
+			dataTable.Columns.Add(@"单位工程编号", typeof(string));
+			dataTable.Columns.Add(@"单位工程", typeof(string));
+			dataTable.Columns.Add(@"类别", typeof(string));
+			dataTable.Columns.Add(@"序号", typeof(string));
+			dataTable.Columns.Add(@"项目名称", typeof(string));
+			dataTable.Columns.Add(@"费率", typeof(string));
+			dataTable.Columns.Add(@"单位", typeof(string));
+			dataTable.Columns.Add(@"金额", typeof(string));
+			if (GlobalQingBiao.gPro.IsNewQb)
 			{
-				for (int i = 0; i < ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan.Count; i++)
+				for (int i = 0; i < GlobalQingBiao.gDate.listQDCsXmQingDan.Count; i++)
 				{
 					DataRow dataRow = dataTable.NewRow();
-					dataRow["标段号"] = ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan[i].b标段号.ToString();
-					dataRow["甲方签订合同名称"] = ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan[i].j甲方签订合.ToString();
-					dataRow["乙方签订合同名称"] = ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan[i].y乙方签订合.ToString();
-					dataRow["甲方最终结算金额(元)"] = ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan[i].j甲方最终结.ToString();
-					dataRow["乙方最终结算金额(元)"] = ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan[i].y乙方最终结.ToString();
-					dataRow["甲方扣除违约金比例金额"] = ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan[i].fl.ToString();
-					dataRow["违约金额计提方"] = ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan[i].w违约金额计.ToString();
-					dataRow["异议后违约金额(元)"] = ((QingBiao_Date)GetQBDate()).listQDCsXmQingDan[i].je.ToString();
+					dataRow["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.listQDCsXmQingDan[i].DanWeiGCNo);
+					dataRow["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listQDCsXmQingDan[i].DanWeiGCName);
+					dataRow["类别"] = Convert.ToString(GlobalQingBiao.gDate.listQDCsXmQingDan[i].lb);
+					dataRow["序号"] = Convert.ToString(GlobalQingBiao.gDate.listQDCsXmQingDan[i].xh);
+					dataRow["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listQDCsXmQingDan[i].mc);
+					dataRow["费率"] = Convert.ToString(GlobalQingBiao.gDate.listQDCsXmQingDan[i].fl);
+					dataRow["单位"] = Convert.ToString(GlobalQingBiao.gDate.listQDCsXmQingDan[i].Unit);
+					dataRow["金额"] = Convert.ToString(GlobalQingBiao.gDate.listQDCsXmQingDan[i].je);
 					dataTable.Rows.Add(dataRow);
 				}
 			}
 			else
 			{
-				for (int i = 0; i < ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck.Count; i++)
+				for (int i = 0; i < GlobalQingBiao.gDate.listMeasuresXMCheck.Count; i++)
 				{
 					DataRow dataRow = dataTable.NewRow();
-					dataRow["标段号"] = ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck[i].b标段号.ToString();
-					dataRow["甲方签订合同名称"] = ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck[i].j甲方签订合.ToString();
-					dataRow["乙方签订合同名称"] = ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck[i].y乙方签订合.ToString();
-					dataRow["甲方最终结算金额(元)"] = ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck[i].j甲方最终结.ToString();
-					dataRow["乙方最终结算金额(元)"] = ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck[i].y乙方最终结.ToString();
-					dataRow["甲方扣除违约金比例金额"] = ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck[i].fl.ToString();
-					dataRow["违约金额计提方"] = ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck[i].w违约金额计.ToString();
-					dataRow["异议后违约金额(元)"] = ((QingBiao_Date)GetQBDate()).listMeasuresXMCheck[i].je.ToString();
+					dataRow["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.listMeasuresXMCheck[i].DanWeiGCNo);
+					dataRow["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listMeasuresXMCheck[i].DanWeiGCName);
+					dataRow["类别"] = Convert.ToString(GlobalQingBiao.gDate.listMeasuresXMCheck[i].lb);
+					dataRow["序号"] = Convert.ToString(GlobalQingBiao.gDate.listMeasuresXMCheck[i].xh);
+					dataRow["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listMeasuresXMCheck[i].mc);
+					dataRow["费率"] = Convert.ToString(GlobalQingBiao.gDate.listMeasuresXMCheck[i].fl);
+					dataRow["单位"] = Convert.ToString(GlobalQingBiao.gDate.listMeasuresXMCheck[i].Unit);
+					dataRow["金额"] = Convert.ToString(GlobalQingBiao.gDate.listMeasuresXMCheck[i].je);
 					dataTable.Rows.Add(dataRow);
 				}
 			}
@@ -55,44 +55,44 @@ namespace Alvorio.QB.QingBiaoBizlogic {
 		{
 
 			DataTable dataTable = new DataTable();
-			dataTable.TableName = "其他项目扣分表";
-			dataTable.Columns.Add(@"项目编号", typeof(string));
-			dataTable.Columns.Add(@"招标项目名称", typeof(string));
-			dataTable.Columns.Add(@"其他事项扣分依据", typeof(string));
-			dataTable.Columns.Add(@"扣分分值", typeof(string));
-			dataTable.Columns.Add(@"事项", typeof(string));
-			dataTable.Columns.Add(@"事项内容描述", typeof(string));
-			dataTable.Columns.Add(@"当前状态", typeof(string));
-			dataTable.Columns.Add(@"备注", typeof(string));
-			if (IsQingDanCheck(GetCheckType()))
+			dataTable.TableName = "其他项目符合性检查";
+			dataTable.Columns.Add(@"单位工程编号", typeof(string));
+			dataTable.Columns.Add(@"单位工程", typeof(string));
+			dataTable.Columns.Add(@"序号", typeof(string));
+			dataTable.Columns.Add(@"项目名称", typeof(string));
+			dataTable.Columns.Add(@"错误类型", typeof(string));
+			dataTable.Columns.Add(@"错误描述", typeof(string));
+			dataTable.Columns.Add(@"实为", typeof(string));
+			dataTable.Columns.Add(@"应为", typeof(string));
+			if (GlobalQingBiao.gPro.IsNewQb)
 			{
-				for (int i = 0; i < ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"].Count; i++)
+				for (int i = 0; i < GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"].Count; i++)
 				{
 					DataRow dataRow = dataTable.NewRow();
-					dataRow["项目编号"] = ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"][i].项目编号.ToString();
-					dataRow["招标项目名称"] = ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"][i].招标项目名称.ToString();
-					dataRow["其他事项扣分依据"] = ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"][i].其他事项扣分依据.ToString();
-					dataRow["扣分分值"] = ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"][i].扣分分值.ToString();
-					dataRow["事项"] = ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"][i].事项.ToString();
-					dataRow["事项内容描述"] = ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"][i].事项内容描述.ToString();
-					dataRow["当前状态"] = ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"][i].当前状态.ToString();
-					dataRow["备注"] = ((QingBiao_Date)GetQBDate()).DicQDDataErrors["others_checkQingqiu"][i].备注.ToString();
+					dataRow["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"][i].DanWeiGCNo);
+					dataRow["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"][i].DanWeiGCName);
+					dataRow["序号"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"][i].Xh);
+					dataRow["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"][i].Mc);
+					dataRow["错误类型"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"][i].CheckType);
+					dataRow["错误描述"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"][i].Summary);
+					dataRow["实为"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"][i].StrError);
+					dataRow["应为"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["others_checkQingqiu"][i].StrRight);
 					dataTable.Rows.Add(dataRow);
 				}
 			}
 			else
 			{
-				for (int i = 0; i < ((QingBiao_Date)GetQBDate()).listOtherAccordCheck.Count; i++)
+				for (int i = 0; i < GlobalQingBiao.gDate.listOtherAccordCheck.Count; i++)
 				{
 					DataRow dataRow = dataTable.NewRow();
-					dataRow["项目编号"] = ((QingBiao_Date)GetQBDate()).listOtherAccordCheck[i].项目编号.ToString();
-					dataRow["招标项目名称"] = ((QingBiao_Date)GetQBDate()).listOtherAccordCheck[i].招标项目名称.ToString();
-					dataRow["其他事项扣分依据"] = ((QingBiao_Date)GetQBDate()).listOtherAccordCheck[i].其他事项扣分依据.ToString();
-					dataRow["扣分分值"] = ((QingBiao_Date)GetQBDate()).listOtherAccordCheck[i].扣分分值.ToString();
-					dataRow["事项"] = ((QingBiao_Date)GetQBDate()).listOtherAccordCheck[i].Otsx事项.ToString();
-					dataRow["事项内容描述"] = ((QingBiao_Date)GetQBDate()).listOtherAccordCheck[i].Otsxnr事项内容描述.ToString();
-					dataRow["当前状态"] = ((QingBiao_Date)GetQBDate()).listOtherAccordCheck[i].当前状态.ToString();
-					dataRow["备注"] = ((QingBiao_Date)GetQBDate()).listOtherAccordCheck[i].备注.ToString();
+					dataRow["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.listOtherAccordCheck[i].DanWeiGCNo);
+					dataRow["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listOtherAccordCheck[i].DanWeiGCName);
+					dataRow["序号"] = Convert.ToString(GlobalQingBiao.gDate.listOtherAccordCheck[i].XH);
+					dataRow["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listOtherAccordCheck[i].ItemName);
+					dataRow["错误类型"] = Convert.ToString(GlobalQingBiao.gDate.listOtherAccordCheck[i].ErrorType);
+					dataRow["错误描述"] = Convert.ToString(GlobalQingBiao.gDate.listOtherAccordCheck[i].ErrorDescription);
+					dataRow["实为"] = Convert.ToString(GlobalQingBiao.gDate.listOtherAccordCheck[i].ErrorContent);
+					dataRow["应为"] = Convert.ToString(GlobalQingBiao.gDate.listOtherAccordCheck[i].RightContent);
 					dataTable.Rows.Add(dataRow);
 				}
 			}

@@ -285,6 +285,11 @@ namespace Alvorio.QB.QingBiaoModel
             set { isWashSuccess = value; }
         }
 
+        /// <summary>
+        /// 暗标检查方式（“标注”时导出标注文件全文）
+        /// </summary>
+        public string CheckType { get; set; }
+
 
         public QingBiao_Pro()
         {

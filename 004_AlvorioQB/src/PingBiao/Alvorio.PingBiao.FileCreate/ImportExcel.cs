@@ -1,10 +1,10 @@
 using Alvorio.CommonUI.Forms;
-using Alvorio.QB.Entry.Common;
-using Alvorio.QB.PublicMethod;
 using System;
 using System.Data;
 using System.Runtime.CompilerServices;
 using Alvorio.QB.QingBiaoModel;
+using Alvorio.QB.QingBiaoHelper;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 
 namespace Alvorio.QB.QingBiaoBizlogic
 {
@@ -15,43 +15,43 @@ namespace Alvorio.QB.QingBiaoBizlogic
 		{
 			DataTable dataTable= new  DataTable();  
 			
-			dataTable.Columns.Add("RCJBJ");
-			dataTable.Columns.Add("RCJBJ_Unit");
-			dataTable.Columns.Add("ZBJBj_ExecutingTeam");
-			dataTable.Columns.Add("ZBJBj_ExecutingTeamType");
-			dataTable.Columns.Add("ZBJBj_ExecutingTeamPersonName");
-			dataTable.Columns.Add("ZBJBj_ExecutingTeamPersonID");
-			dataTable.Columns.Add("ZBJBj_ExecutingTeamPersonType");
-			dataTable.Columns.Add("ZBJBj_ExecutingTeamPersonZYZCType");	
-			if(QingBiao_Date.listKzjBj_RcjDjSx != null)
+			dataTable.Columns.Add("单位工程");
+			dataTable.Columns.Add("项目编码");
+			dataTable.Columns.Add("项目名称");
+			dataTable.Columns.Add("项目特征");
+			dataTable.Columns.Add("人工费");
+			dataTable.Columns.Add("材料费");
+			dataTable.Columns.Add("机械费");
+			dataTable.Columns.Add("管理费");	
+			if(GlobalQingBiao.gDate.listKzjBj_RcjDjSx != null && GlobalQingBiao.gDate.listKzjBj_RcjDjSx.Count > 0)
 			{
-				for(int u = 0;u< QingBiao_Date.listKzjBj_RcjDjSx.Count;u++)
+				for(int u = 0;u< GlobalQingBiao.gDate.listKzjBj_RcjDjSx.Count;u++)
 				{
 					DataRow row = dataTable.NewRow();
-					row["RCJBJ"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDjSx[u].RCJBJmx);
-					row["RCJBJ_Unit"] =QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDjSx[u].RCJBJmxDW);
-					row["ZBJBj_ExecutingTeam"] =QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDjSx[u].ZBJBjSGDW);
-					row["ZBJBj_ExecutingTeamType"] =QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDjSx[u].ZBJBjSGDWType);
-					row["ZBJBj_ExecutingTeamPersonName"] =QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDjSx[u].ZBJBj_ExecutingTeamPersonNamemx);
-					row["ZBJBj_ExecutingTeamPersonID"] =QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDjSx[u].ZBJBj_ExecutingTeamPersonIDmx);
-					row["ZBJBj_ExecutingTeamPersonType"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDjSx[u].ZBJBj_ExecutingTeamPersonTypemx);
-					row["ZBJBj_ExecutingTeamPersonZYZCType"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDjSx[u].ZBJBj_ExecutingTeamPersonZYZCTypemx);
+					row["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDjSx[u].DanWeiGCName);
+					row["项目编码"] =Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDjSx[u].QingDanNO);
+					row["项目名称"] =Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDjSx[u].QingDanName);
+					row["项目特征"] =Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDjSx[u].XiangMuTZ);
+					row["人工费"] =Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDjSx[u].ShowLaborUnitPrice);
+					row["材料费"] =Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDjSx[u].ShowMaterialUnitPrice);
+					row["机械费"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDjSx[u].ShowMachineUnitPrice);
+					row["管理费"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDjSx[u].ShowOverheadUnitPrice);
 					dataTable.Rows.Add(row);
 				}
 			}
 			else
 			{
-				for (int i = 0; i < QingBiao_Date.listKzjBj_RcjDj.Count; i++)
+				for (int i = 0; i < GlobalQingBiao.gDate.listKzjBj_RcjDj.Count; i++)
 				{
 					DataRow row = dataTable.NewRow();
-					row["RCJBJ"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDj[i].RCJBJ);
-					row["RCJBJ_Unit"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDj[i].RCJBJ_Unit);
-					row["ZBJBj_ExecutingTeam"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDj[i].ZBJBj_ExecutingTeam);
-					row["ZBJBj_ExecutingTeamType"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDj[i].ZBJBj_ExecutingTeamType);
-					row["ZBJBj_ExecutingTeamPersonName"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDj[i].ZBJBj_ExecutingTeamPersonName);
-					row["ZBJBj_ExecutingTeamPersonID"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDj[i].ZBJBj_ExecutingTeamPersonID);
-					row["ZBJBj_ExecutingTeamPersonType"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDj[i].ZBJBj_ExecutingTeamPersonType);
-					row["ZBJBj_ExecutingTeamPersonZYZCType"] = QingBiaoData.QueryField(QingBiao_Date.listKzjBj_RcjDj[i].ZBJBj_ExecutingTeamPersonZYZCType);
+					row["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDj[i].DanWeiGCName);
+					row["项目编码"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDj[i].QingDanNO);
+					row["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDj[i].QingDanName);
+					row["项目特征"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDj[i].XiangMuTZ);
+					row["人工费"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDj[i].ShowLaborUnitPrice);
+					row["材料费"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDj[i].ShowMaterialUnitPrice);
+					row["机械费"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDj[i].ShowMachineUnitPrice);
+					row["管理费"] = Convert.ToString(GlobalQingBiao.gDate.listKzjBj_RcjDj[i].ShowOverheadUnitPrice);
 					dataTable.Rows.Add(row);
 				}
 			}
@@ -66,20 +66,20 @@ namespace Alvorio.QB.QingBiaoBizlogic
 			dataTable.Columns.Add("SJ");
 			dataTable.Columns.Add("MARK");
 			DataRow row = dataTable.NewRow();
-			row[0] = "钢材费用项";
-			row[1] = QingBiao_Date.listKzjBj_CsfHj[0];
+			row[0] = "投标措施费合计";
+			row[1] = GlobalQingBiao.gDate.listKzjBj_CsfHj[0];
 			dataTable.Rows.Add(row);
 			
 			row = dataTable.NewRow();
-			row[0] = "水泥费用项";
-			row[1] = QingBiao_Date.listKzjBj_CsfHj[1];
+			row[0] = "控制价措施费合计";
+			row[1] = GlobalQingBiao.gDate.listKzjBj_CsfHj[1];
 			dataTable.Rows.Add(row);
 			
 			row = dataTable.NewRow();
-			row[0] = "合金钢";
-			if (QingBiao_Date.listKzjBj_CsfHj.Count > 2)
+			row[0] = "下浮率";
+			if (GlobalQingBiao.gDate.listKzjBj_CsfHj.Count > 2)
 			{
-				row[1] = QingBiao_Date.listKzjBj_CsfHj[2];
+				row[1] = GlobalQingBiao.gDate.listKzjBj_CsfHj[2];
 			}
 			dataTable.Rows.Add(row);
 			dataTable.TableName = "CsfHj";
@@ -97,7 +97,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
 			}
 			catch (Exception ex)
 			{
-				QingBiaoData.Logger("生成基础价格excel表格发生异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
+				Log.Write2LogFiles("生成基础价格excel表格发生异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
 				new MessageForm("导出报价异常，请联系客服。", 2).ShowDialog();
 			}
 		}
@@ -108,11 +108,11 @@ namespace Alvorio.QB.QingBiaoBizlogic
 			DataTable dataTable = new DataTable();
 			dataTable.Columns.Add("XYXWMC");
 			dataTable.Columns.Add("XYFW");
-            for (int i = 0; i < QingBiao_Date.listBadBehavior.Count; i++)
+            for (int i = 0; i < GlobalQingBiao.gDate.listBadBehavior.Count; i++)
 			{
 				DataRow row = dataTable.NewRow();
-				row["XYXWMC"] = QingBiaoHelper.QueryField(QingBiao_Date.listBadBehavior[i].XYXWMC);
-				row["XYFW"] =QingBiaoHelper.QueryField( QingBiao_Date.listBadBehavior[i].XYFW);
+				row["XYXWMC"] = Convert.ToString(GlobalQingBiao.gDate.listBadBehavior[i].BadBehaviorTitle);
+				row["XYFW"] =Convert.ToString( GlobalQingBiao.gDate.listBadBehavior[i].PubDate);
 				dataTable.Rows.Add(row);
 			}
 
@@ -126,7 +126,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
 			DataTable dataTable;
 			try
 			{
-				if (QingBiao_Date.listOriginalWarn.Count > 0)
+				if (GlobalQingBiao.gDate.listOriginalWarn.Count > 0)
 				{
 					dataTable = GenYJTXExcelTable();
 					this.ds.Tables.Add(dataTable);
@@ -134,7 +134,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
 			}
 			catch (Exception ex)
 			{
-				QingBiaoData.Logger("生成警告信息excel表格发生异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
+				Log.Write2LogFiles("生成警告信息excel表格发生异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
 				new MessageForm("导出警告信息异常，请联系客服。", 2).ShowDialog();
 			}
 		}
@@ -143,15 +143,15 @@ namespace Alvorio.QB.QingBiaoBizlogic
 		private DataTable GenYJTXExcelTable()
 		{
 			DataTable dataTable = new DataTable();
-			dataTable.Columns.Add("YJRQ");
-			dataTable.Columns.Add("YJFS");
-			dataTable.Columns.Add("YJNR");
-			for (int i = 0; i < QingBiao_Date.listOriginalWarn.Count; i++)
+			dataTable.Columns.Add("序号");
+			dataTable.Columns.Add("页码");
+			dataTable.Columns.Add("预警内容");
+			for (int i = 0; i < GlobalQingBiao.gDate.listOriginalWarn.Count; i++)
 			{
 				DataRow row = dataTable.NewRow();
-				row["YJRQ"] = QingBiaoHelper.QueryField(QingBiao_Date.listOriginalWarn[i].WarnTime);
-				row["YJFS"] = QingBiaoHelper.QueryField(QingBiao_Date.listOriginalWarn[i].WarnMode);
-				row["YJNR"] =QingBiaoHelper.QueryField( QingBiao_Date.listOriginalWarn[i].WarnText);
+				row["序号"] = Convert.ToString(GlobalQingBiao.gDate.listOriginalWarn[i].Xu);
+				row["页码"] = Convert.ToString(GlobalQingBiao.gDate.listOriginalWarn[i].PageNo);
+				row["预警内容"] =Convert.ToString( GlobalQingBiao.gDate.listOriginalWarn[i].Details);
 				dataTable.Rows.Add(row);
 			}
 			dataTable.TableName = "YJTX";
@@ -164,19 +164,19 @@ namespace Alvorio.QB.QingBiaoBizlogic
 			{
 				try
 				{
-					if (!QingBiao_Date.bIsXfZB && (QingBiao_Date.bIsZBJ || QingBiao_Date.bIsZBJShenPibiao))
+					if (!GlobalQingBiao.gPro.IsEcoCheck)
 					{
 						this.ds.Tables.Add(Sheet_qbjghz());
 					}
-					string[] colNames = GetAnBiaoColName();
+					string[] colNames = AnBiaoHelper.GetTecDocFile();
 					if (colNames.Length != 0)
 					{
 						this.ds.Tables.Add(GetAnBiaoTable(colNames));
-						if (QingBiao_Date.listAnBiaoErrDetail.Count > 0)
+						if (GlobalQingBiao.gDate.listAnBiaoErrDetail.Count > 0)
 						{
 							DataTable dataTable= new  DataTable();    
 
-							foreach (QingBiao_Data_AnBiaoErrDetail current in QingBiao_Date.listAnBiaoErrDetail)
+							foreach (QingBiao_Data_AnBiaoErrDetail current in GlobalQingBiao.gDate.listAnBiaoErrDetail)
 							{
 								dataTable = GetAnBiaoErrDatilaTable(current);
 								this.ds.Tables.Add(dataTable);
@@ -186,7 +186,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
 				}
 				catch (Exception ex)
 				{
-					QingBiaoData.Logger("生成工程量清单报价文件表格发生异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
+					Log.Write2LogFiles("生成工程量清单报价文件表格发生异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
 				}
 			}
 		}

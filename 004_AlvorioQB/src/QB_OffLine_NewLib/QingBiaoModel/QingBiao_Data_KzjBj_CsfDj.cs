@@ -64,6 +64,10 @@ namespace Alvorio.QB.QingBiaoModel
     {
         #region 属性
         public int ErrCnt { get; set; }
+        /// <summary>
+        /// 单位工程名称
+        /// </summary>
+        public string DanWeiGCName { get; set; }
         #endregion
     }
     public class QingBiao_Data_AnBiaoErrDetail

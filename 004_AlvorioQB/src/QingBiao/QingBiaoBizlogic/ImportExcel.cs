@@ -20,7 +20,8 @@ using System.Web.UI.HtmlControls;
 using BrasaVo;
 using Alvorio.ZTBIntelligentEvaluation;
 using System.Data.SQLite;
-using Alvorio.KF11b.Bizlogic;
+using Alvorio.CommonUI.Forms;
+using Alvorio.QB.QingBiaoCommon;
 
 namespace Alvorio.QB.QingBiaoBizlogic
 {
@@ -61,13 +62,13 @@ namespace Alvorio.QB.QingBiaoBizlogic
         {
             bool flag2 = true;
             errStr = "";
-            HSSFWorksheet worksheet = (HSSFWorksheet)workbook.GetSheet("参数检查表");
+            HSSFSheet worksheet = (HSSFSheet)workbook.GetSheet("参数检查表");
             if (flag == 1)
             {
-                worksheet = (HSSFWorksheet)workbook.GetSheet("中间数据查看");
+                worksheet = (HSSFSheet)workbook.GetSheet("中间数据查看");
                 if (worksheet == null)
                 {
-                    worksheet = (HSSFWorksheet)workbook.GetSheet("参数检查表");
+                    worksheet = (HSSFSheet)workbook.GetSheet("参数检查表");
                 }
             }
             if (worksheet == null)
@@ -104,20 +105,19 @@ namespace Alvorio.QB.QingBiaoBizlogic
             DataRow dr = dt.NewRow();
 
             string gcName = ((IRow)worksheet.GetRow(2)).GetCell(2).ToString();
-            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gQingBiao.ProjectName = gcName;
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.PrjName = gcName;
             dr["GCName"] = gcName;
 
 
             string BdName = ((IRow)worksheet.GetRow(3)).GetCell(2).ToString();
-            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gQingBiao.SubProjectName = BdName;
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.BiaoDuanName = BdName;
             dr["BDName"] = BdName;
 
             string fbName = ((IRow)worksheet.GetRow(4)).GetCell(2).ToString();
             dr["FBName"] = fbName;
 
             string gctype = ((IRow)worksheet.GetRow(5)).GetCell(2).ToString();
-            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gQingBiao.ProjectType = gctype;
-            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gForm.ProjectType = gctype;
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.ProjectType = gctype;
             dr["GCType"] = gctype;
 
 
@@ -139,7 +139,6 @@ namespace Alvorio.QB.QingBiaoBizlogic
             if ( TVS.Equals("清单法"))
             {
                 Alvorio.QB.QingBiaoModel.GlobalQingBiao.bIsQingDanFa = true;
-                Alvorio.QB.QingBiaoModel.GlobalQingBiao.gQingBiao.IsQingDanFa = true;
                 Alvorio.QB.QingBiaoModel.GlobalQingBiao.TenderWay = Alvorio.QB.QingBiaoModel.BiaoDuanKind.TenderKind.QianDanBuJia;
             }
             else
@@ -147,7 +146,6 @@ namespace Alvorio.QB.QingBiaoBizlogic
                 if (TVS.Equals("估算法"))
                 {
                     Alvorio.QB.QingBiaoModel.GlobalQingBiao.bIsQingDanFa = false;
-                    Alvorio.QB.QingBiaoModel.GlobalQingBiao.gQingBiao.IsQingDanFa = false;
                     Alvorio.QB.QingBiaoModel.GlobalQingBiao.TenderWay = Alvorio.QB.QingBiaoModel.BiaoDuanKind.TenderKind.GuSuanFa;
                 }
                 else
@@ -162,7 +160,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
             dr["IsXmglzb"] = IsXmglzb;
             Alvorio.QB.QingBiaoModel.GlobalQingBiao.bIsXmglzb = (!IsXmglzb.Equals("是"));
 
-            Alvorio.QB.QingBiaoModel.GlobalQingBiao.bIsXmglzb = (!(Alvorio.QB.QingBiaoModel.GlobalQingBiao.gSubType.ToString()
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.bIsXmglzb = (!(Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.BiaoDuanType
                  == BiaoDuanKind.BiaoDuanFenLeiKind.安装工程.ToString()));
 
             string Dllx = ((IRow)worksheet.GetRow(11)).GetCell(2).ToString();//电缆类型
@@ -197,17 +195,51 @@ namespace Alvorio.QB.QingBiaoBizlogic
 
             return flag2;
         }
+
+        /// <summary>
+        /// 由参数检查表的数据装入工程参数
+        /// </summary>
+        private void LoadCanshu_FromExcelData(DataTable dt, out string errStr)
+        {
+            errStr = "";
+            DataRow dr = dt.Rows[0];
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.PrjName = Convert.ToString(dr["GCName"]);
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.BiaoDuanName = Convert.ToString(dr["BDName"]);
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.ProjectType = Convert.ToString(dr["GCType"]);
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.BiaoDuanType = Convert.ToString(dr["BiaoDuanFl"]);
+        }
+
+        /// <summary>
+        /// 导出基础检查项导入模本：参数检查表，参数值填在第3列（自第3行起，与 CheckData_CanshuErr 读取的行列一致）
+        /// </summary>
+        public void ExportExcelCommonNameModel(string fileName, int type)
+        {
+            DataTable dt = new DataTable("参数检查表");
+            dt.Columns.Add("序号", typeof(int));
+            dt.Columns.Add("参数名称", typeof(string));
+            dt.Columns.Add("参数值", typeof(string));
+            string[] names = { "工程名称", "标段名称", "分部名称", "工程类型", "标段分类", "工程等级", "电压等级",
+                "计价方式（清单法/估算法）", "是否项目管理招标（是/否）", "电缆类型（高压电缆/低压电缆）", "编辑系数" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                dt.Rows.Add(i + 1, names[i], "");
+            }
+            DataSet model = new DataSet();
+            model.Tables.Add(dt);
+            ExportToExcel.Export(model, fileName);
+            if (type == 0)
+            {
+                new MessageForm("导出成功！", 1).ShowDialog();
+                OpenExportFile(fileName);
+            }
+        }
         #endregion
 
         public void CommonShow(Alvorio.CommonUI.ShowMessage.ShowResult rst,List<QingBiao_Data_AnBiao> lstQingBiao_Data_AnBiao
          )
         {
 
-            int strRight = 0;
-            foreach (QingBiao_Date Data in GlobalQingBiao.gDate)
-            {
-                strRight += Data.AnBiaoInfo.ErrCnt;
-            }
+            int strRight = GlobalQingBiao.gDate.AnBiaoInfo.ErrCnt;
 
 
 
@@ -371,7 +403,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                 dr["lb"] = item.lb;
                 dr["xh"] = item.xh;
                 dr["mc"] = item.mc;
-                dr["lbz"] = Convert.ToString(item.lbz);
+                dr["lbz"] = Convert.ToString(item.fl);
                 dr["Unit"] = item.Unit;
                 dataTable.Rows.Add(dr);
             }
@@ -507,7 +539,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                 dr["DanWeiGCNo"] = item.DanWeiGCNo;
                 dr["DanWeiGCName"] = item.DanWeiGCName;
                 dr["Formula"] = item.Formula;
-                dr["CheckType"] = item.CheckType;
+                dr["CheckType"] = item.TSXX;
 
                 dataTable.Rows.Add(dr);
             }

@@ -1,14 +1,10 @@
 using System;
 using System.Linq;
 using System.Data;
-using AlvorioS.Sql;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
-using AlvorioRLM.Common;
-using Alvorio_RuntimeLogManagement.Bizlogic;
-using Alvorio_RuntimeLogManagement;
-using AlvorioRLM.BizLogic;
 using Alvorio.QB.QingBiaoModel;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 namespace Alvorio.QB.QingBiaoBizlogic {
     public partial class ImportExcel {
 
@@ -21,38 +17,38 @@ namespace Alvorio.QB.QingBiaoBizlogic {
 
             DataRow dr = dataTable.NewRow();
             dr[0] = "项目名称";
-            dr[1] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].projectname) ? "" : Current.listBidFeature[0].projectname;
+            dr[1] = GlobalQingBiao.gDate.listBidFeature.Count < 1 || string.IsNullOrEmpty(GlobalQingBiao.gDate.listBidFeature[0].PrjName) ? "" : GlobalQingBiao.gDate.listBidFeature[0].PrjName;
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
-            dr[0] = "项目编号";
-            dr[1] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].projectno) ? "" : Current.listBidFeature[0].projectno;
-            dr[2] = "通知单号";
-            dr[3] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].tzdh) ? "" : Current.listBidFeature[0].tzdh;
+            dr[0] = "标段编号";
+            dr[1] = GlobalQingBiao.gDate.listBidFeature.Count < 1 || string.IsNullOrEmpty(GlobalQingBiao.gDate.listBidFeature[0].BiaoDuanNo) ? "" : GlobalQingBiao.gDate.listBidFeature[0].BiaoDuanNo;
+            dr[2] = "标段名称";
+            dr[3] = GlobalQingBiao.gDate.listBidFeature.Count < 1 || string.IsNullOrEmpty(GlobalQingBiao.gDate.listBidFeature[0].BiaoDuanName) ? "" : GlobalQingBiao.gDate.listBidFeature[0].BiaoDuanName;
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
             dr[0] = "招标人";
-            dr[1] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].tenderer) ? "" : Current.listBidFeature[0].tenderer;
+            dr[1] = GlobalQingBiao.gDate.listBidFeature.Count < 1 || string.IsNullOrEmpty(GlobalQingBiao.gDate.listBidFeature[0].JianSheDanWei) ? "" : GlobalQingBiao.gDate.listBidFeature[0].JianSheDanWei;
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
             dr[0] = "招标代理";
-            dr[1] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].agency) ? "" : Current.listBidFeature[0].agency;
+            dr[1] = GlobalQingBiao.gDate.listBidFeature.Count < 1 || string.IsNullOrEmpty(GlobalQingBiao.gDate.listBidFeature[0].DaiLiName) ? "" : GlobalQingBiao.gDate.listBidFeature[0].DaiLiName;
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
-            dr[0] = "项目经理";
-            dr[1] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].projectmanager) ? "" : Current.listBidFeature[0].projectmanager;
-            dr[2] = "联系电话";
-            dr[3] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].contactphone) ? "" : Current.listBidFeature[0].contactphone;
+            dr[0] = "投标单位";
+            dr[1] = GlobalQingBiao.gDate.listBidFeature.Count < 1 || string.IsNullOrEmpty(GlobalQingBiao.gDate.listBidFeature[0].DanWeiName) ? "" : GlobalQingBiao.gDate.listBidFeature[0].DanWeiName;
+            dr[2] = "制作MAC地址";
+            dr[3] = GlobalQingBiao.gDate.listBidFeature.Count < 1 || string.IsNullOrEmpty(GlobalQingBiao.gDate.listBidFeature[0].TBMakeMacAddress) ? "" : GlobalQingBiao.gDate.listBidFeature[0].TBMakeMacAddress;
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
             dr[0] = "投标日期";
-            dr[1] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].biddate) ? "" : Current.listBidFeature[0].biddate;
+            dr[1] = GlobalQingBiao.gDate.listBidFeature.Count < 1 || string.IsNullOrEmpty(GlobalQingBiao.gDate.listBidFeature[0].EndBiaoShuDate) ? "" : GlobalQingBiao.gDate.listBidFeature[0].EndBiaoShuDate;
             dr[2] = "开标日期";
-            dr[3] = Current.listBidFeature.Count < 1 || string.IsNullOrEmpty(Current.listBidFeature[0].openbiddate) ? "" : Current.listBidFeature[0].openbiddate;
+            dr[3] = GlobalQingBiao.gMyProject == null ? "" : GlobalQingBiao.gMyProject.KaiBiaoDate;
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
@@ -63,43 +59,43 @@ namespace Alvorio.QB.QingBiaoBizlogic {
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
-            dr[0] = "清单名称";
-            dr[1] = string.IsNullOrEmpty(Current.qdmc) ? "" : Current.qdmc;
-            dr[2] = "清单编号";
-            dr[3] = string.IsNullOrEmpty(Current.qdbh) ? "" : Current.qdbh;
+            dr[0] = "项目名称";
+            dr[1] = string.IsNullOrEmpty(GlobalQingBiao.gDate.gTbtz_Qdxx.qdxmmc) ? "" : GlobalQingBiao.gDate.gTbtz_Qdxx.qdxmmc;
+            dr[2] = "标段编码";
+            dr[3] = string.IsNullOrEmpty(GlobalQingBiao.gDate.gTbtz_Qdxx.qdbdbm) ? "" : GlobalQingBiao.gDate.gTbtz_Qdxx.qdbdbm;
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
-            dr[0] = "清单总价";
-            dr[1] = string.IsNullOrEmpty(Current.qdzj) ? "" : Current.qdzj;
-            dr[2] = "编制日期";
-            dr[3] = string.IsNullOrEmpty(Current.bzrq) ? "" : Current.bzrq;
+            dr[0] = "投标总价";
+            dr[1] = string.IsNullOrEmpty(GlobalQingBiao.gDate.gTbtz_Qdxx.qdtbzj) ? "" : GlobalQingBiao.gDate.gTbtz_Qdxx.qdtbzj;
+            dr[2] = "投标单位";
+            dr[3] = string.IsNullOrEmpty(GlobalQingBiao.gDate.gTbtz_Qdxx.qdtbdw) ? "" : GlobalQingBiao.gDate.gTbtz_Qdxx.qdtbdw;
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();
-            dr[0] = "人员名称";
-            dr[1] = "名称";
-            dr[2] = "内容";
-            dr[3] = "金额";
-            dr[4] = "备注";
+            dr[0] = "单位工程编号";
+            dr[1] = "单位工程";
+            dr[2] = "清单加密锁号";
+            dr[3] = "机器MAC地址";
+            dr[4] = "CPU序列号";
             dataTable.Rows.Add(dr);
 
-            for (int i = 0; i < Current.listTbTz_QingDanMessage.Count; i++)
+            for (int i = 0; i < GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage.Count; i++)
             {
                 dr = dataTable.NewRow();
 
-                dr[0] = Current.listTbTz_QingDanMessage[i].wgrymc;
+                dr[0] = GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].DwgcNo;
 
-                dr[1] = Current.listTbTz_QingDanMessage[i].mc;
+                dr[1] = GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].Dwgc;
 
-                dr[2] = Current.listTbTz_QingDanMessage[i].nr;
+                dr[2] = GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].Qdjmssh;
 
-                dr[3] = Current.listTbTz_QingDanMessage[i].je;
+                dr[3] = GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].MachineMac;
 
-                dr[4] = Current.listTbTz_QingDanMessage[i].bz;
+                dr[4] = GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].Cpuxlh;
 
                 dataTable.Rows.Add(dr);
             }
@@ -110,48 +106,28 @@ namespace Alvorio.QB.QingBiaoBizlogic {
         }
 
         /// <summary>
-        /// 获取备份恢复报价Excel数据
+        /// 获取不平衡报价Excel数据
         /// </summary>
         /// <returns>DataTable</returns>
         public DataTable GetBFHBJExcel() {
             try {
                 DataTable dataTable = new DataTable();
-                dataTable.TableName = "备份恢复报价";
-                dataTable.Columns.Add("标项");
-                dataTable.Columns.Add("报价汇总表");
-                dataTable.Columns.Add("总承包类型的第一批分供单位项目管理机构授权表");
-                dataTable.Columns.Add("施丁总承包单位授权授权人项目经理/项目经理授权书（鲁建建发〔2024〕16号）授权附件");
-                dataTable.Columns.Add("投标营业执照授权人名称");
-                dataTable.Columns.Add("投标营业执照授权人身份证号(可忽略)");
-                dataTable.Columns.Add("投标营业执照授权人身份证附件(可忽略)");
-                DataRow dr = dataTable.NewRow();
-
-                dr[0] = "基本信息";
-                dr[1] = String.IsNullOrEmpty(Current.bfhbjfilename) ? "" : PubConstant.GetPostPath(Current.bfhbjfilename, "\\FileUpload\\UploadFile");
-                dr[2] = "备份恢复投标价报价汇总表（以生成的报价汇总表为准，可在标函文件规范文件中下载）";
-                dr[3] = String.IsNullOrEmpty(Current.tbyyzz_authorpath) ? "" : PubConstant.GetPostPath(Current.tbyyzz_authorpath, "\\FileUpload\\UploadFile");
-                dataTable.Rows.Add(dr);
-
-                dr = dataTable.NewRow();
-                dr[0] = "投标营业执照基本信息";
-                dr[1] = String.IsNullOrEmpty(Current.yyzzfilename) ? "" : PubConstant.GetPostPath(Current.yyzzfilename, "\\FileUpload\\UploadFile");
-                dr[2] = "原件扫描件或照片";
-                dr[3] = String.IsNullOrEmpty(Current.fddbrzmfilename) ? "" : PubConstant.GetPostPath(Current.fddbrzmfilename, "\\FileUpload\\UploadFile");
-                dataTable.Rows.Add(dr);
-
-                dr = dataTable.NewRow();
-                dr[0] = "投标营业执照其他事项";
-                dr[1] = String.IsNullOrEmpty(Current.frsfzzm) ? "" : PubConstant.GetPostPath(Current.frsfzzm, "\\FileUpload\\UploadFile");
-                dr[2] = "投标人类型";
-                dr[3] = String.IsNullOrEmpty(Current.isQymc) ? "" : PubConstant.GetPostPath(Current.isQymc, "\\FileUpload\\UploadFile");
-                dr[4] = "企业版";
-                dr[5] = String.IsNullOrEmpty(Current.fddbrzmfilename_qy) ? "" : PubConstant.GetPostPath(Current.fddbrzmfilename_qy, "\\FileUpload\\UploadFile");
-                dataTable.Rows.Add(dr);
+                dataTable.TableName = "不平衡报价";
+                dataTable.Columns.Add("项目");
+                dataTable.Columns.Add("数值");
+                BphInfo bph = GlobalQingBiao.gDate.BphBjInfo;
+                dataTable.Rows.Add("分部分项报价", bph.FBFXBJ);
+                dataTable.Rows.Add("分部分项比例", bph.FBFXRatio);
+                dataTable.Rows.Add("措施项目报价", bph.CSXMBJ);
+                dataTable.Rows.Add("措施项目比例", bph.CSXMRatio);
+                dataTable.Rows.Add("偏高比例", bph.HightRatio);
+                dataTable.Rows.Add("不平衡报价", bph.BphBJPrice);
+                dataTable.Rows.Add("不平衡报价比例", bph.BphBJRatio);
 
                 return dataTable;
             }
             catch (Exception ex) {
-                PubConstant.log("参数信息Excel_Bsxx", ex.Message + Environment.NewLine + ex.StackTrace, "");
+                Log.Write2LogFiles("参数信息Excel_Bsxx" + ex.Message + Environment.NewLine + ex.StackTrace);
                 return new DataTable();
             }
         }

@@ -47,7 +47,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
 
         public DataTable GetAnBiaoErrDatilaTable(QingBiao_Data_AnBiaoErrDetail anBiaoErrDetail)
         {
-            string lastID = anBiaoErrDetail.listAnBiaoErrDetail.Count > 0 ? anBiaoErrDetail.listAnBiaoErrDetail.First().CheckPointIDs : "";
+            string lastID = anBiaoErrDetail.listAnBiaoErrDetail.Count > 0 ? anBiaoErrDetail.listAnBiaoErrDetail.First().CheckPointType : "";
 
             DataTable dt = new DataTable();
 
@@ -70,11 +70,11 @@ namespace Alvorio.QB.QingBiaoBizlogic
 
                 DataRow dr = dt.NewRow();
 
-                dr["序号"] = item.CheckPointIDs;
-                dr["检查点编码"] = item.CheckPointCode;
-                dr["检查内容"] = item.ContentMid;
-                dr["正文检查内容"] = item.ContentAfter;
-                dr["正文全文"] = item.ContentAll;
+                dr["序号"] = item.CheckPointType;
+                dr["检查点编码"] = item.CheckPointName;
+                dr["检查内容"] = item.CheckPointRequirement;
+                dr["正文检查内容"] = item.ErrorSummary;
+                dr["正文全文"] = item.ErrorSummaryDetail;
                 if (GlobalQingBiao.gPro.CheckType == "标注")
                 {
                     dr["标注文件全文"] = item.MarkupContent;
@@ -97,49 +97,49 @@ namespace Alvorio.QB.QingBiaoBizlogic
         private void DetailSwitch(QingBiao_Set_DQCheckInfoMx k)
         {
             dr = dtExcel.NewRow();
-            string lastID = k.GetCheckPointID();
+            string lastID = k.Xh;
 
             switch (lastID)
             {
                 case "101":
                     dr["检查项"] = "经济标时间";
-                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.GetCheckPointID()).FreeFormatOfSchedule;
+                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.Xh).FreeFormatOfSchedule;
                     dtExcel.Rows.Add(dr);
                     break;
                 case "102":
                     dr = dtExcel.NewRow();
                     dr["检查项"] = "技术标时间";
-                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.GetCheckPointID()).FreeFormatOfSchedule;
+                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.Xh).FreeFormatOfSchedule;
                     dtExcel.Rows.Add(dr);
                     break;
                 case "108":
                     dr = dtExcel.NewRow();
                     dr["检查项"] = "质疑答复";
-                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.GetCheckPointID()).FreeFormatOfSchedule;
+                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.Xh).FreeFormatOfSchedule;
                     dtExcel.Rows.Add(dr);
                     break;
                 case "201":
                     dr = dtExcel.NewRow();
                     dr["检查项"] = "原始-经济标时间";
-                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.GetCheckPointID()).FreeFormatOfSchedule;
+                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.Xh).FreeFormatOfSchedule;
                     dtExcel.Rows.Add(dr);
                     break;
                 case "202":
                     dr = dtExcel.NewRow();
                     dr["检查项"] = "原始-技术标时间";
-                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.GetCheckPointID()).FreeFormatOfSchedule;
+                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.Xh).FreeFormatOfSchedule;
                     dtExcel.Rows.Add(dr);
                     break;
                 case "208":
                     dr = dtExcel.NewRow();
                     dr["检查项"] = "原始-质疑答复";
-                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.GetCheckPointID()).FreeFormatOfSchedule;
+                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.Xh).FreeFormatOfSchedule;
                     dtExcel.Rows.Add(dr);
                     break;
                 case "301":
                     dr = dtExcel.NewRow();
                     dr["检查项"] = "检查组";
-                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.GetCheckPointID()).FreeFormatOfSchedule;
+                    dr["检查内容"] = QingBiaoCommonHelper.GetJKCModel(k.Xh).FreeFormatOfSchedule;
                     dtExcel.Rows.Add(dr);
                     break;
                 default:

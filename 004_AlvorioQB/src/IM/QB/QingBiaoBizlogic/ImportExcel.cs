@@ -5,10 +5,8 @@ using System.Data.SqlClient;
 using Alvorio.QB.QingBiaoModel;
 using Alvorio.ZTBIntelligentEvaluation;
 
-using Alvorio.KF11b.Bizlogic;
 using System.Data.SQLite;
 using System.IO.Compression;
-using Alvorio.QB.CommonTools;
 
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
@@ -20,44 +18,44 @@ namespace Alvorio.QB.QingBiaoBizlogic
         public DataTable Sheet_qddjwlylb()
         {
             DataTable dt = new DataTable();
-            dt.TableName = "qddjwlylb";
+            dt.TableName = "工程量清单";
 
-            dt.Columns.Add("契约思想（契约精神）", typeof(string));
-            dt.Columns.Add("信用等级", typeof(string));
-            dt.Columns.Add("信用证书编号", typeof(string));
-            dt.Columns.Add("资信类别：信用等级、优良经验/明细数", typeof(string));
-            dt.Columns.Add("认定时间：年/月", typeof(string));
-            dt.Columns.Add("序号（排序号）", typeof(string));
-            dt.Columns.Add("文明工地", typeof(string));
+            dt.Columns.Add("单位工程编号", typeof(string));
+            dt.Columns.Add("单位工程", typeof(string));
+            dt.Columns.Add("项目编码", typeof(string));
+            dt.Columns.Add("项目名称", typeof(string));
+            dt.Columns.Add("工程量", typeof(string));
+            dt.Columns.Add("单位", typeof(string));
+            dt.Columns.Add("综合单价", typeof(string));
 
             #region 列值
-            if (Convert.ToBoolean(ExportFlag))
+            if (GlobalQingBiao.gPro.IsNewQb)
             {
-                for (int j = 0; j < QingBiao_Date.Current.listQDTBQingDan.Count; j++)
+                for (int j = 0; j < GlobalQingBiao.gDate.listQDTBQingDan.Count; j++)
                 {
                     DataRow dr = dt.NewRow();
-                    dr["契约思想（契约精神）"] = Convert.ToString(QingBiao_Date.Current.listQDTBQingDan[j].KIContractThinkingID);
-                    dr["信用等级"] = Convert.ToString(QingBiao_Date.Current.listQDTBQingDan[j].NychengxindengjiID);
-                    dr["信用证书编号"] = Convert.ToString(QingBiao_Date.Current.listQDTBQingDan[j].NychengxindengjismrzID);
-                    dr["资信类别：信用等级、优良经验/明细数"] = Convert.ToString(QingBiao_Date.Current.listQDTBQingDan[j].ZhongtizixinleibieID);
-                    dr["认定时间：年/月"] = Convert.ToString(QingBiao_Date.Current.listQDTBQingDan[j].NychengxindengjisjID);
-                    dr["序号（排序号）"] = Convert.ToString(QingBiao_Date.Current.listQDTBQingDan[j].QingdandiscID);
-                    dr["文明工地"] = Convert.ToString(QingBiao_Date.Current.listQDTBQingDan[j].QingdantongxingdjID);
+                    dr["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.listQDTBQingDan[j].DanWeiGCNo);
+                    dr["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listQDTBQingDan[j].DanWeiGCName);
+                    dr["项目编码"] = Convert.ToString(GlobalQingBiao.gDate.listQDTBQingDan[j].Bh);
+                    dr["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listQDTBQingDan[j].Mc);
+                    dr["工程量"] = Convert.ToString(GlobalQingBiao.gDate.listQDTBQingDan[j].Sl);
+                    dr["单位"] = Convert.ToString(GlobalQingBiao.gDate.listQDTBQingDan[j].Dw);
+                    dr["综合单价"] = Convert.ToString(GlobalQingBiao.gDate.listQDTBQingDan[j].Dj);
                     dt.Rows.Add(dr);
                 }
             }
             else
             {
-                for (int o = 0; o < QingBiao_Date.Current.listQingDanItem.Count; o++)
+                for (int o = 0; o < GlobalQingBiao.gDate.listQingDanItem.Count; o++)
                 {
                     DataRow dr = dt.NewRow();
-                    dr["契约思想（契约精神）"] = Convert.ToString(QingBiao_Date.Current.listQingDanItem[o].ID);
-                    dr["信用等级"] = Convert.ToString(QingBiao_Date.Current.listQingDanItem[o].Name);
-                    dr["信用证书编号"] = Convert.ToString(QingBiao_Date.Current.listQingDanItem[o].Code);
-                    dr["资信类别：信用等级、优良经验/明细数"] = Convert.ToString(QingBiao_Date.Current.listQingDanItem[o].Unit);
-                    dr["认定时间：年/月"] = Convert.ToString(QingBiao_Date.Current.listQingDanItem[o].Amount);
-                    dr["序号（排序号）"] = Convert.ToString(QingBiao_Date.Current.listQingDanItem[o].Sort);
-                    dr["文明工地"] = Convert.ToString(QingBiao_Date.Current.listQingDanItem[o].Remark);
+                    dr["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.listQingDanItem[o].DanWeiGCNo);
+                    dr["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listQingDanItem[o].DanWeiGCName);
+                    dr["项目编码"] = Convert.ToString(GlobalQingBiao.gDate.listQingDanItem[o].QingDanNO);
+                    dr["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listQingDanItem[o].QingDanName);
+                    dr["工程量"] = Convert.ToString(GlobalQingBiao.gDate.listQingDanItem[o].Quantity);
+                    dr["单位"] = Convert.ToString(GlobalQingBiao.gDate.listQingDanItem[o].Unit);
+                    dr["综合单价"] = Convert.ToString(GlobalQingBiao.gDate.listQingDanItem[o].ZongHeUnitPrice);
                     dt.Rows.Add(dr);
                 }
             }
@@ -69,46 +67,46 @@ namespace Alvorio.QB.QingBiaoBizlogic
         public DataTable Sheet_csxmfhxjc()
         {
             DataTable dt = new DataTable();
-            dt.TableName = "csxmfhxjc";
+            dt.TableName = "措施项目符合性检查";
 
             dt.Columns.Add("序号", typeof(string));
-            dt.Columns.Add("名称", typeof(string));
-            dt.Columns.Add("项目编号", typeof(string));
-            dt.Columns.Add("工程所在市州", typeof(string));
-            dt.Columns.Add("项目所属行业", typeof(string));
-            dt.Columns.Add("项目负责人", typeof(string));
-            dt.Columns.Add("层", typeof(string));
-            dt.Columns.Add("验证意见", typeof(string));
+            dt.Columns.Add("单位工程编号", typeof(string));
+            dt.Columns.Add("单位工程", typeof(string));
+            dt.Columns.Add("措施项目名称", typeof(string));
+            dt.Columns.Add("错误类型", typeof(string));
+            dt.Columns.Add("错误描述", typeof(string));
+            dt.Columns.Add("实为", typeof(string));
+            dt.Columns.Add("应为", typeof(string));
 
-            if (Convert.ToBoolean(ExportFlag))
+            if (GlobalQingBiao.gPro.IsNewQb)
             {
-                for (int j = 0; j < QingBiao_Date.Current.DicQDDataErrors["数据"].Count; j++)
+                for (int j = 0; j < GlobalQingBiao.gDate.DicQDDataErrors["数据"].Count; j++)
                 {
                     DataRow dr = dt.NewRow();
-                    dr["序号"] = Convert.ToString(QingBiao_Date.Current.DicQDDataErrors["数据"][j].XuHao);
-                    dr["名称"] = Convert.ToString(QingBiao_Date.Current.DicQDDataErrors["数据"][j].MingCheng);
-                    dr["项目编号"] = Convert.ToString(QingBiao_Date.Current.DicQDDataErrors["数据"][j].shebeiNO);
-                    dr["工程所在市州"] = Convert.ToString(QingBiao_Date.Current.DicQDDataErrors["数据"][j].ShiZhou);
-                    dr["项目所属行业"] = Convert.ToString(QingBiao_Date.Current.DicQDDataErrors["数据"][j].HangYe);
-                    dr["项目负责人"] = Convert.ToString(QingBiao_Date.Current.DicQDDataErrors["数据"][j].FuZeRen);
-                    dr["层"] = Convert.ToString(QingBiao_Date.Current.DicQDDataErrors["数据"][j].Ceng);
-                    dr["验证意见"] = Convert.ToString(QingBiao_Date.Current.DicQDDataErrors["数据"][j].YanZhengYiJian);
+                    dr["序号"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["数据"][j].Xh);
+                    dr["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["数据"][j].DanWeiGCNo);
+                    dr["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["数据"][j].DanWeiGCName);
+                    dr["措施项目名称"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["数据"][j].Mc);
+                    dr["错误类型"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["数据"][j].CheckType);
+                    dr["错误描述"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["数据"][j].Summary);
+                    dr["实为"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["数据"][j].StrError);
+                    dr["应为"] = Convert.ToString(GlobalQingBiao.gDate.DicQDDataErrors["数据"][j].StrRight);
                     dt.Rows.Add(dr);
                 }
             }
             else
             {
-                for (int i = 0; i < QingBiao_Date.Current.listMeasureAccordCheck.Count; i++)
+                for (int i = 0; i < GlobalQingBiao.gDate.listMeasureAccordCheck.Count; i++)
                 {
                     DataRow dr = dt.NewRow();
-                    dr["序号"] = Convert.ToString(QingBiao_Date.Current.listMeasureAccordCheck[i].XuHao);
-                    dr["名称"] = Convert.ToString(QingBiao_Date.Current.listMeasureAccordCheck[i].MingCheng);
-                    dr["项目编号"] = Convert.ToString(QingBiao_Date.Current.listMeasureAccordCheck[i].shebeiNO);
-                    dr["工程所在市州"] = Convert.ToString(QingBiao_Date.Current.listMeasureAccordCheck[i].ShiZhou);
-                    dr["项目所属行业"] = Convert.ToString(QingBiao_Date.Current.listMeasureAccordCheck[i].HangYe);
-                    dr["项目负责人"] = Convert.ToString(QingBiao_Date.Current.listMeasureAccordCheck[i].FuZeRen);
-                    dr["层"] = Convert.ToString(QingBiao_Date.Current.listMeasureAccordCheck[i].Ceng);
-                    dr["验证意见"] = Convert.ToString(QingBiao_Date.Current.listMeasureAccordCheck[i].YanZhengYiJian);
+                    dr["序号"] = Convert.ToString(GlobalQingBiao.gDate.listMeasureAccordCheck[i].XH);
+                    dr["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.listMeasureAccordCheck[i].DanWeiGCNo);
+                    dr["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.listMeasureAccordCheck[i].DanWeiGCName);
+                    dr["措施项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listMeasureAccordCheck[i].MeasureItemName);
+                    dr["错误类型"] = Convert.ToString(GlobalQingBiao.gDate.listMeasureAccordCheck[i].ErrorType);
+                    dr["错误描述"] = Convert.ToString(GlobalQingBiao.gDate.listMeasureAccordCheck[i].ErrorDescription);
+                    dr["实为"] = Convert.ToString(GlobalQingBiao.gDate.listMeasureAccordCheck[i].ErrorContent);
+                    dr["应为"] = Convert.ToString(GlobalQingBiao.gDate.listMeasureAccordCheck[i].RightContent);
                     dt.Rows.Add(dr);
                 }
             }

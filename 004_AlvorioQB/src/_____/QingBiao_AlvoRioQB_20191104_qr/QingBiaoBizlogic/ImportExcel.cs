@@ -4,6 +4,9 @@ using System.Linq;
 using System.Data;
 using Alvorio.CommonUI.Forms;
 using Alvorio.QB.QingBiaoModel;
+using Alvorio.QB.QingBiaoCommon;
+using Alvorio.QB.QingBiaoHelper;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 using NPOI.SS.Util;
 using NPOI.HSSF.UserModel;
 using System.IO;
@@ -29,23 +32,23 @@ namespace Alvorio.QB.QingBiaoBizlogic
                 dtExcel.Columns.Add("序号", typeof(string));
                 dtExcel.Columns.Add("数量", typeof(int));
 
-                if (isGZQDExcel())
+                if (GlobalQingBiao.gPro.IsEcoCheck)
                 {
-                    importDQCheckInfoMx = ((QingBiao_Set)QingBiao.qBiao.curObject).showDQCheckInfo.Where(f => f.IsCheck && f.exportGroup == "QDBBTJCBaoJiaQingDanGeShi").ToList();
+                    importDQCheckInfoMx = GlobalQingBiao.gSet.showDQCheckInfo.Where(f => f.IsVisibility && f.ItemFrom == "BSJC").ToList();
                     ds.Tables.Add(Sheet_qbjghz());
                     GetQBJGExcel();
                     GetTBTZExcel();
-                    if (isBFHBJExcel())
+                    if (GlobalQingBiao.gPro.IsAllowBPHBj)
                     {
                         ds.Tables.Add(GetBFHBJExcel());
                     }
-                    if (KJtypeToExcel())
+                    if (GlobalQingBiao.gPro.IsKzj)
                     {
                         GetKzjbjExcel();
                     }
                     GetYJTXExcel();
                 }
-                if (isQDBBTJ())
+                if (GlobalQingBiao.gPro.IsTecCheck)
                 {
                     GetABYHExcel();
                 }
@@ -56,17 +59,17 @@ namespace Alvorio.QB.QingBiaoBizlogic
                     mf.ShowDialog();
                     return;
                 }
-                ExportToExcel(ds, FilePath);
+                ExportToExcel.Export(ds, FilePath);
                 if (type == 0) //格式导出
                 {
                     MessageForm mf = new MessageForm("导出成功！", 1);
                     mf.ShowDialog();
-                    OpenFileDirectory(Path.GetDirectoryName(FilePath));
+                    OpenExportFile(FilePath);
                 }
             }
             catch (Exception ep)
             {
-                Log.Write("报价格式清单导出核心代码导出错误:" + ep.Message + Environment.NewLine + ep.InnerException);
+                Log.Write2LogFiles("报价格式清单导出核心代码导出错误:" + ep.Message + Environment.NewLine + ep.InnerException);
                 MessageForm mf = new MessageForm("导出失败请联系管理员", 2);
                 mf.ShowDialog();
                 return;
@@ -86,24 +89,20 @@ namespace Alvorio.QB.QingBiaoBizlogic
         /// <returns></returns>
         public DataTable Sheet_qbjghz()
         {
-            if (isGZQDExcel())
+            if (GlobalQingBiao.gPro.IsEcoCheck)
             {
                 importDQCheckInfoMx.ForEach(f => {
-                    f.rowCfg_value.datable = dtExcel;
-                    ValueGetHelper p = new ValueGetHelper(f.rowCfg_value);
-                    Ss_MergeBJModel Ss_MergeModel = new Ss_MergeBJModel();
-                    CallBackModel model = QD_MergeModel_helper.GetBJtableValue(p.GetPFkPValue(), Ss_MergeModel);
-                    dr["序号"] = Path.GetFileName(DataConvertXml.Current.FilePath);
-                    dr[f.rowCfg_value.Name + "\n" + f.rowCfg_value.Value] = model.Message;
-                    ExcelAddNewRow(dtExcel, dr);
-                   
+                    dr = dtExcel.NewRow();
+                    dr["序号"] = f.Mc;
+                    dr["数量"] = QingBiaoCommonHelper.getCheckItemResultCnt(f.Table);
+                    dtExcel.Rows.Add(dr);
                 });
             }
-            if (isQDBBTJ())
+            if (GlobalQingBiao.gPro.IsTecCheck)
             {
                 dr = dtExcel.NewRow();
-                dr["序号"] = "报价单位基本信息";
-                dr["数量"] = ((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).bjInfoSeverBatch.Count.ToString();
+                dr["序号"] = "暗标检查";
+                dr["数量"] = GlobalQingBiao.gDate.AnBiaoInfo.ErrCnt;
                 dtExcel.Rows.Add(dr);
             }
             return dtExcel;
@@ -117,91 +116,82 @@ namespace Alvorio.QB.QingBiaoBizlogic
         {
             try
             {
-                if (isGZQDExcel())
+                if (GlobalQingBiao.gPro.IsEcoCheck)
                 {
-                    importDQCheckInfoMx.ForEach(f =>
-                    {
-                        f.rowCfg_value.datable = dtExcel;
-                        ValueGetHelper p = new ValueGetHelper(f.rowCfg_value);
-                        Ss_MergeBJModel Ss_MergeModel = new Ss_MergeBJModel();
-                        string value = "";
-                        List<string> messageList = new List<string>();
-                        Enumerable.Range(0, Varstrings.QBAInfoQBIDS.Count).ToList().ForEach(i =>
-                        {
-                            if (isSpecialField(f.rowCfg_value.type))
-                            {
-                                CallBackModel model = QD_MergeModel_helper.GetBJtableValue(p.GetPFkPValue(i), Ss_MergeModel);
-                                value += "\r\n" + model.Message;
-                            }
-                            else
-                            {
-                                CallBackModel model = QD_MergeModel_helper.GetBJtableValue(p.GetPValue(i), Ss_MergeModel);
-                                foreach (DataRow row in model.drs)
-                                {
-                                    if (row["deleted"].ToString() == "1")
-                                        messageList.Add("供应商" + new Varstrings().SupplierNames[Varstrings.QBAInfoQBIDS[i]] + row["name"].ToString() + "的报价已退出");
-                                }
-                                value += "\r\n" + model.OldMessage;
-                            }
-                        });
-                        dr["序号"] = Path.GetFileName(DataConvertXml.Current.FilePath);
-                        dr[f.rowCfg_value.Name + "\n" + f.rowCfg_value.Value] = value;
-                        ExcelAddNewRow(dtExcel, dr);
-                        CommonFileList.ExIssueNameList.AddRange(messageList);//取消报价通知
-                    });
+                    Sheet_qdj(GlobalQingBiao.gPro.TBQDFile, importDQCheckInfoMx);
                 }
             }
             catch (Exception ep)
             {
-                Log.Write("导出报价格式清单到Excel失败" + ep.Message + Environment.NewLine + ep.InnerException);
+                Log.Write2LogFiles("导出报价格式清单到Excel失败" + ep.Message + Environment.NewLine + ep.InnerException);
             }
         }
         /// <summary>
-        /// 企标控制检查汇总表
+        /// 企标控制检查汇总表：检查项 mc 查出的问题清单项
         /// </summary>
         /// <returns></returns>
-        public DataTable Sheet_qdfhxjc()
+        public DataTable Sheet_qdfhxjc(string mc)
         {
             var dt = new DataTable();
             dt.TableName = "清单符合性检查汇总";
-            dt.Columns.Add("序号", typeof(string));
-            dt.Columns.Add("当前时间", typeof(string));
-            dt.Columns.Add("驳回错误/警告类型", typeof(string));
-            dt.Columns.Add("清单名称", typeof(string));
-            dt.Columns.Add("检查项", typeof(string));
-            dt.Columns.Add("检查结果", typeof(string));
-            dt.Columns.Add("说明", typeof(string));
-            if (isQDDataErrorExport())
+            dt.Columns.Add("单位工程编号", typeof(string));
+            dt.Columns.Add("单位工程", typeof(string));
+            dt.Columns.Add("项目编码", typeof(string));
+            dt.Columns.Add("项目名称", typeof(string));
+            dt.Columns.Add("问题", typeof(string));
+            dt.Columns.Add("实为", typeof(string));
+            dt.Columns.Add("应为", typeof(string));
+            if (GlobalQingBiao.gPro.IsNewQb)
             {
-                for (var j = 0; j < ((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).DicQDDataErrors["code"].Count; j++)
+                var errors = GlobalQingBiao.gDate.DicQDDataErrors.ContainsKey(mc) ? GlobalQingBiao.gDate.DicQDDataErrors[mc] : new List<QD_Data_Errors>();
+                for (var j = 0; j < errors.Count; j++)
                 {
                     var dr = dt.NewRow();
-                    dr["序号"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).DicQDDataErrors["code"][j].Index);
-                    dr["当前时间"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).DicQDDataErrors["code"][j].Time);
-                    dr["驳回错误/警告类型"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).DicQDDataErrors["code"][j].ErrorType);
-                    dr["清单名称"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).DicQDDataErrors["code"][j].QingDanName);
-                    dr["检查项"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).DicQDDataErrors["code"][j].CheckItem);
-                    dr["检查结果"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).DicQDDataErrors["code"][j].CheckResult);
-                    dr["说明"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).DicQDDataErrors["code"][j].Remark);
+                    dr["单位工程编号"] = Convert.ToString(errors[j].DanWeiGCNo);
+                    dr["单位工程"] = Convert.ToString(errors[j].DanWeiGCName);
+                    dr["项目编码"] = Convert.ToString(errors[j].Bh);
+                    dr["项目名称"] = Convert.ToString(errors[j].Mc);
+                    dr["问题"] = Convert.ToString(errors[j].Summary);
+                    dr["实为"] = Convert.ToString(errors[j].StrError);
+                    dr["应为"] = Convert.ToString(errors[j].StrRight);
                     dt.Rows.Add(dr);
                 }
             }
             else
             {
-                for (var i = 0; i < ((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).listQingDanAccordCheck.Count; i++)
+                var checks = GlobalQingBiao.gDate.listQingDanAccordCheck.Where(c => c.ErrorType == mc).ToList();
+                for (var i = 0; i < checks.Count; i++)
                 {
                     var dr = dt.NewRow();
-                    dr["序号"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).listQingDanAccordCheck[i].Index);
-                    dr["当前时间"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).listQingDanAccordCheck[i].Time);
-                    dr["驳回错误/警告类型"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).listQingDanAccordCheck[i].ErrorType);
-                    dr["清单名称"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).listQingDanAccordCheck[i].QingDanName);
-                    dr["检查项"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).listQingDanAccordCheck[i].CheckItem);
-                    dr["检查结果"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).listQingDanAccordCheck[i].CheckResult);
-                    dr["说明"] = Convert.ToString(((QingBiao_Date)((QingBiao_Set)QingBiao.qBiao.curObject).calculationMethod.zbDate).listQingDanAccordCheck[i].Remark);
+                    dr["单位工程编号"] = Convert.ToString(checks[i].DanWeiGCNo);
+                    dr["单位工程"] = Convert.ToString(checks[i].DanWeiGCName);
+                    dr["项目编码"] = Convert.ToString(checks[i].QingDanNO);
+                    dr["项目名称"] = Convert.ToString(checks[i].QingDanName);
+                    dr["问题"] = Convert.ToString(checks[i].ErrorType);
+                    dr["实为"] = Convert.ToString(checks[i].ErrorContent);
+                    dr["应为"] = Convert.ToString(checks[i].RightContent);
                     dt.Rows.Add(dr);
                 }
             }
             return dt;
+        }
+
+        /// <summary>
+        /// 文件是否被其他程序占用
+        /// </summary>
+        private bool IsFileInUse(string fileName)
+        {
+            try
+            {
+                using (new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                }
+                return false;
+            }
+            catch (IOException)
+            {
+                return true;
+            }
         }
     }
 

@@ -116,6 +116,21 @@ namespace Alvorio.QB.ZLGLEntity
             get { return myErrorRun; }
             set { myErrorRun = value; }
         }
+
+        /// <summary>
+        /// 标注文件全文（标注检查时）
+        /// </summary>
+        public string MarkupContent { get; set; }
+
+        /// <summary>
+        /// 复核意见
+        /// </summary>
+        public string ReviewOpinion { get; set; }
+
+        /// <summary>
+        /// 复核结论
+        /// </summary>
+        public string ReviewResult { get; set; }
     }
 
 }

@@ -1,5 +1,6 @@
 using Alvorio.CommonUI.Forms;
 using Alvorio.QB.QingBiaoModel;
+using Alvorio.ZTBIntelligentEvaluation.Common;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -9,7 +10,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
     public partial class ImportExcel
     {
         /// <summary>
-        /// 创建承诺书 验证表
+        /// 项目经理在建项目表
         /// </summary>
         /// <returns></returns>
         public DataTable  Sheet_xmjlzj()
@@ -19,54 +20,37 @@ namespace Alvorio.QB.QingBiaoBizlogic
             checkDataTable = new DataTable();
 
 
-            checkDataTable.Columns.Add("填报说明", typeof(string));
-            checkDataTable.Columns.Add("厄恩承诺人", typeof(string));
-            checkDataTable.Columns.Add("厄恩承诺人职务", typeof(string));
-            checkDataTable.Columns.Add("承诺人证书抵押部门", typeof(string));
-            checkDataTable.Columns.Add("投标人名称", typeof(string));
-
-            checkDataTable.Columns.Add("法定代表人", typeof(string));
-            checkDataTable.Columns.Add("职务", typeof(string));
-            checkDataTable.Columns.Add("证书抵押部门", typeof(string));
-            checkDataTable.Columns.Add("项目经理姓名", typeof(string));
-            checkDataTable.Columns.Add("执业注册证书号", typeof(string));
-
-            checkDataTable.Columns.Add("执业注册证书有效期", typeof(string));
-            checkDataTable.Columns.Add("职称", typeof(string));
+            checkDataTable.TableName = "项目经理在建项目";
+            checkDataTable.Columns.Add("序号", typeof(string));
             checkDataTable.Columns.Add("项目名称", typeof(string));
-            checkDataTable.Columns.Add("标段", typeof(string));
-            checkDataTable.Columns.Add("标段名称", typeof(string));
+            checkDataTable.Columns.Add("项目经理姓名", typeof(string));
+            checkDataTable.Columns.Add("中标日期", typeof(string));
+            checkDataTable.Columns.Add("公示日期", typeof(string));
 
+            checkDataTable.Columns.Add("中标金额", typeof(string));
+            checkDataTable.Columns.Add("下浮率", typeof(string));
             checkDataTable.Columns.Add("工期", typeof(string));
             checkDataTable.Columns.Add("建设地点", typeof(string));
-            checkDataTable.Columns.Add("承包范围", typeof(string));
-            checkDataTable.Columns.Add("承诺时间", typeof(string));
-            for (int i = 0; i < ((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).listPMProject.Count; i++)
+            checkDataTable.Columns.Add("建设单位", typeof(string));
+
+            checkDataTable.Columns.Add("招标人名称", typeof(string));
+            for (int i = 0; i < GlobalQingBiao.gDate.listPMProject.Count; i++)
             {
                 DataRow checkDataRow = checkDataTable.NewRow();//添加新行
 
-                checkDataRow["填报说明"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).projectInfo.workDay);
-                checkDataRow["厄恩承诺人"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).bidderInfo.bidderCommitPerson);
-                checkDataRow["厄恩承诺人职务"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).bidderInfo.bidderCommitPost);
-                checkDataRow["承诺人证书抵押部门"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).pledgeCertificate[i].CertCommitPerson);
-                checkDataRow["投标人名称"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).bidderInfo.bidderName);
+                checkDataRow["序号"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].Xu);
+                checkDataRow["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].ProjectName);
+                checkDataRow["项目经理姓名"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].PMName);
+                checkDataRow["中标日期"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].ZhongBiaoDate);
+                checkDataRow["公示日期"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].PubDate);
 
-                checkDataRow["法定代表人"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).bidderInfo.bidderLegalRepresentative);
-                checkDataRow["职务"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).bidderInfo.bidderPost);
-                checkDataRow["证书抵押部门"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).pledgeCertificate[i].CertCommitPost);
-                checkDataRow["项目经理姓名"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).pmInfo.pmName);
-                checkDataRow["执业注册证书号"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).pmInfo.pmNumber);
+                checkDataRow["中标金额"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].ZhongBiaoMoneyDes);
+                checkDataRow["下浮率"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].FloatRate);
+                checkDataRow["工期"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].GongQi);
+                checkDataRow["建设地点"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].AreaName);
+                checkDataRow["建设单位"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].JianSheDanWeiName);
 
-                checkDataRow["执业注册证书有效期"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).pmInfo.pmMandDate);
-                checkDataRow["职称"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).pmInfo.pmTitle);
-                checkDataRow["项目名称"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).listPMProject[i].projectName);
-                checkDataRow["标段"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).projectInfo.bidding);
-                checkDataRow["标段名称"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).projectInfo.biddingName);
-
-                checkDataRow["工期"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).projectInfo.workDay);
-                checkDataRow["建设地点"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).projectInfo.workLocation);
-                checkDataRow["承包范围"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).projectInfo.workScope);
-                checkDataRow["承诺时间"] = TypeCast.ObjToString(((QingBiao_Date)QingBiaoContext.commonContext.dateCollection).projectInfo.projectUndertakeDate);
+                checkDataRow["招标人名称"] = Convert.ToString(GlobalQingBiao.gDate.listPMProject[i].ZBDanWeiName);
 
                 checkDataTable.Rows.Add(checkDataRow);//添加新行
             }
@@ -83,7 +67,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                 DataTable dt_bsxx;
                 DataTable dt_qdxx;
 
-                if (QingBiaoContext.buildInstance().bizlogic.IsSingaporeProject())
+                if (GlobalQingBiao.gDate.listBidFeature.Count > 0)
                 {
                     dt_bsxx = Excel_Bsxx();
 
@@ -91,7 +75,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
                     return;
                 }
 
-                if (((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage != null && ((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage.Count > 0)
+                if (GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage != null && GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage.Count > 0)
                 {
                     dt_qdxx = Excel_Qdxx();
 
@@ -100,7 +84,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
             }
             catch (Exception ex)
             {
-                QingBiaoContext.buildInstance().bizlogic.QBWriteLogExt("GetTBTZExcel方法出错：" + ex.StackTrace, "ecf-Excel", ex.Message);
+                Log.Write2LogFiles("GetTBTZExcel方法出错：" + ex.Message + Environment.NewLine + ex.StackTrace);
                 new MessageForm("获取投标函信息出错。详细信息请查看日志文件！", 2).ShowDialog();
             }
         }
@@ -116,46 +100,47 @@ namespace Alvorio.QB.QingBiaoBizlogic
 
             //新建dataTable即一个新建表格
             checkDataTable = new DataTable();
+            checkDataTable.TableName = "清单信息";
 
-            checkDataTable.Columns.Add("项目经理姓名", typeof(string));
-            checkDataTable.Columns.Add("执业注册证书号", typeof(string));
-            checkDataTable.Columns.Add("执业注册证书有效期", typeof(string));
+            checkDataTable.Columns.Add("序号", typeof(string));
+            checkDataTable.Columns.Add("单位工程编号", typeof(string));
+            checkDataTable.Columns.Add("单位工程", typeof(string));
+            checkDataTable.Columns.Add("清单加密锁号", typeof(string));
+            checkDataTable.Columns.Add("机器MAC地址", typeof(string));
+
+            checkDataTable.Columns.Add("CPU序列号", typeof(string));
+            checkDataTable.Columns.Add("硬盘序列号", typeof(string));
             checkDataTable.Columns.Add("项目名称", typeof(string));
-            checkDataTable.Columns.Add("项目所在地", typeof(string));
+            checkDataTable.Columns.Add("招标代理", typeof(string));
+            checkDataTable.Columns.Add("标段编码", typeof(string));
 
-            checkDataTable.Columns.Add("标段", typeof(string));
-            checkDataTable.Columns.Add("标段名称", typeof(string));
-            checkDataTable.Columns.Add("建设性质", typeof(string));
             checkDataTable.Columns.Add("投标人名称", typeof(string));
-            checkDataTable.Columns.Add("承包范围", typeof(string));
+            checkDataTable.Columns.Add("投标总价", typeof(string));
+            checkDataTable.Columns.Add("清单锁号", typeof(string));
+            checkDataTable.Columns.Add("MAC码", typeof(string));
 
-            checkDataTable.Columns.Add("工期", typeof(string));
-            checkDataTable.Columns.Add("建设地点", typeof(string));
-            checkDataTable.Columns.Add("招标人名称", typeof(string));
-            checkDataTable.Columns.Add("项目预算", typeof(string));
-
-            if (((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage != null)
+            if (GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage != null)
             {
-                for (int i = 0; i < ((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage.Count; i++)
+                for (int i = 0; i < GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage.Count; i++)
                 {
                     DataRow checkDataRow = checkDataTable.NewRow();//添加新行
 
-                    checkDataRow["项目经理姓名"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].pm_name);
-                    checkDataRow["执业注册证书号"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].dj_number);
-                    checkDataRow["执业注册证书有效期"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].dj_valid_date);
-                    checkDataRow["项目名称"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].pro_name);
-                    checkDataRow["项目所在地"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].pro_localtion);
+                    checkDataRow["序号"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].Xh);
+                    checkDataRow["单位工程编号"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].DwgcNo);
+                    checkDataRow["单位工程"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].Dwgc);
+                    checkDataRow["清单加密锁号"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].Qdjmssh);
+                    checkDataRow["机器MAC地址"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].MachineMac);
 
-                    checkDataRow["标段"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].biding);
-                    checkDataRow["标段名称"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].biding_name);
-                    checkDataRow["建设性质"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].build_property);
-                    checkDataRow["投标人名称"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].bidder_name);
-                    checkDataRow["承包范围"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].work_package);
+                    checkDataRow["CPU序列号"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].Cpuxlh);
+                    checkDataRow["硬盘序列号"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.listTbTz_QingDanMessage[i].Ypxlh);
+                    checkDataRow["项目名称"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.qdxmmc);
+                    checkDataRow["招标代理"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.qdzbdl);
+                    checkDataRow["标段编码"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.qdbdbm);
 
-                    checkDataRow["工期"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].cost_work_day);
-                    checkDataRow["建设地点"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].build_locastion);
-                    checkDataRow["招标人名称"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].employer_name);
-                    checkDataRow["项目预算"] = TypeCast.ObjToString(((QingBiao_Data_TbTz_Qdxx)QingBiaoContext.commonContext.dateCollection).listTbTz_QingDanMessage[i].project_budge);
+                    checkDataRow["投标人名称"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.qdtbdw);
+                    checkDataRow["投标总价"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.qdtbzj);
+                    checkDataRow["清单锁号"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.qdLock);
+                    checkDataRow["MAC码"] = Convert.ToString(GlobalQingBiao.gDate.gTbtz_Qdxx.qdMackey);
 
                     checkDataTable.Rows.Add(checkDataRow);//添加新行
                 }
