@@ -117,6 +117,34 @@ namespace Alvorio.Tests
             Assert.Equal("90000", qdxx["投标总价"]);
         }
 
+        /// <summary>
+        /// 旧库清标的结果在清单标准化检测（错误类型为检查项名称）、清单项目列表、措施项目清单项目里
+        /// </summary>
+        [Fact]
+        public void ImportAllTakesOldEngineResultsFromTheirOwnLists()
+        {
+            GlobalQingBiao.gPro = new QingBiao_Pro { IsEcoCheck = true, IsNewQb = false };
+            GlobalQingBiao.gSet = new QingBiao_Set
+            {
+                showDQCheckInfo = new[] { "LDJLYL|清单记录遗漏", "LDJLCF|清单记录重复", "工程量清单|工程量清单", "措施项目|措施项目" }
+                    .Select(t => new QingBiao_Set_DQCheckInfoMx { Table = t.Split('|')[0], Mc = t.Split('|')[1], IsVisibility = true, ItemFrom = "BSJC" }).ToList()
+            };
+            GlobalQingBiao.gDate = new QingBiao_Date();
+            GlobalQingBiao.gDate.listQingDanAccordCheck.Add(new QingBiao_Date_QingDanAccordCheck { QingDanNO = "010101001001", ErrorType = "清单记录遗漏" });
+            GlobalQingBiao.gDate.listQingDanAccordCheck.Add(new QingBiao_Date_QingDanAccordCheck { QingDanNO = "010101002001", ErrorType = "清单记录重复" });
+            GlobalQingBiao.gDate.listQingDanItem.Add(new QingBiao_Date_QingDanItem { QingDanNO = "010101003001", QingDanName = "挖沟槽土方", Quantity = "20", ZongHeUnitPrice = "0" });
+            GlobalQingBiao.gDate.listMeasuresXMCheck.Add(new QingBiao_Date_MeasuresXMCheck { mc = "安全文明施工费", je = "1200.75" });
+
+            string file = Path.Combine(dir, "旧库.xls");
+            new ImportExcel().ImportAll(file, 1);
+
+            IWorkbook book = Open(file);
+            Assert.Equal("1|1|1|1", string.Join("|", Rows(book, "报价格式清单汇总").Select(r => r["数量"])));
+            Assert.Equal("010101002001", Rows(book, "清单记录重复").Single()["项目编码"]);
+            Assert.Equal("挖沟槽土方|20", string.Join("|", Rows(book, "工程量清单").Single()["项目名称"], Rows(book, "工程量清单").Single()["工程量"]));
+            Assert.Equal("1200.75", Rows(book, "措施项目").Single()["金额"]);
+        }
+
         [Fact]
         public void CheckItemTemplateHasTheRowsAndValueColumnTheParameterImportReads()
         {
