@@ -40,6 +40,28 @@ namespace a
             { 1112, "System.Data.dll" },
             #endregion
 
+            #region 007 TalmeLia.QingBiao.Control.Properties.Resources（资源名即属性名）
+            { 21210, "BSJCBackground" }, { 21242, "BSJCBtn" }, { 21260, "BSJCHonerBtn" }, { 21288, "BSJCRight" },
+            { 21310, "checkdeatil" }, { 21336, "ckxq" }, { 21348, "confimDialogClose" }, { 21386, "ControlPage" },
+            { 21412, "copy" }, { 21424, "Correct" }, { 21442, "error" }, { 21456, "finish" },
+            { 21472, "homeBtnBSHover" }, { 21504, "imgImport" }, { 21526, "ImportKZJBtn" }, { 21554, "KZJBJBtn" },
+            { 21574, "KZJBJHonerBtn" }, { 21604, "KZJZJ" }, { 21618, "KZJZJBackground" }, { 21652, "lksc" },
+            { 21664, "NoDate" }, { 21680, "noNetWork" }, { 21702, "normal" }, { 21718, "NormalBtn" },
+            { 21740, "PDF1" }, { 21752, "PDF11" }, { 21766, "PDF13" }, { 21780, "PDF15" },
+            { 21794, "PDF16" }, { 21808, "PDF17" }, { 21822, "PDF18" }, { 21836, "PDF2" },
+            { 21848, "PDF24" }, { 21862, "PDF28" }, { 21876, "PDF29" }, { 21890, "PDF31" },
+            { 21904, "PDF35" }, { 21918, "PDF36" }, { 21932, "PDF38" }, { 21946, "PDF39" },
+            { 21960, "PDF4" }, { 21972, "PDF41" }, { 21986, "PDF44" }, { 22000, "PDF45" },
+            { 22014, "PDF48" }, { 22028, "PDF5" }, { 22040, "PDF50" }, { 22054, "PDF51" },
+            { 22068, "PDF52" }, { 22082, "PDF54" }, { 22096, "PDF6" }, { 22108, "PDF66" },
+            { 22122, "PDF9" }, { 22134, "QB" }, { 22142, "qbbtn" }, { 22156, "qbcheckbg" },
+            { 22178, "rghdzjb" }, { 22196, "sdbjkzj" }, { 22214, "success" }, { 22232, "TBBJZJ" },
+            { 22248, "TBZJBackground" }, { 22280, "TransverseLine" }, { 22312, "treeclosebtn" }, { 22340, "TreeErrBtn" },
+            { 22364, "treeopenbtn" }, { 22390, "TreeRightBtn" }, { 22418, "VerticalLine" }, { 22446, "warn" },
+            { 22458, "warning" }, { 22476, "XFL" }, { 22486, "XFLBackground" }, { 22516, "YJDCBtn" },
+            { 22534, "ZJBBtn" }, { 22550, "ZJBHonerBtn" },
+            #endregion
+
             #region 004 DQCheckSearchItemHelper
             { 13096, "bin\\" },
             { 13106, "..\\" },

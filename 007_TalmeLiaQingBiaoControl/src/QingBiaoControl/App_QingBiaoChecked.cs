@@ -1,4 +1,4 @@
-using Alvorio.QB.QingBiaoCommon.MyEnum;
+using static Alvorio.QB.QingBiaoCommon.MyEnum;
 using Alvorio.QB.QingBiaoModel;
 using Alvorio.CommonUI.Forms;
 using TalmeLia.QingBiao.Control.Properties;
@@ -100,7 +100,7 @@ namespace TalmeLia.QingBiao.Control.App
                 return;
             }
 
-            QingBiaoResult QingBiaoResult = new QingBiaoResult(FromPage.QingBiaoChecked, this._baseForm, 1);
+            QingBiaoResult QingBiaoResult = new QingBiaoResult(FromPage.标书检查, this._baseForm, 1);
             QingBiaoResult.ShowDialog(this._baseForm);
         }
 
@@ -123,7 +123,7 @@ namespace TalmeLia.QingBiao.Control.App
                 return;
             }
 
-            QingBiaoResult QingBiaoResult = new QingBiaoResult(FromPage.QingBiaoChecked, this._baseForm, 2);
+            QingBiaoResult QingBiaoResult = new QingBiaoResult(FromPage.标书检查, this._baseForm, 2);
             QingBiaoResult.ShowDialog(this._baseForm);
         }
         //成功验证应答文件--复制

@@ -1,6 +1,4 @@
 using DSkin.Forms;
-using AlvorioSplitZBFile.JtSplitOptimization;
-using Alvorio.KF11b.Bizlogic;
 using System;
 using System.Data;
 using System.Linq;
@@ -20,7 +18,7 @@ namespace TalmeLia.QingBiao.Control.Component
                 new MessageForm("请选择查询条件！", 2).ShowDialog();
                 return;
             }
-            if (!IsNumeric(xflTextBox.Text))
+            if (!QingBiaoCommonHelper.CheckIsNum(xflTextBox.Text))
             {
                 new MessageForm("请选输入查询条件！", 2).ShowDialog();
                 return;
@@ -29,37 +27,37 @@ namespace TalmeLia.QingBiao.Control.Component
             {
                 switch (combSelectType.SelectedItem.ToString() + combCompareType.SelectedItem.ToString())
                 {
-                    case "-":
+                    case "占比小于":
                         DJGridXFLCompare("小于");
                         return;
-                    case "=":
+                    case "占比等于":
                         DJGridXFLCompare("等于");
                         return;
-                    case "!=":
-                        DJGridXFLCompare("不等于");
+                    case "占比大于":
+                        DJGridXFLCompare("大于");
                         return;
-                    case ">":
+                    case "对比值大于":
                         DJGridCECompare("大于");
                         return;
-                    case ">=":
-                        DJGridCECompare("大于等于");
+                    case "对比值等于":
+                        DJGridCECompare("等于");
                         return;
-                    case "<":
+                    case "对比值小于":
                         DJGridCECompare("小于");
                         return;
                     default:
                         break;
                 }
             }
-            if (treeNodeName == "控制价（标底）编制")
+            if (treeNodeName == "后四分之三投标单位投标单价判断")
             {
-                KZJBJTBJDGridList.DataSource = ((QingBiao_Date)GetQingBiaoData()).listKzjBj_TbDj;
+                KZJBJTBJDGridList.DataSource = GlobalQingBiao.gDate.listKzjBj_TbDj;
             }
             else if (treeNodeName == "招标工程量清单")
             {
-                KZJBJTBJDGridList.DataSource = ((QingBiao_Date)GetQingBiaoData()).listKzjBj_CsfDj;
+                KZJBJTBJDGridList.DataSource = GlobalQingBiao.gDate.listKzjBj_CsfDj;
             }
-            KZJBJTBJDGridList = (DSkin.Controls.DSkinGridList)formHelper.changeHeight(KZJBJTBJDGridList, false);
+            KZJBJTBJDGridList = (DSkin.Controls.DSkinGridList)formHelper.SetToolTip(KZJBJTBJDGridList, false);
         }
 
         private void DJGridXFLCompare(string compareType)
@@ -68,33 +66,33 @@ namespace TalmeLia.QingBiao.Control.Component
             {
                 if (xflTextBox.Text == "")
                 {
-                    if (treeNodeName == "控制价（标底）编制")
+                    if (treeNodeName == "后四分之三投标单位投标单价判断")
                     {
-                        KZJBJTBJDGridList.DataSource = ((QingBiao_Date)GetQingBiaoData()).listKzjBj_TbDj;
+                        KZJBJTBJDGridList.DataSource = GlobalQingBiao.gDate.listKzjBj_TbDj;
                     }
                     else if (treeNodeName == "招标工程量清单")
                     {
-                        KZJBJTBJDGridList.DataSource = ((QingBiao_Date)GetQingBiaoData()).listKzjBj_CsfDj;
+                        KZJBJTBJDGridList.DataSource = GlobalQingBiao.gDate.listKzjBj_CsfDj;
                     }
                 }
-                else if (treeNodeName == "控制价（标底）编制")
+                else if (treeNodeName == "后四分之三投标单位投标单价判断")
                 {
                     switch (compareType)
                     {
                         case "小于":
                             KZJBJTBJDGridList.DataSource =
-                                ((QingBiao_Date)GetQingBiaoData()).listKzjBj_TbDj.Where(x => Convert.ToDouble(x.Zhongbiaojia.Replace(",", "")) < Convert.ToDouble("0" + xflTextBox.Text)).ToList();
+                                GlobalQingBiao.gDate.listKzjBj_TbDj.Where(x => Convert.ToDouble(x.ShowUnitPercent.Replace(",", "")) < Convert.ToDouble("0" + xflTextBox.Text)).ToList();
                             break;
                         case "大于":
                             KZJBJTBJDGridList.DataSource =
-                                ((QingBiao_Date)GetQingBiaoData()).listKzjBj_TbDj.Where(x => Convert.ToDouble(x.Zhongbiaojia.Replace(",", "")) > Convert.ToDouble(xflTextBox.Text)).ToList();
+                                GlobalQingBiao.gDate.listKzjBj_TbDj.Where(x => Convert.ToDouble(x.ShowUnitPercent.Replace(",", "")) > Convert.ToDouble(xflTextBox.Text)).ToList();
                             break;
                         case "等于":
                             KZJBJTBJDGridList.DataSource =
-                                ((QingBiao_Date)GetQingBiaoData()).listKzjBj_TbDj.Where(x => Convert.ToDouble(x.Zhongbiaojia.Replace(",", "")) == Convert.ToDouble(xflTextBox.Text)).ToList();
+                                GlobalQingBiao.gDate.listKzjBj_TbDj.Where(x => Convert.ToDouble(x.ShowUnitPercent.Replace(",", "")) == Convert.ToDouble(xflTextBox.Text)).ToList();
                             break;
                         default:
-                            KZJBJTBJDGridList.DataSource = ((QingBiao_Date)GetQingBiaoData()).listKzjBj_TbDj;
+                            KZJBJTBJDGridList.DataSource = GlobalQingBiao.gDate.listKzjBj_TbDj;
                             break;
                     }
                 }
@@ -104,22 +102,22 @@ namespace TalmeLia.QingBiao.Control.Component
                     {
                         case "小于":
                             KZJBJTBJDGridList.DataSource =
-                                ((QingBiao_Date)GetQingBiaoData()).listKzjBj_CsfDj.Where(x => Convert.ToDouble(x.gxh.Replace(",", "")) < Convert.ToDouble("0" + xflTextBox.Text)).ToList();
+                                GlobalQingBiao.gDate.listKzjBj_CsfDj.Where(x => Convert.ToDouble(x.ShowUnitPercent.Replace(",", "")) < Convert.ToDouble("0" + xflTextBox.Text)).ToList();
                             break;
                         case "大于":
                             KZJBJTBJDGridList.DataSource =
-                                ((QingBiao_Date)GetQingBiaoData()).listKzjBj_CsfDj.Where(x => Convert.ToDouble(x.gxh.Replace(",", "")) > Convert.ToDouble(xflTextBox.Text)).ToList();
+                                GlobalQingBiao.gDate.listKzjBj_CsfDj.Where(x => Convert.ToDouble(x.ShowUnitPercent.Replace(",", "")) > Convert.ToDouble(xflTextBox.Text)).ToList();
                             break;
                         case "等于":
                             KZJBJTBJDGridList.DataSource =
-                                ((QingBiao_Date)GetQingBiaoData()).listKzjBj_CsfDj.Where(x => Convert.ToDouble(x.gxh.Replace(",", "")) == Convert.ToDouble(xflTextBox.Text)).ToList();
+                                GlobalQingBiao.gDate.listKzjBj_CsfDj.Where(x => Convert.ToDouble(x.ShowUnitPercent.Replace(",", "")) == Convert.ToDouble(xflTextBox.Text)).ToList();
                             break;
                         default:
-                            KZJBJTBJDGridList.DataSource = ((QingBiao_Date)GetQingBiaoData()).listKzjBj_CsfDj;
+                            KZJBJTBJDGridList.DataSource = GlobalQingBiao.gDate.listKzjBj_CsfDj;
                             break;
                     }
                 }
-                KZJBJTBJDGridList = (DSkin.Controls.DSkinGridList)formHelper.changeHeight(KZJBJTBJDGridList, false);
+                KZJBJTBJDGridList = (DSkin.Controls.DSkinGridList)formHelper.SetToolTip(KZJBJTBJDGridList, false);
             }
             catch (Exception ex)
             {

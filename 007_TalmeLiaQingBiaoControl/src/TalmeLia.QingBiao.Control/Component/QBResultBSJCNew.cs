@@ -19,7 +19,6 @@ namespace TalmeLia.QingBiao.Control.Component
         public QBResultBSJCNew()
         {
             InitializeComponent();
-            qbCommonHelper = new QingBiaoCommonHelper();
             TableDic = new Dictionary<string, string>();
             formHelper = new DskinFormHelper();
             formControlShow = new DskinFormControlShow();
@@ -88,15 +87,15 @@ namespace TalmeLia.QingBiao.Control.Component
                 foreach (object obj2 in parentNode.Nodes)
                 {
                     DSkinTreeViewNode dskinTreeViewNode8 = (DSkinTreeViewNode)obj2;
-                    if (parentNode.Text == "文件检验")
+                    if (parentNode.Text == "本地检查项")
                     {
                         dskinTreeViewNode8.DuiBaseControl.MouseClick += new EventHandler<DuiMouseEventArgs>(this.ChangeWJJYResult);
                     }
-                    else if (parentNode.Text == "他人投标")
+                    else if (parentNode.Text == "深圳检查项")
                     {
                         dskinTreeViewNode8.DuiBaseControl.MouseClick += new EventHandler<DuiMouseEventArgs>(this.ChangeTBTZResult);
                     }
-                    else if (parentNode.Text == "暗标一致性")
+                    else if (parentNode.Text == "广州检查项")
                     {
                         dskinTreeViewNode8.DuiBaseControl.MouseClick += new EventHandler<DuiMouseEventArgs>(this.ChangeABYHResult);
                     }
@@ -108,21 +107,16 @@ namespace TalmeLia.QingBiao.Control.Component
         {
             try
             {
-                string text = Application.StartupPath + "\\AnBiaoCheck\\" + ProjectGlobal.CurrentProject.ProjectGuid + ".xlsx";
+                string text = Application.StartupPath + "\\AnBiaoCheck\\" + GlobalQingBiao.gPro.AreaCode + ".xlsx";
                 if (!File.Exists(text))
                 {
                     new MessageForm("未获取到暗标一致性检查结果文件,请先使用资格审查模块 => 暗标一致性检查 生成结果文件", 2).ShowDialog(this);
                     return;
                 }
-                if (ProjectGlobal.CurrentProject.ABYHInfoSource.ToString() != "1")
-                {
-                    new MessageForm("暗标一致性检查基础信息来源设置有误", 2).ShowDialog(this);
-                    return;
-                }
-                string text2 = ProjectGlobal.CurrentProject.ProjectPath + "\\PotentialRiskCheck";
+                string text2 = GlobalQingBiao.gPro.TechDocFilePath + "\\PotentialRiskCheck";
                 if (!Directory.Exists(text2))
                 {
-                    text2 = ProjectGlobal.CurrentProject.ProjectPath + "\\AnBiaoCheck";
+                    text2 = GlobalQingBiao.gPro.TechDocFilePath + "\\AnBiaoCheck";
                     if (!Directory.Exists(text2))
                     {
                         new MessageForm("暗标一致性检查结果文件不存在,\n请取消基础设置中“暗标一致性检查基础信息来源”", 2).ShowDialog(this);
@@ -136,12 +130,12 @@ namespace TalmeLia.QingBiao.Control.Component
                 checkResult.setFilePaths(this.anBiaoFilePath);
                 checkResult.setXlsx(text);
                 this.panelABYH.Controls.Add(checkResult);
-                this.formHelper.ShowTabPage(this.ABYHTabPage, this.BSJCRightTabCtr.TabPages, this.BSJCRightTabCtr);
+                this.formHelper.InitPage(this.ABYHTabPage, this.BSJCRightTabCtr.TabPages, this.BSJCRightTabCtr);
                 Application.DoEvents();
             }
             catch (Exception ex)
             {
-                TalmeLia.QingBiao.Control.Tools.Log.WriteDebugLog("暗标一致性检查出错 " + ex.Message + Environment.NewLine + ex.StackTrace);
+                Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("暗标一致性检查出错 " + ex.Message + Environment.NewLine + ex.StackTrace);
             }
         }
 
@@ -151,19 +145,17 @@ namespace TalmeLia.QingBiao.Control.Component
             this.QDXXGridList.InnerDuiControl.Borders.AllColor = backColor;
             this.QDXXGridList.InnerDuiControl.Borders.AllWidth = 1;
             int panelWidth = this.QDXXGridList.Width;
-            this.QDXXGridList.Columns.Add(this.formHelper.NewDskinGridListColumn("SaveItemName", "保存项", (double)((float)panelWidth * 0.1f), backColor, true, ""));
-            this.QDXXGridList.Columns.Add(this.formHelper.NewDskinGridListColumn("itemname", "检查项", (double)((float)panelWidth * 0.2f), backColor, true, ""));
-            this.QDXXGridList.Columns.Add(this.formHelper.NewDskinGridListColumn("score", "得分", (double)((float)panelWidth * 0.2f), backColor, true, ""));
-            this.QDXXGridList.Columns.Add(this.formHelper.NewDskinGridListColumn("Result", "检查结果", (double)((float)panelWidth * 0.2f), backColor, true, ""));
-            this.QDXXGridList.Columns.Add(this.formHelper.NewDskinGridListColumn("gd", "关键信息", (double)((float)panelWidth * 0.3f) - 2.0, backColor, true, ""));
+            this.QDXXGridList.Columns.Add(this.formHelper.GetColumn("SaveItemName", "保存项", (int)((float)panelWidth * 0.1f), backColor, true, ""));
+            this.QDXXGridList.Columns.Add(this.formHelper.GetColumn("itemname", "检查项", (int)((float)panelWidth * 0.2f), backColor, true, ""));
+            this.QDXXGridList.Columns.Add(this.formHelper.GetColumn("score", "得分", (int)((float)panelWidth * 0.2f), backColor, true, ""));
+            this.QDXXGridList.Columns.Add(this.formHelper.GetColumn("Result", "检查结果", (int)((float)panelWidth * 0.2f), backColor, true, ""));
+            this.QDXXGridList.Columns.Add(this.formHelper.GetColumn("gd", "关键信息", (int)((float)panelWidth * 0.3f) - 2, backColor, true, ""));
             this.QDXXGridList.ShowGridLine = true;
         }
 
         private Dictionary<string, string> TableDic;
 
         public DskinFormHelper formHelper;
-
-        public QingBiaoCommonHelper qbCommonHelper;
 
         private DskinFormControlShow formControlShow;
 

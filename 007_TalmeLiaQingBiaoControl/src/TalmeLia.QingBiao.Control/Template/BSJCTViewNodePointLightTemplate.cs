@@ -1,5 +1,4 @@
 using DSkin.DirectUI;
-using DSkin.Framework;
 using TalmeLia.QingBiao.Control.Properties;
 using System;
 using System.ComponentModel;

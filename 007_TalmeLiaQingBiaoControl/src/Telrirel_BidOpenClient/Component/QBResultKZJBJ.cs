@@ -20,30 +20,30 @@ namespace TalmeLia.QingBiao.Control.Component
 			{
 				if (xflTextBox.Text == "")
 				{
-					if (treeNodeName == "投标人总数")
+					if (treeNodeName == "后四分之三投标单位投标单价判断")
 					{
-						KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_TbDj);
+						KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_TbDj);
 					}
 					else if (treeNodeName == "工程量清单计算失误")
 					{
-						KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_CsfDj);
+						KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_CsfDj);
 					}
 				}
-				else if (treeNodeName == "评标价超过工程量清单的90%金额")
+				else if (treeNodeName == "后四分之三投标单位投标单价判断")
 				{
 					switch (compareType)
 					{
-						case "清单完整程度不够":
-							KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_TbDj.Where((QingBiao_Data_KzjBj_TbDj x) => Math.Round(Convert.ToDouble(x.TBBJQDZDJ) - Convert.ToDouble(x.HTJG)) < Convert.ToDouble("-" + xflTextBox.Text)).ToList());
+						case "小于":
+							KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_TbDj.Where((QingBiao_Data_KzjBj_TbDj x) => Math.Round(Convert.ToDouble(x.ZongHeUnitPrice) - Convert.ToDouble(x.ZongHeTotalPrice)) < Convert.ToDouble("-" + xflTextBox.Text)).ToList());
 							break;
-						case "投标报价超过下浮率":
-							KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_TbDj.Where((QingBiao_Data_KzjBj_TbDj x) => Math.Round(Convert.ToDouble(x.TBBJQDZDJ) - Convert.ToDouble(x.HTJG)) > Convert.ToDouble(xflTextBox.Text)).ToList());
+						case "大于":
+							KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_TbDj.Where((QingBiao_Data_KzjBj_TbDj x) => Math.Round(Convert.ToDouble(x.ZongHeUnitPrice) - Convert.ToDouble(x.ZongHeTotalPrice)) > Convert.ToDouble(xflTextBox.Text)).ToList());
 							break;
-						case "少报项目":
-							KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_TbDj.Where((QingBiao_Data_KzjBj_TbDj x) => Math.Round(Convert.ToDouble(x.TBBJQDZDJ) - Convert.ToDouble(x.HTJG)) == Convert.ToDouble(xflTextBox.Text)).ToList());
+						case "等于":
+							KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_TbDj.Where((QingBiao_Data_KzjBj_TbDj x) => Math.Round(Convert.ToDouble(x.ZongHeUnitPrice) - Convert.ToDouble(x.ZongHeTotalPrice)) == Convert.ToDouble(xflTextBox.Text)).ToList());
 							break;
 						default:
-							KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_TbDj);
+							KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_TbDj);
 							break;
 					}
 				}
@@ -51,25 +51,25 @@ namespace TalmeLia.QingBiao.Control.Component
 				{
 					switch (compareType)
 					{
-						case "清单完整程度不够":
-							KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_CsfDj.Where((QingBiao_Data_KzjBj_CsfDj x) => Math.Round(x.SYFBJ - x.SF) < Convert.ToDouble("-" + xflTextBox.Text)).ToList());
+						case "小于":
+							KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_CsfDj.Where((QingBiao_Data_KzjBj_CsfDj x) => Math.Round(x.ZongHeUnitPrice - x.ZongHeTotalPrice) < Convert.ToDouble("-" + xflTextBox.Text)).ToList());
 							break;
-						case "投标报价超过下浮率":
-							KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_CsfDj.Where((QingBiao_Data_KzjBj_CsfDj x) => Math.Round(x.SYFBJ - x.SF) > Convert.ToDouble(xflTextBox.Text)).ToList());
+						case "大于":
+							KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_CsfDj.Where((QingBiao_Data_KzjBj_CsfDj x) => Math.Round(x.ZongHeUnitPrice - x.ZongHeTotalPrice) > Convert.ToDouble(xflTextBox.Text)).ToList());
 							break;
-						case "少报项目":
-							KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_CsfDj.Where((QingBiao_Data_KzjBj_CsfDj x) => Math.Round(x.SYFBJ - x.SF) == Convert.ToDouble(xflTextBox.Text)).ToList());
+						case "等于":
+							KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_CsfDj.Where((QingBiao_Data_KzjBj_CsfDj x) => Math.Round(x.ZongHeUnitPrice - x.ZongHeTotalPrice) == Convert.ToDouble(xflTextBox.Text)).ToList());
 							break;
 						default:
-							KZJBJTBJDGridList.SetDataSource(QingBiao_Date.listKzjBj_CsfDj);
+							KZJBJTBJDGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_CsfDj);
 							break;
 					}
 				}
-				KZJBJTBJDGridList = (DSkinGridList)formHelper.SetGridListStyle(KZJBJTBJDGridList, false);
+				KZJBJTBJDGridList = (DSkinGridList)formHelper.SetToolTip(KZJBJTBJDGridList, false);
 			}
 			catch (Exception ex)
 			{
-				Program.logger.Error("标准算术平均法：结果清标-\r\n" + compareType + "-\r\n" + ex.Message + Environment.NewLine + ex.StackTrace);
+				Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("标准算术平均法：结果清标-\r\n" + compareType + "-\r\n" + ex.Message + Environment.NewLine + ex.StackTrace);
 			}
 		}
 
@@ -88,26 +88,26 @@ namespace TalmeLia.QingBiao.Control.Component
 					List<QingBiao_Data_KzjBj_RcjDj> list = new List<QingBiao_Data_KzjBj_RcjDj>();
 					if (XFLRCJXYTBox.Text == "")
 					{
-						KZJBJRCJGridList.SetDataSource(QingBiao_Date.listKzjBj_RcjDj);
-						KZJBJTBJDGridList = (DSkinGridList)formHelper.SetGridListStyle(KZJBJTBJDGridList, false);
+						KZJBJRCJGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_RcjDj);
+						KZJBJTBJDGridList = (DSkinGridList)formHelper.SetToolTip(KZJBJTBJDGridList, false);
 						return;
 					}
-					foreach (QingBiao_Data_KzjBj_RcjDj r in QingBiao_Date.listKzjBj_RcjDj)
+					foreach (QingBiao_Data_KzjBj_RcjDj r in GlobalQingBiao.gDate.listKzjBj_RcjDj)
 					{
-						if (Convert.ToDouble(r.KZJRCJDZDJ.Replace("%", "")) < Convert.ToDouble(XFLRCJXYTBox.Text)
-							|| Convert.ToDouble(r.DZCJDZLRCJ.Replace("%", "")) < Convert.ToDouble(XFLRCJXYTBox.Text)
-							|| Convert.ToDouble(r.PZTBLRCJ.Replace("%", "")) < Convert.ToDouble(XFLRCJXYTBox.Text)
-							|| Convert.ToDouble(r.SYSRCJ.Replace("%", "")) < Convert.ToDouble(XFLRCJXYTBox.Text))
+						if (Convert.ToDouble(r.ShowMaterialUnitPrice.Replace("%", "")) < Convert.ToDouble(XFLRCJXYTBox.Text)
+							|| Convert.ToDouble(r.ShowLaborUnitPrice.Replace("%", "")) < Convert.ToDouble(XFLRCJXYTBox.Text)
+							|| Convert.ToDouble(r.ShowMachineUnitPrice.Replace("%", "")) < Convert.ToDouble(XFLRCJXYTBox.Text)
+							|| Convert.ToDouble(r.ShowOverheadUnitPrice.Replace("%", "")) < Convert.ToDouble(XFLRCJXYTBox.Text))
 						{
 							list.Add(r);
 						}
 					}
 					KZJBJRCJGridList.SetDataSource(list);
-					KZJBJTBJDGridList = (DSkinGridList)formHelper.SetGridListStyle(KZJBJTBJDGridList, false);
+					KZJBJTBJDGridList = (DSkinGridList)formHelper.SetToolTip(KZJBJTBJDGridList, false);
 				}
 				catch (Exception ex)
 				{
-					Program.logger.Error("标准算术平均法：\r\n" + ex.Message + Environment.NewLine + ex.StackTrace);
+					Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("标准算术平均法：\r\n" + ex.Message + Environment.NewLine + ex.StackTrace);
 				}
 			}
 		}
@@ -127,28 +127,28 @@ namespace TalmeLia.QingBiao.Control.Component
 					List<QingBiao_Data_KzjBj_RcjDj> list = new List<QingBiao_Data_KzjBj_RcjDj>();
 					if (XFLRCJDYTBox.Text == "")
 					{
-						KZJBJRCJGridList.SetDataSource(QingBiao_Date.listKzjBj_RcjDj);
-						KZJBJTBJDGridList = (DSkinGridList)formHelper.SetGridListStyle(KZJBJTBJDGridList, false);
+						KZJBJRCJGridList.SetDataSource(GlobalQingBiao.gDate.listKzjBj_RcjDj);
+						KZJBJTBJDGridList = (DSkinGridList)formHelper.SetToolTip(KZJBJTBJDGridList, false);
 					}
 					else
 					{
-						foreach (QingBiao_Data_KzjBj_RcjDj r in QingBiao_Date.listKzjBj_RcjDj)
+						foreach (QingBiao_Data_KzjBj_RcjDj r in GlobalQingBiao.gDate.listKzjBj_RcjDj)
 						{
-							if (Convert.ToDouble(r.KZJRCJDZDJ.Replace("%", "")) > Convert.ToDouble(XFLRCJDYTBox.Text)
-								|| Convert.ToDouble(r.DZCJDZLRCJ.Replace("%", "")) > Convert.ToDouble(XFLRCJDYTBox.Text)
-								|| Convert.ToDouble(r.PZTBLRCJ.Replace("%", "")) > Convert.ToDouble(XFLRCJDYTBox.Text)
-								|| Convert.ToDouble(r.SYSRCJ.Replace("%", "")) > Convert.ToDouble(XFLRCJDYTBox.Text))
+							if (Convert.ToDouble(r.ShowMaterialUnitPrice.Replace("%", "")) > Convert.ToDouble(XFLRCJDYTBox.Text)
+								|| Convert.ToDouble(r.ShowLaborUnitPrice.Replace("%", "")) > Convert.ToDouble(XFLRCJDYTBox.Text)
+								|| Convert.ToDouble(r.ShowMachineUnitPrice.Replace("%", "")) > Convert.ToDouble(XFLRCJDYTBox.Text)
+								|| Convert.ToDouble(r.ShowOverheadUnitPrice.Replace("%", "")) > Convert.ToDouble(XFLRCJDYTBox.Text))
 							{
 								list.Add(r);
 							}
 						}
 						KZJBJRCJGridList.SetDataSource(list);
-						KZJBJTBJDGridList = (DSkinGridList)formHelper.SetGridListStyle(KZJBJTBJDGridList, false);
+						KZJBJTBJDGridList = (DSkinGridList)formHelper.SetToolTip(KZJBJTBJDGridList, false);
 					}
 				}
 				catch (Exception ex)
 				{
-					Program.logger.Error("标准算术平均法：\r\n" + ex.Message + Environment.NewLine + ex.StackTrace);
+					Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("标准算术平均法：\r\n" + ex.Message + Environment.NewLine + ex.StackTrace);
 				}
 			}
 		}

@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TalmeLia.QingBiao.Control.Component;
-using TalmeLia.QingBiao.Control.Becomponent;
 using Alvorio.QB.QingBiaoCommon;
 using Alvorio.QB.QingBiaoBizlogic;
-using TalmeLia.QingBiao.Control.Utils;
 using Alvorio.ZTBIntelligentEvaluation.Common;
 using Microsoft.Win32;
 using DSkin.Forms;
@@ -52,11 +50,11 @@ namespace TalmeLia.QingBiao.Control.App
             KZJBJPictureBoxBtn.Image = Properties.Resources.KZJBJBtn;
             switch (pageType)
             {
-                case MyEnum.FromPage.BSJC:
+                case MyEnum.FromPage.标书检查:
                     QBResultUnderPel.Controls.Add(qbResultBSJC);
                     BSJCPictureBoxBtn.Image = Properties.Resources.BSJCHonerBtn;
                     break;
-                case MyEnum.FromPage.KZJBJ:
+                case MyEnum.FromPage.控制价比较:
                     qbResultKZJBJ.ResultForm = this;
                     QBResultUnderPel.Controls.Add(qbResultKZJBJ);
                     KZJBJPictureBoxBtn.Image = Properties.Resources.KZJBJHonerBtn;
@@ -71,7 +69,7 @@ namespace TalmeLia.QingBiao.Control.App
         {
             if (e.Button == MouseButtons.Left)
             {
-                InitStyle(MyEnum.FromPage.BSJC);
+                InitStyle(MyEnum.FromPage.标书检查);
             }
         }
 
@@ -79,7 +77,7 @@ namespace TalmeLia.QingBiao.Control.App
         {
             if (e.Button == MouseButtons.Left)
             {
-                InitStyle(MyEnum.FromPage.KZJBJ);
+                InitStyle(MyEnum.FromPage.控制价比较);
             }
         }
 
@@ -87,7 +85,7 @@ namespace TalmeLia.QingBiao.Control.App
         {
             if (e.Button == MouseButtons.Left)
             {
-                InitStyle(MyEnum.FromPage.ZJBJBC);
+                InitStyle(MyEnum.FromPage.自检表);
             }
         }
         #endregion
@@ -105,7 +103,7 @@ namespace TalmeLia.QingBiao.Control.App
                     return;
                 }
 
-                Microsoft.Win32.SaveFileDialog saveFileDialog1 = new Microsoft.Win32.SaveFileDialog();
+                System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
                 ImportExcel import = new ImportExcel();
                 string fileName = "";
                 saveFileDialog1.FileName = path + ".zip";
@@ -113,8 +111,7 @@ namespace TalmeLia.QingBiao.Control.App
                 saveFileDialog1.Filter = "Zip压缩文件(*.zip)|*.zip";
                 try
                 {
-                    bool? dialogResult = saveFileDialog1.ShowDialog();
-                    if (dialogResult == true)
+                    if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         fileName = saveFileDialog1.FileName;
                     }

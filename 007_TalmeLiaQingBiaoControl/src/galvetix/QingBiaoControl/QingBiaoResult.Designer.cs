@@ -34,6 +34,7 @@ namespace TalmeLia.QingBiao.Control.App
             this.QBResultTabPan = new DSkin.Controls.DSkinPanel();
             this.KZJBJPictureBoxBtn = new DSkin.Controls.DSkinPictureBox();
             this.BSJCPictureBoxBtn = new DSkin.Controls.DSkinPictureBox();
+            this.YJDCPictureBoxBtn = new DSkin.Controls.DSkinPictureBox();
             this.QBResultUnderPel = new DSkin.Controls.DSkinPanel();
             this.lblSplit = new DSkin.Controls.DSkinLabel();
             this.QBResultTabPan.SuspendLayout();
@@ -63,6 +64,7 @@ namespace TalmeLia.QingBiao.Control.App
             this.QBResultTabPan.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(248)))), ((int)(((byte)(255)))));
             this.QBResultTabPan.Controls.Add(this.KZJBJPictureBoxBtn);
             this.QBResultTabPan.Controls.Add(this.BSJCPictureBoxBtn);
+            this.QBResultTabPan.Controls.Add(this.YJDCPictureBoxBtn);
             this.QBResultTabPan.ForeColor = System.Drawing.Color.Transparent;
             this.QBResultTabPan.Location = new System.Drawing.Point(0, 47);
             this.QBResultTabPan.Name = "QBResultTabPan";
@@ -91,6 +93,16 @@ namespace TalmeLia.QingBiao.Control.App
             this.BSJCPictureBoxBtn.Size = new System.Drawing.Size(175, 38);
             this.BSJCPictureBoxBtn.TabIndex = 4;
             this.BSJCPictureBoxBtn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.BSJCPictureBoxBtn_MouseClick);
+            // 
+            // YJDCPictureBoxBtn
+            // 
+            this.YJDCPictureBoxBtn.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.YJDCPictureBoxBtn.Image = global::TalmeLia.QingBiao.Control.Properties.Resources.YJDCBtn;
+            this.YJDCPictureBoxBtn.Location = new System.Drawing.Point(1000, 21);
+            this.YJDCPictureBoxBtn.Name = "YJDCPictureBoxBtn";
+            this.YJDCPictureBoxBtn.Size = new System.Drawing.Size(175, 38);
+            this.YJDCPictureBoxBtn.TabIndex = 6;
+            this.YJDCPictureBoxBtn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.YJDCPictureBoxBtn_MouseClick);
             // 
             // QBResultUnderPel
             // 
@@ -148,6 +160,7 @@ namespace TalmeLia.QingBiao.Control.App
         private DSkin.Controls.DSkinPanel QBResultUnderPel;
         private DSkin.Controls.DSkinPictureBox KZJBJPictureBoxBtn;
         private DSkin.Controls.DSkinPictureBox BSJCPictureBoxBtn;
+        private DSkin.Controls.DSkinPictureBox YJDCPictureBoxBtn;
         private DSkin.Controls.DSkinLabel lblSplit;
         private DSkin.Controls.DSkinLabel lblClose;
         private DSkin.Controls.DSkinLabel lblTopBorder;

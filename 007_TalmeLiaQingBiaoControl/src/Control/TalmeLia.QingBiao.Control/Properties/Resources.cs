@@ -6,7 +6,8 @@ using System.Globalization;
 using System.Resources;
 using System.Runtime.CompilerServices;
 
-namespace TalmeLia.QingBiao.Control.Properties;
+namespace TalmeLia.QingBiao.Control.Properties
+{
 
 [DebuggerNonUserCode]
 [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
@@ -760,4 +761,23 @@ internal class Resources
             return (Bitmap)@object;
         }
     }
+
+    /// <summary>控制价比较：判定条件的标签文字</summary>
+    internal static string detectionKzjBj
+    {
+        get
+        {
+            return ResourceManager.GetString("detectionKzjBj", resourceCulture);
+        }
+    }
+
+    /// <summary>控制价比较：判定条件的单位</summary>
+    internal static string unit_Quan
+    {
+        get
+        {
+            return ResourceManager.GetString("unit_Quan", resourceCulture);
+        }
+    }
+}
 }

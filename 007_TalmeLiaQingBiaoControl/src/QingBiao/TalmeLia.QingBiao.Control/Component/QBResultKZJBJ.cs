@@ -8,9 +8,7 @@ using System.Windows.Forms;
 using DSkin.Forms;
 using System.Reflection;
 using DSkin.Controls;
-using Alvorio.QB.QingbiaoCalculator;
 using System.Diagnostics;
-using Alvorio.CommonUI.Function;
 
 namespace TalmeLia.QingBiao.Control.Component
 {
@@ -28,35 +26,35 @@ namespace TalmeLia.QingBiao.Control.Component
                 {
                     if (XFLRCJDDYTBox.Text.Trim() == "")//根据判定条件为空判断  点选是否位判定条件*
                     {
-                        MessageForm.Show("规定I未填写！", 2);
+                        new MessageForm("规定I未填写！", 2).ShowDialog();
                         return;
                     }
                     List<QingBiao_Data_KzjBj_RcjDj> listKzjbj_rcjDj = new List<QingBiao_Data_KzjBj_RcjDj>();//用于接收符合条件的内容
                     if (XFLRCJDDYTBox.Text.Trim() == "")//根据判定条件为空判断  点选是否位判定条件*
                     {
-                        this.KZJBJRCJGridList.DataSource = ((QingBiao_Date)formHelper.GetQingBiaoDate()).listKzjBj_RcjDj;
-                        this.KZJBJTBJDGridList = (DSkin.Controls.DSkinGridList)formHelper.SetDskinGridListFormat(this.KZJBJTBJDGridList, false);
+                        this.KZJBJRCJGridList.DataSource = GlobalQingBiao.gDate.listKzjBj_RcjDj;
+                        this.KZJBJTBJDGridList = (DSkin.Controls.DSkinGridList)formHelper.SetToolTip(this.KZJBJTBJDGridList, false);
                     }
                     else
                     {
-                        foreach (QingBiao_Data_KzjBj_RcjDj item in ((QingBiao_Date)formHelper.GetQingBiaoDate()).listKzjBj_RcjDj)
+                        foreach (QingBiao_Data_KzjBj_RcjDj item in GlobalQingBiao.gDate.listKzjBj_RcjDj)
                         {
-                            if (item.HhTs.ToString().Replace("所包含的数据点未", "") == XFLRCJDDYTBox.Text.Trim())
+                            if (item.ShowMaterialUnitPrice.ToString().Replace("所包含的数据点未", "") == XFLRCJDDYTBox.Text.Trim())
                             {
                                 listKzjbj_rcjDj.Add(item);
                                 continue;
                             }
-                            if (item.XiugaiRq.ToString().Replace("所包含的数据点未", "") == XFLRCJDDYTBox.Text.Trim())
+                            if (item.ShowLaborUnitPrice.ToString().Replace("所包含的数据点未", "") == XFLRCJDDYTBox.Text.Trim())
                             {
                                 listKzjbj_rcjDj.Add(item);
                                 continue;
                             }
-                            if (item.ShujuBh.ToString().Replace("所包含的数据点未", "") == XFLRCJDDYTBox.Text.Trim())
+                            if (item.ShowMachineUnitPrice.ToString().Replace("所包含的数据点未", "") == XFLRCJDDYTBox.Text.Trim())
                             {
                                 listKzjbj_rcjDj.Add(item);
                                 continue;
                             }
-                            if (item.XiugaiR.ToString().Replace("所包含的数据点未", "") == XFLRCJDDYTBox.Text.Trim())
+                            if (item.ShowOverheadUnitPrice.ToString().Replace("所包含的数据点未", "") == XFLRCJDDYTBox.Text.Trim())
                             {
                                 listKzjbj_rcjDj.Add(item);
                                 continue;
@@ -65,12 +63,12 @@ namespace TalmeLia.QingBiao.Control.Component
                         }
 
                         this.KZJBJRCJGridList.DataSource = listKzjbj_rcjDj; //符合条件的信息显示到列表
-                        this.KZJBJTBJDGridList = (DSkin.Controls.DSkinGridList)formHelper.SetDskinGridListFormat(this.KZJBJTBJDGridList, false);
+                        this.KZJBJTBJDGridList = (DSkin.Controls.DSkinGridList)formHelper.SetToolTip(this.KZJBJTBJDGridList, false);
                     }
                 }
                 catch (Exception ex)
                 {
-                    QBMessageHelper.OperationError(new StackTrace(new StackFrame(0)).GetMethod().Name + "：" + ex.ToString() + Assembly.GetExecutingAssembly().GetName().Name + ex.StackTrace + "Line " + new StackTrace(ex, true).GetFrame(0).GetFileLineNumber());
+                    Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles(new StackTrace(new StackFrame(0)).GetMethod().Name + "：" + ex.ToString() + Assembly.GetExecutingAssembly().GetName().Name + ex.StackTrace + "Line " + new StackTrace(ex, true).GetFrame(0).GetFileLineNumber());
 
                 }
             }
@@ -95,12 +93,12 @@ namespace TalmeLia.QingBiao.Control.Component
         {
             if (combSelectType.SelectedItem != null && combSelectType.SelectedItem.ToString() == "所有")
             {
-                BFHTBJDDDYLbl.Text = Component.Properties.Resources.detectionKzjBj + "（" + Component.Properties.Resources.unit_Quan + "）：";
+                BFHTBJDDDYLbl.Text = Properties.Resources.detectionKzjBj + "（" + Properties.Resources.unit_Quan + "）：";
                 return;
             }
             else
             {
-                BFHTBJDDDYLbl.Text = Component.Properties.Resources.detectionKzjBj+":";
+                BFHTBJDDDYLbl.Text = Properties.Resources.detectionKzjBj+":";
             }
         }
 

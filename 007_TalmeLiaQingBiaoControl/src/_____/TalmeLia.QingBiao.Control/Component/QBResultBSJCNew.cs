@@ -1,211 +1,172 @@
 using DSkin.Controls;
 using DSkin.DirectUI;
 using Alvorio.QB.QingBiaoModel;
+using Alvorio.QB.QingBiaoHelper;
 using TalmeLia.QingBiao.Control.Template;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 namespace TalmeLia.QingBiao.Control.Component
 {
 	public partial class QBResultBSJCNew : DSkinUserControl
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
+		#region 左侧节点获取
+		/// <summary>
+		/// 左侧节点获取：地区显示的标书检查项，按问题数选模板
+		/// </summary>
 		private DSkinTreeViewNode getTreeViewChildNode(DSkinTreeViewNode wjjyNode)
 		{
-			List<QingBiao_Set_DQCheckInfoMx> list = ((QingBiao_Set)ah()).showDQCheckInfo;
-			if (w == null)
+			List<QingBiao_Set_DQCheckInfoMx> checkInfos = GlobalQingBiao.gSet.showDQCheckInfo.Where(c => c.IsVisibility && c.ItemFrom == "BSJC").ToList();
+			foreach (QingBiao_Set_DQCheckInfoMx item in checkInfos)
 			{
-				w = y;
-			}
-			List<QingBiao_Set_DQCheckInfoMx> checkInfos = list.Where(w).ToList();
-			for (int i = 0; i < JHC2y3Vde89dKOh2tPb(checkInfos); i++)
-			{
-				QingBiao_Set_DQCheckInfoMx item2 = checkInfos[i];
-				string tableName = qMh4NdVNvRt3nAgH7kN(v20AmTV9DeBS78SITPN(item2)) ? "" : (string)v20AmTV9DeBS78SITPN(item2);
-				string text = (string)WJEQaEVvmeModcTkGoB(item2);
-				if (!ai(item2) || !Kl6jQTq6LtkTdhK9tC(EFY4UEVTcwJb6uyQhOZ(item2), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(614)))
-				{
-					continue;
-				}
+				string tableName = string.IsNullOrEmpty(item.Table) ? "" : item.Table;
+				string text = item.Mc;
 				TableDic.Add(text, tableName);
-				if (resultFrom == 1 && Kl6jQTq6LtkTdhK9tC(text, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(626)) && onj9t8VUocYYV5sk3s8(tableName) > 0)
+				int cnt = QingBiaoCommonHelper.getCheckItemResultCnt(tableName);
+				if (resultFrom == 1 && text == "其他要求" && cnt > 0)
 				{
-					DSkinTreeViewNode item3 = new DSkinTreeViewNode();
-					PstItX75EpDyt3mesi(item3, oospdYVp3xH4acLldNR(new object[]
-					{
-						text,
-						a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(644),
-						onj9t8VUocYYV5sk3s8(tableName),
-						a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(650)
-					}));
-					sIG3OD5GXwlyUkf19F(item3, 1);
-					eYOfnEJSGxLJyQdruH(item3, z(typeof(BSJCTViewNodeErrorLightTemplate).TypeHandle));
-					wjjyNode.Nodes.Add(item3);
+					wjjyNode.Nodes.Add(new DSkinTreeViewNode { Text = text + "(" + cnt + "条)", Level = 1, Template = typeof(BSJCTViewNodeErrorLightTemplate) });
 				}
-				else if (resultFrom == 1 && Kl6jQTq6LtkTdhK9tC(text, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(656)) && onj9t8VUocYYV5sk3s8(tableName) < 1)
+				else if (resultFrom == 1 && text == "否决条款评审" && cnt < 1)
 				{
-					DSkinTreeViewNode tPMChx3 = new DSkinTreeViewNode();
-					PstItX75EpDyt3mesi(tPMChx3, text);
-					sIG3OD5GXwlyUkf19F(tPMChx3, 1);
-					eYOfnEJSGxLJyQdruH(tPMChx3, z(typeof(BSJCTViewNodeRightLightTemplate).TypeHandle));
-					wjjyNode.Nodes.Add(tPMChx3);
+					wjjyNode.Nodes.Add(new DSkinTreeViewNode { Text = text, Level = 1, Template = typeof(BSJCTViewNodeRightLightTemplate) });
 				}
-				else if (onj9t8VUocYYV5sk3s8(tableName) > 0)
+				else if (cnt > 0)
 				{
-					DSkinTreeViewNode tPMChRr = new DSkinTreeViewNode();
-					PstItX75EpDyt3mesi(tPMChRr, oospdYVp3xH4acLldNR(new object[]
-					{
-						text,
-						a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(674),
-						onj9t8VUocYYV5sk3s8(tableName),
-						a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(680)
-					}));
-					sIG3OD5GXwlyUkf19F(tPMChRr, 1);
-					eYOfnEJSGxLJyQdruH(tPMChRr, z(typeof(BSJCTViewNodeErrorDarkTemplate).TypeHandle));
-					wjjyNode.Nodes.Add(tPMChRr);
+					wjjyNode.Nodes.Add(new DSkinTreeViewNode { Text = text + "(" + cnt + "条)", Level = 1, Template = typeof(BSJCTViewNodeErrorDarkTemplate) });
 				}
 				else
 				{
-					DSkinTreeViewNode tPMChx5 = new DSkinTreeViewNode();
-					PstItX75EpDyt3mesi(tPMChx5, text);
-					sIG3OD5GXwlyUkf19F(tPMChx5, 1);
-					eYOfnEJSGxLJyQdruH(tPMChx5, z(typeof(BSJCTViewNodeRightDarkTemplate).TypeHandle));
-					wjjyNode.Nodes.Add(tPMChx5);
+					wjjyNode.Nodes.Add(new DSkinTreeViewNode { Text = text, Level = 1, Template = typeof(BSJCTViewNodeRightDarkTemplate) });
 				}
 			}
 			return wjjyNode;
 		}
+		#endregion
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ChangeTBTZResult(object sender, DSkin.DirectUI.DuiMouseEventArgs e)
+		#region 右侧清单信息、标书信息
+		private void ChangeTBTZResult(object sender, DuiMouseEventArgs e)
 		{
-			getTBTZ((string)gRk3KgVmbMjRgHCrREX(fChN43VgUbwkTP5sREy(e)));
+			getTBTZ(((DSkinTreeViewNode)e.DuiObject).Text);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getTBTZ(string tzStr)
 		{
 			try
 			{
-				if (!qMh4NdVNvRt3nAgH7kN(tzStr) && Kl6jQTq6LtkTdhK9tC(tzStr, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(686)))
+				if (!string.IsNullOrEmpty(tzStr) && tzStr == "清单信息")
 				{
-					qjNdsZVlHt6unSAoSk4(XMMCTextLbl, kaUiADV35KQTf5ggg4q(aj(mDaDptVhE3ykZHrClMs())));
-					qjNdsZVlHt6unSAoSk4(ZBDLTextLbl, XVMyqgVPpXh7gD9CcvG(aj(mDaDptVhE3ykZHrClMs())));
-					qjNdsZVlHt6unSAoSk4(BDBMTextLbl, kwF6TdV7ok0jtCPqp0T(aj(mDaDptVhE3ykZHrClMs())));
-					qjNdsZVlHt6unSAoSk4(TBDWTextLbl, Dpe4c4VacDRHqOd5DAw(aj(mDaDptVhE3ykZHrClMs())));
-					qjNdsZVlHt6unSAoSk4(TBZJTextLbl, vxou91VJEndf7uk4KA2(aj(mDaDptVhE3ykZHrClMs())));
-					if (Kl6jQTq6LtkTdhK9tC(AikBkgVSDIiAUVITVAD(XMMCTextLbl), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(698)))
+					QingBiao_Data_TbTz_Qdxx qdxx = GlobalQingBiao.gDate.gTbtz_Qdxx;
+					XMMCTextLbl.Text = qdxx.qdxmmc;
+					ZBDLTextLbl.Text = qdxx.qdzbdl;
+					BDBMTextLbl.Text = qdxx.qdbdbm;
+					TBDWTextLbl.Text = qdxx.qdtbdw;
+					TBZJTextLbl.Text = qdxx.qdtbzj;
+					if (XMMCTextLbl.Text == "缺少该数据字段")
 					{
-						LSdj8uV5piD2j4t8kAV(XMMCTextLbl, false);
-						LSdj8uV5piD2j4t8kAV(XMMCLbl, false);
-						qAIGwCVLGlAcw6jwUle(QDXXGridList, new Point(9, 25));
+						XMMCTextLbl.Visible = false;
+						XMMCLbl.Visible = false;
+						QDXXGridList.Location = new Point(9, 25);
 					}
-					if (Kl6jQTq6LtkTdhK9tC(AikBkgVSDIiAUVITVAD(ZBDLTextLbl), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(706))
-						|| Kl6jQTq6LtkTdhK9tC(AikBkgVSDIiAUVITVAD(BDBMTextLbl), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(714))
-						|| Kl6jQTq6LtkTdhK9tC(AikBkgVSDIiAUVITVAD(TBDWTextLbl), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(722))
-						|| Kl6jQTq6LtkTdhK9tC(AikBkgVSDIiAUVITVAD(TBZJTextLbl), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(730)))
+					if (ZBDLTextLbl.Text == "缺少该数据字段" || BDBMTextLbl.Text == "缺少该数据字段"
+						|| TBDWTextLbl.Text == "缺少该数据字段" || TBZJTextLbl.Text == "缺少该数据字段")
 					{
-						LSdj8uV5piD2j4t8kAV(ZBDLTextLbl, false);
+						ZBDLTextLbl.Visible = false;
 						ZBDLLbl.Visible = false;
-						LSdj8uV5piD2j4t8kAV(BDBMTextLbl, false);
+						BDBMTextLbl.Visible = false;
 						BDBMLbl.Visible = false;
-						LSdj8uV5piD2j4t8kAV(TBDWTextLbl, false);
-						LSdj8uV5piD2j4t8kAV(TBDWLbl, false);
-						LSdj8uV5piD2j4t8kAV(TBZJTextLbl, false);
+						TBDWTextLbl.Visible = false;
+						TBDWLbl.Visible = false;
+						TBZJTextLbl.Visible = false;
 						TBZJLbl.Visible = false;
-						qAIGwCVLGlAcw6jwUle(QDXXGridList, new Point(9, 19));
+						QDXXGridList.Location = new Point(9, 19);
 					}
-					UwiOHpVDW5ZhoKhiZRD(QDXXGridList, ((QingBiao_Data_TbTz_Qdxx)aj(mDaDptVhE3ykZHrClMs())).listTbTz_QingDanMessage);
-					QDXXGridList = (DSkinGridList)wNHKWOV8O102Q3ysGGQ(formHelper, QDXXGridList, false);
-					JA0CS2eFSD5P8NU781(formHelper, QDXXTabPage, eHGycA17UgSihDWxcV(BSJCRightTabCtr), BSJCRightTabCtr);
+					QDXXGridList.DataSource = qdxx.listTbTz_QingDanMessage;
+					QDXXGridList = formHelper.SetToolTip(QDXXGridList, false);
+					formHelper.InitPage(QDXXTabPage, BSJCRightTabCtr.TabPages, BSJCRightTabCtr);
 					return;
 				}
-				if (pOx646VqR9oOHNrR8ed(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature) > 0)
+				if (GlobalQingBiao.gDate.listBidFeature.Count > 0)
 				{
-					qjNdsZVlHt6unSAoSk4(BSBDBMLblText, U1ZYfvV0405sDMqsKQO(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
-					qjNdsZVlHt6unSAoSk4(BSBDMCLblText, iU0vlnVXc8vcLj6JLZM(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
-					qjNdsZVlHt6unSAoSk4(BSJQTZMLblText, oOIPQgVO94EXUsga5PU(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
-					qjNdsZVlHt6unSAoSk4(BSJSDWLblText, ak(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
-					qjNdsZVlHt6unSAoSk4(BSSCSJLblText, jVnp8EVce5sVqtumw6R(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
-					qjNdsZVlHt6unSAoSk4(BSTBDWLblText, nnXX01VQfrdBUkxdsrw(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
-					qjNdsZVlHt6unSAoSk4(BSWYBSFLblText, al(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
-					qjNdsZVlHt6unSAoSk4(BSXMMCLblText, nSPV80VWKNY251uOrby(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
-					qjNdsZVlHt6unSAoSk4(BSZBDLLblText, yCNDAIVfVaZ8LStkvtT(((QingBiao_Date)mDaDptVhE3ykZHrClMs()).listBidFeature[0]));
+					Alvorio.ZTBIntelligentEvaluation.Entity.BidFeatureEntity feature = GlobalQingBiao.gDate.listBidFeature[0];
+					BSBDBMLblText.Text = feature.BiaoDuanNo;
+					BSBDMCLblText.Text = feature.BiaoDuanName;
+					BSJQTZMLblText.Text = feature.TBMakeMacAddress;
+					BSJSDWLblText.Text = feature.JianSheDanWei;
+					BSSCSJLblText.Text = feature.EndBiaoShuDate;
+					BSTBDWLblText.Text = feature.DanWeiName;
+					BSWYBSFLblText.Text = feature.CreateGuid;
+					BSXMMCLblText.Text = feature.PrjName;
+					BSZBDLLblText.Text = feature.DaiLiName;
 				}
 				else
 				{
-					qjNdsZVlHt6unSAoSk4(BSBDBMLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(738));
-					qjNdsZVlHt6unSAoSk4(BSBDMCLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(746));
-					qjNdsZVlHt6unSAoSk4(BSJQTZMLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(754));
-					qjNdsZVlHt6unSAoSk4(BSJSDWLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(762));
-					qjNdsZVlHt6unSAoSk4(BSSCSJLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(770));
-					qjNdsZVlHt6unSAoSk4(BSTBDWLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(778));
-					qjNdsZVlHt6unSAoSk4(BSWYBSFLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(786));
-					qjNdsZVlHt6unSAoSk4(BSXMMCLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(794));
-					qjNdsZVlHt6unSAoSk4(BSZBDLLblText, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(802));
+					BSBDBMLblText.Text = "缺少该数据字段";
+					BSBDMCLblText.Text = "缺少该数据字段";
+					BSJQTZMLblText.Text = "缺少该数据字段";
+					BSJSDWLblText.Text = "缺少该数据字段";
+					BSSCSJLblText.Text = "缺少该数据字段";
+					BSTBDWLblText.Text = "缺少该数据字段";
+					BSWYBSFLblText.Text = "缺少该数据字段";
+					BSXMMCLblText.Text = "缺少该数据字段";
+					BSZBDLLblText.Text = "缺少该数据字段";
 				}
-				JA0CS2eFSD5P8NU781(formHelper, BSXXTabPage, eHGycA17UgSihDWxcV(BSJCRightTabCtr), BSJCRightTabCtr);
+				formHelper.InitPage(BSXXTabPage, BSJCRightTabCtr.TabPages, BSJCRightTabCtr);
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				d49TSyCpEFl0Q5SMlp(RREQMSo9CmFVvGV96i(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(810), HoNgytAWBvq3eLA20x(exception), ZyFMs7bA8bChU7Kx9f(), fsSeF8Ma6g40PjBeaO(exception)));
+				Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("清标结果-标书信息显示失败" + ex.Message + Environment.NewLine + ex.StackTrace);
 			}
 		}
+		#endregion
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ChangeWJJYResult(object sender, DSkin.DirectUI.DuiMouseEventArgs e)
+		#region 右侧文件检验结果
+		private void ChangeWJJYResult(object sender, DuiMouseEventArgs e)
 		{
-			string text = (string)gRk3KgVmbMjRgHCrREX(fChN43VgUbwkTP5sREy(e));
-			if (!qMh4NdVNvRt3nAgH7kN(text))
+			string text = ((DSkinTreeViewNode)e.DuiObject).Text;
+			if (!string.IsNullOrEmpty(text))
 			{
-				text = ((text.IndexOf(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(832)) <= -1) ? text : YGvI4IVy2VTB1QkpxhR(text, 0, xjf3V5VkJpxsUA1cJ7h(text, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(838))));
+				text = text.IndexOf("(") > -1 ? text.Substring(0, text.IndexOf("(")) : text;
 				ShowWJJYResult(TableDic[text], text);
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowWJJYResult(string tableName, string mc)
 		{
-			Color color = uApueCguRRHj36xwRF(169, 187, 239);
-			FHUKuCGeSUClGA0DO7(OLcHR7sqCKtWSCM0aU(gdmhiaYmf6QfINjLDZ(WJJYGridList)), color);
-			ag(OLcHR7sqCKtWSCM0aU(gdmhiaYmf6QfINjLDZ(WJJYGridList)), 1);
-			wBLTObVKplhrgpjwoLP(OLcHR7sqCKtWSCM0aU(gdmhiaYmf6QfINjLDZ(WJJYGridList)), color);
-			if (onj9t8VUocYYV5sk3s8(tableName) <= 0)
+			Color color = Color.FromArgb(169, 187, 239);
+			WJJYGridList.RowTemplate.DefaultCellStyle.BackColor = color;
+			WJJYGridList.RowTemplate.DefaultCellStyle.BorderWidth = 1;
+			WJJYGridList.RowTemplate.DefaultCellStyle.BorderColor = color;
+			if (QingBiaoCommonHelper.getCheckItemResultCnt(tableName) <= 0)
 			{
 				SetCorrectLblLocation(mc);
-				JA0CS2eFSD5P8NU781(formHelper, CorrectTabPage, eHGycA17UgSihDWxcV(BSJCRightTabCtr), BSJCRightTabCtr);
+				formHelper.InitPage(CorrectTabPage, BSJCRightTabCtr.TabPages, BSJCRightTabCtr);
 				return;
 			}
 			WJJYGridList.Columns.Clear();
-			QBItemResult itemResult = new QBItemResult();
-			if (!am(ae()))
+			QBItemResult itemResult = GlobalQingBiao.gPro.IsNewQb
+				? QingBiaoCommonHelper.GetNewQBListColumn(tableName, color, WJJYGridList)
+				: QingBiaoCommonHelper.GetOldQBListColumn(tableName, color, WJJYGridList);
+			foreach (DSkinGridListColumn column in itemResult.listColumn)
 			{
-				itemResult = (QBItemResult)akO6pWV6lxOSR9PqpIa(tableName, color, WJJYGridList);
+				WJJYGridList.Columns.Add(column);
 			}
-			else
-			{
-				itemResult = (QBItemResult)sBF1lpVFlJCJRhlH7SB(tableName, color, WJJYGridList);
-			}
-			foreach (DSkinGridListColumn itemEM in itemResult.listColumn)
-			{
-				WJJYGridList.Columns.Add(itemEM);
-			}
-			YRE6IrVVFB69UdtR0RV(WJJYGridList, true);
-			WJJYGridList.DataSource = an(itemResult);
-			WJJYGridList = (DSkinGridList)wNHKWOV8O102Q3ysGGQ(formHelper, WJJYGridList, false);
-			JA0CS2eFSD5P8NU781(formHelper, WJJYTabPage, eHGycA17UgSihDWxcV(BSJCRightTabCtr), BSJCRightTabCtr);
+			WJJYGridList.allowAlternating = true;
+			WJJYGridList.DataSource = itemResult.dataSource;
+			WJJYGridList = formHelper.SetToolTip(WJJYGridList, false);
+			formHelper.InitPage(WJJYTabPage, BSJCRightTabCtr.TabPages, BSJCRightTabCtr);
 		}
+		#endregion
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
+		#region Label 居中_纠正信息
 		private void SetCorrectLblLocation(string lblMsg)
 		{
-			CorrectLbl.Text = aFQ45a4a7i6sADbpBG(lblMsg, a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(844));
-			Size size2 = ZJ4GibVjVhTMBcxBL0A(CorrectTabPage);
-			int x = (size2.Width - ZJ4GibVjVhTMBcxBL0A(CorrectLbl).Width) / 2;
-			qAIGwCVLGlAcw6jwUle(CorrectLbl, new System.Drawing.Point(x, ChP82VVt7Mnv1rOolba(CorrectLbl).Y));
+			CorrectLbl.Text = lblMsg + "\r\n";
+			int x = (CorrectTabPage.Size.Width - CorrectLbl.Size.Width) / 2;
+			CorrectLbl.Location = new Point(x, CorrectLbl.Location.Y);
 		}
+		#endregion
 	}
 }

@@ -2,7 +2,6 @@ using DSkin.Forms;
 using TalmeLia.QingBiao.Control.Common;
 using Alvorio.CommonUI.Forms;
 using Alvorio.QB;
-using Alvorio.QB.QingBiaoChecked;
 using Alvorio.QB.QingBiaoCommon;
 using Alvorio.QB.QingBiaoModel;
 using System;
@@ -107,7 +106,7 @@ namespace TalmeLia.QingBiao.Control.App
                 }
                 else
                 {
-                    QingBiaoResult qingBiaoResult = new QingBiaoResult(MyEnum.FromPage.QBPage, _baseForm, 1);
+                    QingBiaoResult qingBiaoResult = new QingBiaoResult(MyEnum.FromPage.标书检查, _baseForm, 1);
                     qingBiaoResult.ShowDialog(_baseForm);
                 }
             }

@@ -28,49 +28,48 @@ namespace TalmeLia.QingBiao.Control.Component
             KZJBJRCJGridList.Columns.Clear();
             KZJBJTBJDGridList.Columns.Clear();
 
-            if (kzjType == Alvorio.QB.QingBiaoCommon.MyEnum.KzjType.安标优化)
+            if (kzjType == Alvorio.QB.QingBiaoCommon.MyEnum.KzjType.人工材料机械管理)
             {
-                KZJBJRCJGridList.Columns.Add(formHelper.GetDGridCol("unit_prj_name", "单位工程", Convert.ToInt32(KZJBJRCJGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJRCJGridList.Columns.Add(formHelper.GetDGridCol("meas_fee", "安全文明施工措施费用", Convert.ToInt32(KZJBJRCJGridList.Width * 0.1), Backcolor, true, ""));
-                KZJBJRCJGridList.Columns.Add(formHelper.GetDGridCol("risk_fee", "暂列金额(%/万元)", Convert.ToInt32(KZJBJRCJGridList.Width * 0.13), Backcolor, true, ""));
-                KZJBJRCJGridList.Columns.Add(formHelper.GetDGridCol("nosb_fee", "不可竞争费用", Convert.ToInt32(KZJBJRCJGridList.Width * 0.1), Backcolor, true, ""));
-                KZJBJRCJGridList.Columns.Add(formHelper.GetDGridCol("hgzj_fee", "暂估价", Convert.ToInt32(KZJBJRCJGridList.Width * 0.13), Backcolor, true, ""));
-                KZJBJRCJGridList.Columns.Add(formHelper.GetDGridCol("spire_appraisal_fee", "专家评审费(元)", Convert.ToInt32(KZJBJRCJGridList.Width * 0.12), Backcolor, true, ""));
-                KZJBJRCJGridList.Columns.Add(formHelper.GetDGridCol("qbdev_serve_fee", "清标平台（GCLDK） 服务费（元）", Convert.ToInt32(KZJBJRCJGridList.Width * 0.12), Backcolor, true, ""));
-                KZJBJRCJGridList.Columns.Add(formHelper.GetDGridCol("crane_fee", "塔式起重机安装拆除费", Convert.ToInt32(KZJBJRCJGridList.Width * 0.15 - 3), Backcolor, true, ""));
+                KZJBJRCJGridList.Columns.Add(formHelper.GetColumn("DanWeiGCName", "单位工程", Convert.ToInt32(KZJBJRCJGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJRCJGridList.Columns.Add(formHelper.GetColumn("QingDanNO", "项目编码", Convert.ToInt32(KZJBJRCJGridList.Width * 0.1), Backcolor, true, ""));
+                KZJBJRCJGridList.Columns.Add(formHelper.GetColumn("QingDanName", "项目名称", Convert.ToInt32(KZJBJRCJGridList.Width * 0.13), Backcolor, true, ""));
+                KZJBJRCJGridList.Columns.Add(formHelper.GetColumn("XiangMuTZ", "项目特征", Convert.ToInt32(KZJBJRCJGridList.Width * 0.14), Backcolor, true, ""));
+                KZJBJRCJGridList.Columns.Add(formHelper.GetColumn("ShowLaborUnitPrice", "人工费下浮率", Convert.ToInt32(KZJBJRCJGridList.Width * 0.12), Backcolor, true, ""));
+                KZJBJRCJGridList.Columns.Add(formHelper.GetColumn("ShowMaterialUnitPrice", "材料费下浮率", Convert.ToInt32(KZJBJRCJGridList.Width * 0.12), Backcolor, true, ""));
+                KZJBJRCJGridList.Columns.Add(formHelper.GetColumn("ShowMachineUnitPrice", "机械费下浮率", Convert.ToInt32(KZJBJRCJGridList.Width * 0.12), Backcolor, true, ""));
+                KZJBJRCJGridList.Columns.Add(formHelper.GetColumn("ShowOverheadUnitPrice", "管理费下浮率", Convert.ToInt32(KZJBJRCJGridList.Width * 0.12 - 3), Backcolor, true, ""));
                 KZJBJRCJGridList.ReadOnly = true;
-                this.KZJBJRCJGridList.DataSource = Alvorio.QB.QingBiaoCache.CacheHelper.Current.Date.listKzjBj_RcjDj;
-                KZJBJRCJGridList = (DSkinGridList)this.formHelper.SetGridSort(KZJBJRCJGridList, false);
+                this.KZJBJRCJGridList.DataSource = Alvorio.QB.QingBiaoModel.GlobalQingBiao.gDate.listKzjBj_RcjDj;
+                KZJBJRCJGridList = (DSkinGridList)this.formHelper.SetToolTip(KZJBJRCJGridList, false);
                 return;
             }
-            if (kzjType == Alvorio.QB.QingBiaoCommon.MyEnum.KzjType.主要内容)
+            if (kzjType == Alvorio.QB.QingBiaoCommon.MyEnum.KzjType.投标单价)
             {
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("struct_name", "分部分项工程", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("integrated_fee", "综合", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("base_fee_rate", "最低报价平均优惠率", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("base_fee", "最低报价", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.12), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("meas_fee_diff_count", "清单遗漏项影响金额(元)", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.1), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("meas_fee_diff_count_rate", "清单遗漏项影响百分比(%)", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("meas_fee_min", "拦标价", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.13 - 3), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("DanWeiGCName", "单位工程", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("QingDanNO", "项目编码", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.12), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("QingDanName", "项目名称", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("XiangMuTZ", "项目特征", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("ZongHeUnitPrice", "投标综合单价", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("ZongHeTotalPrice", "控制价综合单价", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("ShowUnitPercent", "下浮率", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.13 - 3), Backcolor, true, ""));
                 KZJBJTBJDGridList.ReadOnly = true;
-                Alvorio.QB.QingBiaoCache.CacheHelper.Current.Date.listKzjBj_TbDj = Alvorio.QB.QingBiaoCache.CacheHelper.Current.Date.listKzjBj_TbDj.OrderByDescending(d => d.meas_fee_min_integrated_fee_rate).ToList();
-                this.KZJBJTBJDGridList.DataSource = Alvorio.QB.QingBiaoCache.CacheHelper.Current.Date.listKzjBj_TbDj;
-                KZJBJTBJDGridList = (DSkinGridList)this.formHelper.SetGridSort(KZJBJTBJDGridList, true);
+                Alvorio.QB.QingBiaoModel.GlobalQingBiao.gDate.listKzjBj_TbDj = Alvorio.QB.QingBiaoModel.GlobalQingBiao.gDate.listKzjBj_TbDj.OrderByDescending(d => d.UnitPercent).ToList();
+                this.KZJBJTBJDGridList.DataSource = Alvorio.QB.QingBiaoModel.GlobalQingBiao.gDate.listKzjBj_TbDj;
+                KZJBJTBJDGridList = (DSkinGridList)this.formHelper.SetToolTip(KZJBJTBJDGridList, true);
                 return;
             }
-            if (kzjType == Alvorio.QB.QingBiaoCommon.MyEnum.KzjType.清标计算书)
+            if (kzjType == Alvorio.QB.QingBiaoCommon.MyEnum.KzjType.措施费单价)
             {
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("meas_fee_min_integrated_fee_rate", "拦标价综合费率", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.05), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("public_util_fee", "相关单位配合费（元）", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("fasten_fee", "紧固措施费（元）", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("shade_fee", "挑网工字钢平台费", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("other_fee", "兜底费（元）", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.12), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("lacuna_fee", "甩项费（元）", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.1), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("meas_fee_min_fanying", "拦标价反映的材料设备情况", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
-                KZJBJTBJDGridList.Columns.Add(formHelper.GetDGridCol("phase_name", "阶段名称", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.13 - 3), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("DanWeiGCName", "单位工程", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("MeasureItemId", "项目编码", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.12), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("MeasureItemName", "项目名称", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("Xmtz", "项目特征", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("ZongHeUnitPrice", "投标综合单价", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("ZongHeTotalPrice", "控制价综合单价", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.15), Backcolor, true, ""));
+                KZJBJTBJDGridList.Columns.Add(formHelper.GetColumn("ShowUnitPercent", "下浮率", Convert.ToInt32(KZJBJTBJDGridList.Width * 0.13 - 3), Backcolor, true, ""));
                 KZJBJTBJDGridList.ReadOnly = true;
-                this.KZJBJTBJDGridList.DataSource = Alvorio.QB.QingBiaoCache.CacheHelper.Current.Date.listKzjBj_CsfDj;
-                KZJBJTBJDGridList = (DSkinGridList)this.formHelper.SetGridSort(KZJBJTBJDGridList, false);
+                this.KZJBJTBJDGridList.DataSource = Alvorio.QB.QingBiaoModel.GlobalQingBiao.gDate.listKzjBj_CsfDj;
+                KZJBJTBJDGridList = (DSkinGridList)this.formHelper.SetToolTip(KZJBJTBJDGridList, false);
             }
 
         }
@@ -85,21 +84,21 @@ namespace TalmeLia.QingBiao.Control.Component
             if (e.Button == MouseButtons.Left)
             {
                 string groupname = "";
-                List<QingBiaoInfo> listQingBiaoInfo = Alvorio.QB.QingBiaoCache.CacheHelper.Current.Info.listQingBiaoInfo.Where(d => !d.isGJBJ).OrderBy(d => d.dropbox_combination_qingbiao_id).ToList();
+                List<QingBiaoInfo> listQingBiaoInfo = Alvorio.QB.QingBiaoModel.GlobalQingBiao.gInfo.listQingBiaoInfo.Where(d => d.AreaCode == Alvorio.QB.QingBiaoModel.GlobalQingBiao.gPro.AreaCode).ToList();
                 if (listQingBiaoInfo.Count > 0)
                 {
                     List<string> filePathSelect = new List<string>();
-                    filePathSelect = filePathSelect.Union(listQingBiaoInfo[0].qingbiao_no.Split(',')).ToList();
+                    filePathSelect = filePathSelect.Union(listQingBiaoInfo[0].KZJSuffix.Split(',')).ToList();
                     if (filePathSelect.Count > 0)
                     {
-                        groupname = string.Join("、", filePathSelect.Select(d => d));
+                        groupname = string.Join(";", filePathSelect.Select(d => "*." + d));
                     }
                 }
-                Microsoft.Win32.OpenFileDialog openFileDialog = new Microsoft.Win32.OpenFileDialog();
+                OpenFileDialog openFileDialog = new OpenFileDialog();
                 openFileDialog.Multiselect = false;
-                openFileDialog.Title = "批量导入清标结果";
-                openFileDialog.Filter = "Zip文件（" + groupname + "）|" + groupname;
-                if (openFileDialog.ShowDialog() == true)
+                openFileDialog.Title = "导入控制价文件";
+                openFileDialog.Filter = "控制价文件（" + groupname + "）|" + groupname;
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     //选择文件后
                     string path = Path.GetFileName(openFileDialog.FileName);
@@ -108,20 +107,20 @@ namespace TalmeLia.QingBiao.Control.Component
                         path = path.Substring(0, 10) + "...";
                     }
                     string[] ZipPath = new string[5];
-                    ZipPath[0] = "确定保存“";
+                    ZipPath[0] = "确定导入控制价文件“";
                     ZipPath[1] = Path.GetFileName(openFileDialog.FileName);
-                    ZipPath[2] = "”中的图片到“";
+                    ZipPath[2] = "”（";
                     ZipPath[3] = path;
-                    ZipPath[4] = "”目录下吗？";
+                    ZipPath[4] = "）重新清标吗？";
                     string message = string.Concat(ZipPath);
                     ConfirmDialogForm form = new ConfirmDialogForm("提示", message, Path.GetFileName(openFileDialog.FileName));
                     if (form.ShowDialog(this) != DialogResult.OK)
                     {
                         return;
                     }
-                    var comProcess = new QingBiaoProcess(Alvorio.QB.QingBiaoCache.CacheHelper.Current.BaseInfo.project_id, Alvorio.QB.QingBiaoCache.CacheHelper.Current.BaseInfo.tenderprj_id, Alvorio.QB.QingBiaoCache.CacheHelper.Current.BaseInfo.section_id, this.ResultForm, this.baseForm, "encourage_file_zip_controlprice", openFileDialog.FileName);
+                    var comProcess = new QingBiaoProcess(Alvorio.QB.QingBiaoModel.GlobalQingBiao.gPro.TBQDFile, Alvorio.QB.QingBiaoModel.GlobalQingBiao.gPro.ZBQDFilePath, Alvorio.QB.QingBiaoModel.GlobalQingBiao.gPro.AreaCode, this.ResultForm, this.baseForm, "清标", openFileDialog.FileName);
                     this.ResultForm.Hide();
-                    comProcess.encourageProcess(baseForm);
+                    comProcess.ShowDialog(baseForm);
                 }
             }
 

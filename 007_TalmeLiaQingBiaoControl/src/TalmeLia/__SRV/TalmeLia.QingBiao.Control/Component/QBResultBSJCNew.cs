@@ -17,13 +17,13 @@ namespace TalmeLia.QingBiao.Control.Component {
                 return;
             }
 
-            Microsoft.Win32.SaveFileDialog sfd = new Microsoft.Win32.SaveFileDialog();
+            SaveFileDialog sfd = new SaveFileDialog();
             ImportExcel importExcel = new ImportExcel();
             sfd.FileName = templateName + ".xls";
             sfd.CheckPathExists = true;
             sfd.Filter = "Excel 2007|*.xls";
             try {
-                if (sfd.ShowDialog() == true) {
+                if (sfd.ShowDialog() == DialogResult.OK) {
                     string fileLocalPath = sfd.FileName;
                     if (!string.IsNullOrEmpty(fileLocalPath)) {
                         importExcel.ExportExcelCommonNameModel(fileLocalPath, 0);
@@ -31,16 +31,9 @@ namespace TalmeLia.QingBiao.Control.Component {
                 }
             }
             catch (Exception ex) {
-                new MessageForm("导入模本有问题，请联系软件管理员", 2);
-                EventLog.WriteLog("业务办理客商基础检查导入模本生成有误", ex.Message, this.GetType(), ex.InnerException);
+                new MessageForm("导入模本有问题，请联系软件管理员", 2).ShowDialog();
+                Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles("业务办理客商基础检查导入模本生成有误" + ex.Message + Environment.NewLine + ex.StackTrace);
             }
-        }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

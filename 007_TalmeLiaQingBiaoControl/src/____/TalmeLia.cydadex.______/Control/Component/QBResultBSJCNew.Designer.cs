@@ -3,11 +3,6 @@ namespace TalmeLia.QingBiao.Control.Component
     partial class QBResultBSJCNew
     {
         /// <summary>
-        /// 设计器必需的变量。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         /// 清理所有正在使用的资源。
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
@@ -750,50 +745,5 @@ namespace TalmeLia.QingBiao.Control.Component
         }
 
         #endregion
-
-        private DSkin.Controls.DSkinLinearGradientBrush WJXYGradientBrush;
-        private DSkin.Controls.DSkinLabel TBZJTextLbl;
-        private DSkin.Controls.DSkinLabel BSBDMCLblText;
-        private DSkin.Controls.DSkinLabel TBZJLbl;
-        private DSkin.Controls.DSkinLabel TBDWTextLbl;
-        private DSkin.Controls.DSkinLabel TBDWLbl;
-        private DSkin.Controls.DSkinPictureBox picImport;
-        private DSkin.Controls.DSkinLabel CorrectLbl;
-        private DSkin.Controls.DSkinTabControl BSJCRightTabCtr;
-        private DSkin.Controls.DSkinTabPage WJJYTabPage;
-        private DSkin.Controls.DSkinGridList WJJYGridList;
-        private DSkin.Controls.DSkinTabPage CorrectTabPage;
-        private DSkin.Controls.DSkinPictureBox BSJCRightPBox;
-        private DSkin.Controls.DSkinPanel panelABYH;
-        private DSkin.Controls.DSkinTabPage ABYHTabPage;
-        private DSkin.Controls.DSkinTabPage QDXXTabPage;
-        private DSkin.Controls.DSkinLabel XMMCLbl;
-        private DSkin.Controls.DSkinLabel XMMCTextLbl;
-        private DSkin.Controls.DSkinGridList QDXXGridList;
-        private DSkin.Controls.DSkinTabControl BSJCLeftTabCtr;
-        private DSkin.Controls.DSkinTabPage BSJCLeftTabPage;
-        private DSkin.Controls.DSkinTreeView BSJCTreeVeiw;
-        private DSkin.Controls.DSkinTabPage BSXXTabPage;
-        private DSkin.Controls.DSkinLabel BSBDBMLblText;
-        private DSkin.Controls.DSkinLabel BSBDBMLbl;
-        private DSkin.Controls.DSkinLabel BSWYBSFLblText;
-        private DSkin.Controls.DSkinLabel BSWYBSFLbl;
-        private DSkin.Controls.DSkinLabel BSZBDLLblText;
-        private DSkin.Controls.DSkinLabel BSZBDLLbl;
-        private DSkin.Controls.DSkinLabel BDBMLbl;
-        private DSkin.Controls.DSkinLabel BDBMTextLbl;
-        private DSkin.Controls.DSkinLabel ZBDLTextLbl;
-        private DSkin.Controls.DSkinLabel ZBDLLbl;
-        private DSkin.Controls.DSkinLabel BSXMMCLblText;
-        private DSkin.Controls.DSkinLabel BSXMMCLbl;
-        private DSkin.Controls.DSkinLabel BSTBDWLblText;
-        private DSkin.Controls.DSkinLabel BSTBDWLbl;
-        private DSkin.Controls.DSkinLabel BSBDMCLbl;
-        private DSkin.Controls.DSkinLabel BSJSDWLblText;
-        private DSkin.Controls.DSkinLabel BSJSDWLbl;
-        private DSkin.Controls.DSkinLabel BSSCSJLblText;
-        private DSkin.Controls.DSkinLabel BSSCSJLbl;
-        private DSkin.Controls.DSkinLabel BSJQTZMLblText;
-        private DSkin.Controls.DSkinLabel BSJQTZMLbl;
     }
 }

@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using TalmeLia.QingBiao.Control.Template;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
-using Alvorio.ZTBIntelligentEvaluation.DataDoing;
 using KzjType = Alvorio.QB.QingBiaoCommon.MyEnum.KzjType;
 
 namespace TalmeLia.QingBiao.Control.Component
@@ -92,9 +91,9 @@ namespace TalmeLia.QingBiao.Control.Component
             InitComBoBox(data, "value");
             combCompareType.Items.Clear();
             data = new List<string>();
-            data.Add("");
-            data.Add("");
-            data.Add("");
+            data.Add("大于");
+            data.Add("小于");
+            data.Add("等于");
             InitComBoBox(data, "compare");
             #endregion
             KZJBJTreeVeiw.Nodes.Add(new DSkinTreeViewNode() { Text = "投标总价", Template = typeof(KZJBJTViewNodePointTemplate) });
@@ -105,21 +104,21 @@ namespace TalmeLia.QingBiao.Control.Component
             {
                 item.MouseClick += ChangeKzjBJResult;
             }
-            if (Value.qingBiao_Date.listKzjBj_TbZj.Count < 1)
+            if (GlobalQingBiao.gDate.listKzjBj_TbZj.Count < 1)
             {
-                formHelper.behaviorDataTable(KZJBJNDTabPage, KZJBJAllTabCtr.Width, KZJBJAllTabCtr);
+                formHelper.InitPage(KZJBJNDTabPage, KZJBJAllTabCtr.TabPages, KZJBJAllTabCtr);
                 return;
             }
-            TBBJZJValueLbl.Text = ToDecimalString(Value.qingBiao_Date.listKzjBj_TbZj[0], "#,##0.####");
-            KZJZJValueLbl.Text = ToDecimalString(Value.qingBiao_Date.listKzjBj_TbZj[1], "#,##0.####");
-            if (Value.qingBiao_Date.listKzjBj_TbZj.Count > 2)
+            TBBJZJValueLbl.Text = ToDecimalString(GlobalQingBiao.gDate.listKzjBj_TbZj[0], "#,##0.####");
+            KZJZJValueLbl.Text = ToDecimalString(GlobalQingBiao.gDate.listKzjBj_TbZj[1], "#,##0.####");
+            if (GlobalQingBiao.gDate.listKzjBj_TbZj.Count > 2)
             {
-                XFLValueLbl.Text = Value.qingBiao_Date.listKzjBj_TbZj[2];
+                XFLValueLbl.Text = GlobalQingBiao.gDate.listKzjBj_TbZj[2];
             }
 
             #region//--gdv显示
-            formHelper.behaviorDataTable(KZJBJHDTabPage, KZJBJAllTabCtr.Width, KZJBJAllTabCtr);
-            formHelper.behaviorDataTable(KZJBJRightTabPage, KZJBJRightTabCtr.Width, KZJBJRightTabCtr);
+            formHelper.InitPage(KZJBJHDTabPage, KZJBJAllTabCtr.TabPages, KZJBJAllTabCtr);
+            formHelper.InitPage(KZJBJRightTabPage, KZJBJRightTabCtr.TabPages, KZJBJRightTabCtr);
             #endregion
         }
         public void InitComBoBox(List<string> DataS, string type)
@@ -153,27 +152,27 @@ namespace TalmeLia.QingBiao.Control.Component
         }
         private void ChangeKzjBJResult(object sender, DSkin.DirectUI.DuiMouseEventArgs e)
         {
-            treeNodeName = e.MouseEventAargs.Node.Text as string;
+            treeNodeName = ((DSkinTreeViewNode)e.DuiObject).Text;
             #region//--右侧选中节点管理
             switch (treeNodeName)
             {
                 case null:
                     break;
                 case "投标总价":
-                    SetKzjLbl(KzjType.TBZJ);
-                    formHelper.behaviorDataTable(KZJBJRightTabPage, KZJBJRightTabCtr.Width, KZJBJRightTabCtr);
+                    SetKzjLbl(KzjType.投标总价);
+                    formHelper.InitPage(KZJBJRightTabPage, KZJBJRightTabCtr.TabPages, KZJBJRightTabCtr);
                     break;
                 case "经评审最低标报价":
-                    SetKzjLbl(KzjType.JPSZDB);
-                    formHelper.behaviorDataTable(KZJBJRightTabPage, KZJBJRightTabCtr.Width, KZJBJRightTabCtr);
+                    SetKzjLbl(KzjType.措施费合计);
+                    formHelper.InitPage(KZJBJRightTabPage, KZJBJRightTabCtr.TabPages, KZJBJRightTabCtr);
                     break;
                 case "单项费率合理性对比":
-                    SetKzjGrid(KzjType.RCJ);
-                    formHelper.behaviorDataTable(KZJBJRCJGridTabPage, KZJBJRightTabCtr.Width, KZJBJRightTabCtr);
+                    SetKzjGrid(KzjType.人工材料机械管理);
+                    formHelper.InitPage(KZJBJRCJGridTabPage, KZJBJRightTabCtr.TabPages, KZJBJRightTabCtr);
                     break;
                 case "后四分之三投标单位投标单价判断":
-                    SetKzjGrid(KzjType.TBDJ);
-                    formHelper.behaviorDataTable(KZJBJTJDJGridTabPage, KZJBJRightTabCtr.Width, KZJBJRightTabCtr);
+                    SetKzjGrid(KzjType.投标单价);
+                    formHelper.InitPage(KZJBJTJDJGridTabPage, KZJBJRightTabCtr.TabPages, KZJBJRightTabCtr);
                     break;
                 default:
                     break;
@@ -185,29 +184,37 @@ namespace TalmeLia.QingBiao.Control.Component
         {
             switch (kzjType)
             {
-                case KzjType.TBZJ:
+                case KzjType.投标总价:
                     TBBJZJLbl.Text = "投标总价";
-                    TBBJZJValueLbl.Text = ToDecimalString(Value.qingBiao_Date.listKzjBj_TbZj[0], "#,##0.####");
+                    TBBJZJValueLbl.Text = ToDecimalString(GlobalQingBiao.gDate.listKzjBj_TbZj[0], "#,##0.####");
                     KZJZJLbl.Text = "控制总价";
-                    KZJZJValueLbl.Text = ToDecimalString(Value.qingBiao_Date.listKzjBj_TbZj[1], "#,##0.####");
-                    if (Value.qingBiao_Date.listKzjBj_TbZj.Count > 2)
+                    KZJZJValueLbl.Text = ToDecimalString(GlobalQingBiao.gDate.listKzjBj_TbZj[1], "#,##0.####");
+                    if (GlobalQingBiao.gDate.listKzjBj_TbZj.Count > 2)
                     {
-                        XFLValueLbl.Text = Value.qingBiao_Date.listKzjBj_TbZj[2];
+                        XFLValueLbl.Text = GlobalQingBiao.gDate.listKzjBj_TbZj[2];
                     }
                     break;
-                case KzjType.JPSZDB:
+                case KzjType.措施费合计:
                     TBBJZJLbl.Text = "基准价";
-                    TBBJZJValueLbl.Text = ToDecimalString(Value.qingBiao_Date.listKzjBj_CsfHj[0], "#,##0.####");
+                    TBBJZJValueLbl.Text = ToDecimalString(GlobalQingBiao.gDate.listKzjBj_CsfHj[0], "#,##0.####");
                     KZJZJLbl.Text = "超最低限价";
-                    KZJZJValueLbl.Text = ToDecimalString(Value.qingBiao_Date.listKzjBj_CsfHj[1], "#,##0.####");
-                    if (Value.qingBiao_Date.listKzjBj_CsfHj.Count > 2)
+                    KZJZJValueLbl.Text = ToDecimalString(GlobalQingBiao.gDate.listKzjBj_CsfHj[1], "#,##0.####");
+                    if (GlobalQingBiao.gDate.listKzjBj_CsfHj.Count > 2)
                     {
-                        XFLValueLbl.Text = Value.qingBiao_Date.listKzjBj_CsfHj[2];
+                        XFLValueLbl.Text = GlobalQingBiao.gDate.listKzjBj_CsfHj[2];
                     }
                     break;
                 default:
                     break;
             }
+        }
+        /// <summary>
+        /// 数值按格式显示，非数值原样显示
+        /// </summary>
+        private string ToDecimalString(string value, string format)
+        {
+            decimal number;
+            return decimal.TryParse(value, out number) ? number.ToString(format) : value;
         }
         #endregion
     }
