@@ -68,17 +68,17 @@ namespace TalmeLia.QingBiao.Control.App
             if (e.Button == MouseButtons.Left)
             {
                 string[] arr = new string[5];
-                arr[0] = GetFilterName("classb2,classb3,classb4,classb5,classb6,classb7,qbclassb2,qbclassb3,qbclassb4,qbclassb5,qbclassb6,qbclassb7,tclassb2,tclassb3,");
-                arr[1] = "|招标文件|*";
-                arr[2] = GetFilterName(qbInfo.ZBSuffix);
-                arr[3] = "|招标文件|*.";
-                arr[4] = GetFilterName(qbInfo.ZBFileSuffix);
-                string FilterName = string.Concat(arr);
+                arr[0] = "classb2,classb3,classb4,classb5,classb6,classb7,qbclassb2,qbclassb3,qbclassb4,qbclassb5,qbclassb6,qbclassb7,tclassb2,tclassb3,";
+                arr[1] = ",";
+                arr[2] = qbInfo.ZBSuffix;
+                arr[3] = ",";
+                arr[4] = qbInfo.ZBFileSuffix;
+                string FilterName = GetFilterName(string.Concat(arr));
 
                 OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Multiselect = false;
                 dialog.Title = "请选择招标文件所在位置";
-                dialog.Filter = string.Concat("招标文件|", FilterName, "|All files(*.*)|*.*", FilterName);
+                dialog.Filter = string.Concat("招标文件|", FilterName, "|All files(*.*)|*.*");
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     zbFilePath = dialog.FileName;
@@ -101,7 +101,7 @@ namespace TalmeLia.QingBiao.Control.App
                 OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Multiselect = false;
                 dialog.Title = "请选择投标文件所在位置";
-                dialog.Filter = string.Concat("投标文件|", FilterName, "|All files(*.*)|*.*", FilterName);
+                dialog.Filter = string.Concat("投标文件|", FilterName, "|All files(*.*)|*.*");
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     tbFilePath = dialog.FileName;
@@ -124,8 +124,8 @@ namespace TalmeLia.QingBiao.Control.App
                 string FilterName = GetFilterName(qbInfo.KZJSuffix);
                 OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Multiselect = false;
-                dialog.Title = "请选择投标文件所在位置";
-                dialog.Filter = string.Concat("控制价文件|", FilterName, "|All files(*.*)|*.*", FilterName);
+                dialog.Title = "请选择控制价文件所在位置";
+                dialog.Filter = string.Concat("控制价文件|", FilterName, "|All files(*.*)|*.*");
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     kzjFilePath = dialog.FileName;
@@ -144,14 +144,14 @@ namespace TalmeLia.QingBiao.Control.App
         private string GetFilterName(string suffixStr)
         {
             List<string> suffixList = new List<string>();
-            suffixList = suffixList.Union(suffixStr.Split(',')).ToList();
+            suffixList = suffixList.Union(suffixStr.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)).ToList();
             if (suffixList.Count() == 1)
             {
                 if (string.IsNullOrEmpty(suffixList.Single()))
                     return "";
             }
 
-            return string.Join("|", suffixList.Select(d => $"*.{d}"));
+            return string.Join(";", suffixList.Select(d => $"*.{d}"));
         }
 
 

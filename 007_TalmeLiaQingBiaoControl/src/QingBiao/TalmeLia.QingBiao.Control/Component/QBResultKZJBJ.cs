@@ -68,7 +68,7 @@ namespace TalmeLia.QingBiao.Control.Component
                 }
                 catch (Exception ex)
                 {
-                    Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles(new StackTrace(new StackFrame(0)).GetMethod().Name + "：" + ex.ToString() + Assembly.GetExecutingAssembly().GetName().Name + ex.StackTrace + "Line " + new StackTrace(ex, true).GetFrame(0).GetFileLineNumber());
+                    Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles(new StackTrace(new StackFrame(0)).GetFrame(0).GetMethod().Name + "：" + ex.ToString() + Assembly.GetExecutingAssembly().GetName().Name + ex.StackTrace + "Line " + new StackTrace(ex, true).GetFrame(0).GetFileLineNumber());
 
                 }
             }
