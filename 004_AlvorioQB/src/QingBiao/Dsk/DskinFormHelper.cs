@@ -9,7 +9,7 @@ namespace Alvorio.QB.QingBiaoHelper
     {
         public void InitPage(DSkinTabPage showPage, TabControl.TabPageCollection pages, DSkinTabControl showControl)
         {
-            foreach (DSkinTabPage item in pages)
+            foreach (DSkinTabPage item in new System.Collections.ArrayList(pages))
             {
                 showControl.TabPages.Remove(item);
             }

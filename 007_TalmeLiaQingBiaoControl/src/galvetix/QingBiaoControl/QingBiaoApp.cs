@@ -106,9 +106,9 @@ namespace TalmeLia.QingBiao.Control.App
                 System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
                 ImportExcel import = new ImportExcel();
                 string fileName = "";
-                saveFileDialog1.FileName = path + ".zip";
+                saveFileDialog1.FileName = path + ".xls";
                 saveFileDialog1.RestoreDirectory = true;
-                saveFileDialog1.Filter = "Zip压缩文件(*.zip)|*.zip";
+                saveFileDialog1.Filter = "Excel文件(*.xls)|*.xls";
                 try
                 {
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)

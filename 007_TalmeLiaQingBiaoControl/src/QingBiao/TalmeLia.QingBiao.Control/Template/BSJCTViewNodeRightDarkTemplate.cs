@@ -159,7 +159,7 @@ namespace TalmeLia.QingBiao.Control.Template
                         foreach (var child in template.Controls)
                         {
                             DuiLabel label = child as DuiLabel;
-                            if (label != null && label.Name != "BordenLbl")
+                            if (label != null && label.Name == "BordenLbl")
                             {
                                 label.Visible = false;
                             }

@@ -54,7 +54,7 @@ namespace TalmeLia.QingBiao.Control.Template
 						foreach (object control in childTemplate.Controls)
 						{
 							DuiLabel label = control as DuiLabel;
-							if (label != null && label.Name == "HighlightLabelName")
+							if (label != null && label.Name == "BordenLbl")
 							{
 								label.Visible = false;
 							}
