@@ -40,6 +40,28 @@ namespace DSkin.Controls
 
     public class DSkinLabel : Label
     {
+        private bool autoSizeOff;
+
+        /// <summary>与 DSkin 一样默认按文字调整大小；没有文字的（分隔线、图片按钮）保持设定的大小</summary>
+        public override bool AutoSize
+        {
+            get { return base.AutoSize; }
+            set
+            {
+                autoSizeOff = !value;
+                base.AutoSize = value && Text.Length > 0;
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (!autoSizeOff)
+            {
+                base.AutoSize = Text.Length > 0;
+            }
+            base.OnTextChanged(e);
+        }
+
         public bool IsDrawText { get; set; }
         public Padding TextPadding { get; set; }
         public int TextPixelHeightPadding { get; set; }
