@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -6,7 +7,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using Alvorio.CommonUI.Forms;
 using Alvorio.QB.QingBiaoModel;
+using DSkin.Controls;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using TalmeLia.QingBiao.Control.App;
+using TalmeLia.QingBiao.Control.Component;
 using Xunit;
 using ZaldaLio.Common.BaseForm;
 
@@ -25,10 +30,12 @@ namespace Alvorio.Tests
 
         public QingBiaoScreenTests()
         {
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(Base, "data", "QingBiao")))
+            //清标中心替身的数据目录：地区列表与 XSD 下载包
+            string data = Path.Combine(Base, "data", "QingBiao");
+            foreach (string f in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
             {
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+                Directory.CreateDirectory(Path.GetDirectoryName(dir + f.Substring(data.Length)));
+                File.Copy(f, dir + f.Substring(data.Length));
             }
             server = new QingBiaoRest.RestServer(ConfigurationManager.AppSettings["REST_URL"], dir);
             server.Start();
@@ -40,15 +47,96 @@ namespace Alvorio.Tests
             server.Stop();
         }
 
-        private static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-        }
-
         private static string Text(Form form)
         {
             return string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text));
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static string Find(Control owner, string name)
+        {
+            return owner.Controls.Find(name, true).Single().Text;
+        }
+
+        private static IEnumerable<Control> All(Control owner)
+        {
+            return owner.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>表格显示的行（各列以 | 相连）</summary>
+        private static string[] Rows(DSkinGridList grid)
+        {
+            return grid.Rows.Select(r => string.Join("|", r.Cells.Select(c => c.Text))).ToArray();
+        }
+
+        /// <summary>点树节点：点在节点的模板上（与用户点击一样）</summary>
+        private static void ClickNode(DSkinTreeView tree, string text)
+        {
+            ClickControl(tree.Nodes.SelectMany(n => n.Nodes.Concat(new[] { n })).Single(n => n.Text == text).Item.Controls[0]);
+        }
+
+        /// <summary>点控件（触发它的 MouseClick，与用户点击一样）</summary>
+        private static void ClickControl(Control control)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }
+
+        /// <summary>
+        /// 清标按 AppDomain.BaseDirectory 拼路径（程序运行时以分隔符结尾，测试宿主给的没有），所以在以程序目录为基目录的应用域里运行：
+        /// 初始化清标、选定东莞地区，以示例的招标、投标、控制价文件打开清标过程（如开始清标在检查通过后所做），返回 onResult 记下的结果（清标失败时为其提示）
+        /// </summary>
+        private static string[] RunProcess(string qbFrom, Func<Form, bool> onResult, string folder = "")
+        {
+            AppDomain domain = AppDomain.CreateDomain("program", null, new AppDomainSetup
+            {
+                ApplicationBase = Base.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar,
+                ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+            });
+            try
+            {
+                domain.SetData("args", new[] { qbFrom, Path.Combine(Base, "data", "QingBiao", "samples") + Path.DirectorySeparatorChar, folder });
+                domain.SetData("onResult", onResult);
+                domain.DoCallBack(ProcessInProgram);
+                return (string[])domain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void ProcessInProgram()
+        {
+            string[] a = (string[])AppDomain.CurrentDomain.GetData("args");
+            Func<Form, bool> onResult = (Func<Form, bool>)AppDomain.CurrentDomain.GetData("onResult");
+            GlobalQingBiao.InitQingBiao();
+            GlobalQingBiao.InitQBProInfo(GlobalQingBiao.gInfo.listQingBiaoInfo.Single(i => i.AreaCode == "AREA_CODE"));
+            Control.CheckForIllegalCrossThreadCalls = false;
+            bool opened = false;
+            ShellTests.OnDialog(f =>
+            {
+                if (f is QingBiaoChecked || f is QingBiaoResult)
+                {
+                    opened = true;
+                    return onResult(f);
+                }
+                if (!opened && f is MessageForm)
+                {
+                    AppDomain.CurrentDomain.SetData("result", new[] { Find(f, "lblInfo") });
+                    f.Close();
+                    return true;
+                }
+                return false;
+            });
+            using (DSkin.Forms.DSkinForm chose = new DSkin.Forms.DSkinForm())
+            {
+                new QingBiaoProcess(a[1] + "tb.E6", a[1] + "zb.xml", "AREA_CODE", chose, null, a[0], a[1] + "kzj.xml").ShowDialog();
+            }
         }
 
         /// <summary>
@@ -86,7 +174,7 @@ namespace Alvorio.Tests
                     chose.BeginInvoke((MethodInvoker)chose.Close);
                     return true;
                 });
-                chose.BeginInvoke((MethodInvoker)(() => Click(chose, "btnQB_MouseClick")));
+                chose.BeginInvoke((MethodInvoker)(() => ClickControl(chose.Controls.Find("btnQBStart", true).Single())));
                 return true;
             });
             item.PerformClick();
@@ -94,6 +182,109 @@ namespace Alvorio.Tests
             Assert.Equal("选择文件", title);
             Assert.Contains("请插入有效的加密狗", refusal);
             Assert.False(processOpened);
+        }
+        /// <summary>
+        /// 清标过程：进度条走完，统计出埋下的六处错误与两项措施项目，打开清标校验：未通过，列出加密锁序号与机器码
+        /// </summary>
+        [Fact]
+        public void ProcessCountsErrorsAndOpensCheckedWithLockAndMachinePairs()
+        {
+            string[] result = RunProcess("1", ReadChecked);
+            Assert.Equal(new[] { "100 100%", "成功验证8个应答文件", "QD-LOCK-0001", "QD-LOCK-0002" }, result.Take(4));
+            Assert.Equal("3C-97-0E-12-AB-01", result[4]);
+        }
+
+        private static bool ReadChecked(Form checkedForm)
+        {
+            Form process = Application.OpenForms.OfType<QingBiaoProcess>().Single();
+            ProgressBar bar = (ProgressBar)process.Controls.Find("QBCheckProgressBar", true).Single();
+            AppDomain.CurrentDomain.SetData("result", new[] { bar.Value + " " + Find(process, "QBCheckPercentLabel"), Find(checkedForm, "QBCheckedMsg"),
+                Find(checkedForm, "QBJMSNOLblText1"), Find(checkedForm, "QBJMSNOLblText2"), Find(checkedForm, "QBMACLblText1") });
+            checkedForm.Close();
+            return true;
+        }
+
+        /// <summary>
+        /// 清标结果：标书检查的树列出各检查项的问题数，点检查项显示其问题行；控制价比较显示示例算出的总价、控制价与下浮率，
+        /// 投标单价按下浮率大于 0 筛出高于控制价的清单；一键导出写出 Excel 工作簿，并可导出基础检查项导入模本
+        /// </summary>
+        [Fact]
+        public void ResultShowsCountsRowsControlPriceAndExportsWorkbook()
+        {
+            string[] result = RunProcess("清标", ReadResult, dir);
+            Assert.Equal("清单记录遗漏(1条),清单记录多余(1条),清单记录重复,工程量与招标清单不一致(1条),未计价或未综合计价清单,单价和合价为0的清单,"
+                + "清单合价不符合计算规则(1条),投标清单合计检查错误(1条),单价偏高的清单(1条),项目编码重复,工程量清单,措施项目(2条)", result[0]);
+            Assert.StartsWith("装饰工程|011204003001|块料墙面|", result[1]);
+            Assert.Equal("218,337.5,239,800,-0.09", result[2]);
+            Assert.Equal(new[] { "建筑工程|010502001001|矩形柱|C30 商品混凝土|800|780|0.03" }, result.Skip(3).Take(result.Length - 6));
+            Assert.Equal(new[] { "导出成功！", "模本", "导出成功！" }, result.Skip(result.Length - 3));
+
+            IWorkbook book;
+            using (FileStream fs = File.OpenRead(Path.Combine(dir, "导出文件.xls")))
+            {
+                book = new HSSFWorkbook(fs);
+            }
+            ISheet totals = book.GetSheet("报价格式清单汇总");
+            Dictionary<string, string> counts = Enumerable.Range(1, totals.LastRowNum).Select(i => totals.GetRow(i))
+                .ToDictionary(r => r.GetCell(0).ToString(), r => r.GetCell(1).ToString());
+            Assert.Equal("1", counts["清单记录多余"]);
+            Assert.Equal("0", counts["清单记录重复"]);
+            Assert.Contains("块料墙面", Enumerable.Range(0, book.GetSheet("清单记录多余").LastRowNum + 1)
+                .SelectMany(i => book.GetSheet("清单记录多余").GetRow(i).Cells.Select(c => c.ToString())));
+            using (FileStream fs = File.OpenRead(Path.Combine(dir, "基础检查项导入模本.xls")))
+            {
+                Assert.Equal("参数检查表", new HSSFWorkbook(fs).GetSheetName(0));
+            }
+        }
+
+        private static bool ReadResult(Form resultForm)
+        {
+            List<string> result = new List<string>();
+            QBResultBSJCNew bsjc = Field<QBResultBSJCNew>(resultForm, "qbResultBSJC");
+            DSkinTreeView tree = Field<DSkinTreeView>(bsjc, "BSJCTreeVeiw");
+            result.Add(string.Join(",", tree.Nodes[0].Nodes.Select(n => n.Text)));
+            ClickNode(tree, "清单记录多余(1条)");
+            result.AddRange(Rows(Field<DSkinGridList>(bsjc, "WJJYGridList")));
+
+            ClickControl(resultForm.Controls.Find("KZJBJPictureBoxBtn", true).Single());
+            QBResultKZJBJ kzj = Field<QBResultKZJBJ>(resultForm, "qbResultKZJBJ");
+            result.Add(Find(kzj, "TBBJZJValueLbl") + "," + Find(kzj, "KZJZJValueLbl") + "," + Find(kzj, "XFLValueLbl"));
+            ClickNode(Field<DSkinTreeView>(kzj, "KZJBJTreeVeiw"), "后四分之三投标单位投标单价判断");
+            Field<DSkinComboBox>(kzj, "combSelectType").SelectedIndex = 1;
+            Field<DSkinComboBox>(kzj, "combCompareType").SelectedIndex = 0;
+            Field<DSkinTextBox>(kzj, "xflTextBox").Text = "0";
+            ClickControl(kzj.Controls.Find("SearchBtn", true).Single());
+            result.AddRange(Rows(Field<DSkinGridList>(kzj, "KZJBJTBJDGridList")));
+
+            //一键导出，再回标书检查导出基础检查项导入模本：保存对话框里填上导出目录，确认“导出成功”
+            string folder = ((string[])AppDomain.CurrentDomain.GetData("args"))[2];
+            ShellTests.OnDialog(f =>
+            {
+                ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".xls") && !Path.IsPathRooted(c.Text));
+                if (name != null)
+                {
+                    name.Text = Path.Combine(folder, name.Text);
+                    All(f).OfType<Button>().First(c => c.Text.Contains("Save")).PerformClick();
+                }
+                else if (f is MessageForm)
+                {
+                    result.Add(Find(f, "lblInfo"));
+                    f.Close();
+                    if (!result.Contains("模本"))
+                    {
+                        result.Add("模本");
+                        ClickControl(resultForm.Controls.Find("BSJCPictureBoxBtn", true).Single());
+                        resultForm.BeginInvoke((MethodInvoker)(() => ClickControl(bsjc.Controls.Find("picImport", true).Single())));
+                        return false;
+                    }
+                    AppDomain.CurrentDomain.SetData("result", result.ToArray());
+                    resultForm.BeginInvoke((MethodInvoker)resultForm.Close);
+                    return true;
+                }
+                return false;
+            });
+            resultForm.BeginInvoke((MethodInvoker)(() => ClickControl(resultForm.Controls.Find("YJDCPictureBoxBtn", true).Single())));
+            return true;
         }
     }
 }

@@ -5,6 +5,7 @@ using Alvorio.QB;
 using Alvorio.QB.QingBiaoCommon;
 using Alvorio.QB.QingBiaoModel;
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
@@ -156,26 +157,8 @@ namespace TalmeLia.QingBiao.Control.App
             //新清标报告专门的检查错误
             if (GlobalQingBiao.gPro.IsNewQb)
             {
-                if (((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["甲方工程量清单"].Count != 0)
-                {
-                    errCnt += ((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["甲方工程量清单"].Count;
-                }
-                if (((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["乙方投标清单"].Count != 0)
-                {
-                    errCnt += ((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["乙方投标清单"].Count;
-                }
-                if (((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["完整性检验"].Count != 0)
-                {
-                    errCnt += ((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["完整性检验"].Count;
-                }
-                if (((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["业主清单检查错误"].Count != 0)
-                {
-                    errCnt += ((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["业主清单检查错误"].Count;
-                }
-                if (((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["投标清单合计检查错误"].Count != 0)
-                {
-                    errCnt += ((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors["投标清单合计检查错误"].Count;
-                }
+                //各检查项（DicQDDataErrors 的键为检查项名称）的错误
+                errCnt += ((QingBiao_Date)GlobalQingBiao.gDate).DicQDDataErrors.Values.Sum(l => l.Count);
                 if (((QingBiao_Date)GlobalQingBiao.gDate).listQDTBQingDan.Count != 0)
                 {
                     errCnt += ((QingBiao_Date)GlobalQingBiao.gDate).listQDTBQingDan.Count;

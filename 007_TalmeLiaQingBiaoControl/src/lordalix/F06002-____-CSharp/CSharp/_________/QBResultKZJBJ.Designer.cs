@@ -181,6 +181,31 @@ namespace TalmeLia.QingBiao.Control.Component
             // 
             // 总价卡片：底图、图标、名称与数值
             // 
+            this.TBBJZJBackPictureBox.Name = "TBBJZJBackPictureBox";
+            this.KZJZJBackPictureBox.Name = "KZJZJBackPictureBox";
+            this.XFLBackPictureBox.Name = "XFLBackPictureBox";
+            this.TBBJZJPictureBox.Name = "TBBJZJPictureBox";
+            this.KZJZJPictureBox.Name = "KZJZJPictureBox";
+            this.XFLPictureBox.Name = "XFLPictureBox";
+            this.TBBJZJLbl.Name = "TBBJZJLbl";
+            this.KZJZJLbl.Name = "KZJZJLbl";
+            this.XFLLbl.Name = "XFLLbl";
+            this.TBBJZJValueLbl.Name = "TBBJZJValueLbl";
+            this.KZJZJValueLbl.Name = "KZJZJValueLbl";
+            this.XFLValueLbl.Name = "XFLValueLbl";
+            this.XFLTBJDXYLbl.Name = "XFLTBJDXYLbl";
+            this.BFHTBJDDDYLbl.Name = "BFHTBJDDDYLbl";
+            this.symbolLbl.Name = "symbolLbl";
+            this.SearchBtn.Name = "SearchBtn";
+            this.XFLRCJXYLbl.Name = "XFLRCJXYLbl";
+            this.BFHRCJXYLbl.Name = "BFHRCJXYLbl";
+            this.XFLRCJXYBtn.Name = "XFLRCJXYBtn";
+            this.XFLRCJDYLbl.Name = "XFLRCJDYLbl";
+            this.BFRCJHDYLbl.Name = "BFRCJHDYLbl";
+            this.XFLRCJDYBtn.Name = "XFLRCJDYBtn";
+            this.XFLRCJDDYLbl.Name = "XFLRCJDDYLbl";
+            this.BFHRCJDDYLbl.Name = "BFHRCJDDYLbl";
+            this.XFLRCJDDYBtn.Name = "XFLRCJDDYBtn";
             this.InitCard(this.TBBJZJBackPictureBox, Resources.TBZJBackground, 40, this.TBBJZJPictureBox, Resources.TBBJZJ, this.TBBJZJLbl, "投标总价", this.TBBJZJValueLbl);
             this.InitCard(this.KZJZJBackPictureBox, Resources.KZJZJBackground, 330, this.KZJZJPictureBox, Resources.KZJZJ, this.KZJZJLbl, "控制总价", this.KZJZJValueLbl);
             this.InitCard(this.XFLBackPictureBox, Resources.XFLBackground, 620, this.XFLPictureBox, Resources.XFL, this.XFLLbl, "下浮率", this.XFLValueLbl);
