@@ -153,6 +153,12 @@ namespace DSkin.Controls
 
     public class DSkinTabControl : TabControl
     {
+        /// <summary>与 DSkin 一样：标签栏高 22，选项页占其下的全部（设计器里的页都在 (0, 22)，高为控件高减 22）</summary>
+        public override Rectangle DisplayRectangle
+        {
+            get { return new Rectangle(0, 22, Width, Math.Max(Height - 22, 0)); }
+        }
+
         public bool BitmapCache { get; set; }
         public Image SkinImage { get; set; }
         public TabStyle TabStyle { get; set; }

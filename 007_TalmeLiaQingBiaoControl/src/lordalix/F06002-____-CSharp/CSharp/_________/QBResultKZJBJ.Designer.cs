@@ -75,12 +75,12 @@ namespace TalmeLia.QingBiao.Control.Component
             this.KZJBJGradientBrush.EndColor = Color.FromArgb(223, 231, 243);
             this.KZJBJGradientBrush.GradientMode = DGradientMode.Vertical;
             // 
-            // KZJBJAllTabCtr：有数据页与无数据页（页签不显示）
+            // KZJBJAllTabCtr：有数据页与无数据页
             // 
             this.KZJBJAllTabCtr.Controls.Add(this.KZJBJHDTabPage);
             this.KZJBJAllTabCtr.Controls.Add(this.KZJBJNDTabPage);
             this.KZJBJAllTabCtr.Dock = DockStyle.Fill;
-            this.KZJBJAllTabCtr.ItemSize = new Size(0, 1);
+            this.KZJBJAllTabCtr.ItemSize = new Size(120, 22);
             this.KZJBJAllTabCtr.SizeMode = TabSizeMode.Fixed;
             this.KZJBJAllTabCtr.Name = "KZJBJAllTabCtr";
             this.KZJBJHDTabPage.BackColor = Color.White;
@@ -118,7 +118,7 @@ namespace TalmeLia.QingBiao.Control.Component
             // BSJCLeftTabCtr、KZJBJTreeVeiw：比较项
             // 
             this.BSJCLeftTabCtr.Controls.Add(this.KZJBJLeftTabPage);
-            this.BSJCLeftTabCtr.ItemSize = new Size(0, 1);
+            this.BSJCLeftTabCtr.ItemSize = new Size(120, 22);
             this.BSJCLeftTabCtr.SizeMode = TabSizeMode.Fixed;
             this.BSJCLeftTabCtr.Location = new Point(0, 0);
             this.BSJCLeftTabCtr.Name = "BSJCLeftTabCtr";
@@ -139,7 +139,7 @@ namespace TalmeLia.QingBiao.Control.Component
             this.KZJBJRightTabCtr.Controls.Add(this.KZJBJRightTabPage);
             this.KZJBJRightTabCtr.Controls.Add(this.KZJBJTJDJGridTabPage);
             this.KZJBJRightTabCtr.Controls.Add(this.KZJBJRCJGridTabPage);
-            this.KZJBJRightTabCtr.ItemSize = new Size(0, 1);
+            this.KZJBJRightTabCtr.ItemSize = new Size(120, 22);
             this.KZJBJRightTabCtr.SizeMode = TabSizeMode.Fixed;
             this.KZJBJRightTabCtr.Location = new Point(244, 0);
             this.KZJBJRightTabCtr.Name = "KZJBJRightTabCtr";
@@ -331,7 +331,7 @@ namespace TalmeLia.QingBiao.Control.Component
             grid.ReadOnly = true;
             grid.RowHeadersVisible = false;
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grid.Size = new Size(932, 495);
+            grid.Size = new Size(932, 475);
         }
 
         #endregion
