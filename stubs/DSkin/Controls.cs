@@ -42,30 +42,31 @@ namespace DSkin.Controls
     {
         private bool autoSizeOff;
 
-        /// <summary>与 DSkin 一样默认按文字调整大小；没有文字的（分隔线、图片按钮）保持设定的大小</summary>
         public override bool AutoSize
         {
             get { return base.AutoSize; }
             set
             {
                 autoSizeOff = !value;
-                base.AutoSize = value && Text.Length > 0;
+                base.AutoSize = value;
             }
-        }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            if (!autoSizeOff)
-            {
-                base.AutoSize = Text.Length > 0;
-            }
-            base.OnTextChanged(e);
         }
 
         public bool IsDrawText { get; set; }
         public Padding TextPadding { get; set; }
         public int TextPixelHeightPadding { get; set; }
         public bool TransparentChildControls { get; set; }
+
+        /// <summary>DSkin 的标签按文字伸展：文字放不下（如设计时没有文字、宽 2）时按文字加宽加高；设计器写了 AutoSize = false 的除外</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (!autoSizeOff && !base.AutoSize && Text != "")
+            {
+                Size size = GetPreferredSize(Size.Empty);
+                Size = new Size(Math.Max(Width, size.Width), Math.Max(Height, size.Height));
+            }
+        }
     }
 
     public class DSkinButton : Button
