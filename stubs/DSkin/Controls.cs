@@ -40,18 +40,31 @@ namespace DSkin.Controls
 
     public class DSkinLabel : Label
     {
+        private bool autoSizeOff;
+
+        public override bool AutoSize
+        {
+            get { return base.AutoSize; }
+            set
+            {
+                autoSizeOff = !value;
+                base.AutoSize = value;
+            }
+        }
+
         public bool IsDrawText { get; set; }
         public Padding TextPadding { get; set; }
         public int TextPixelHeightPadding { get; set; }
         public bool TransparentChildControls { get; set; }
 
-        /// <summary>DSkin 的标签按文字伸展：设计时没有文字（宽 2）的标签有了文字后按文字定宽</summary>
+        /// <summary>DSkin 的标签按文字伸展：文字放不下（如设计时没有文字、宽 2）时按文字加宽加高；设计器写了 AutoSize = false 的除外</summary>
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (Width <= 2 && Text != "")
+            if (!autoSizeOff && !base.AutoSize && Text != "")
             {
-                AutoSize = true;
+                Size size = GetPreferredSize(Size.Empty);
+                Size = new Size(Math.Max(Width, size.Width), Math.Max(Height, size.Height));
             }
         }
     }
@@ -141,6 +154,12 @@ namespace DSkin.Controls
 
     public class DSkinTabControl : TabControl
     {
+        /// <summary>与 DSkin 一样：标签栏高 22，选项页占其下的全部（设计器里的页都在 (0, 22)，高为控件高减 22）</summary>
+        public override Rectangle DisplayRectangle
+        {
+            get { return new Rectangle(0, 22, Width, Math.Max(Height - 22, 0)); }
+        }
+
         public bool BitmapCache { get; set; }
         public Image SkinImage { get; set; }
         public TabStyle TabStyle { get; set; }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AlvorioSplitZBFile;
 using DSkin.Controls;
 using TalmeLia.QingBiao.Control.Properties;
 using DSkin.DirectUI;
@@ -160,7 +159,7 @@ namespace TalmeLia.QingBiao.Control.Template
                         foreach (var child in template.Controls)
                         {
                             DuiLabel label = child as DuiLabel;
-                            if (label != null && label.Name != "BordenLbl")
+                            if (label != null && label.Name == "BordenLbl")
                             {
                                 label.Visible = false;
                             }
