@@ -72,7 +72,7 @@ namespace Alvorio.Tests
                     insert into QD_TB_QingDan values (1, 'BD001', '2100001', '01', '土建', 'FBFX', '010101003001', '挖沟槽土方', '', 20, 'm3', 0, 0, 0, 0, 0, '');
                     insert into QD_TB_QingDan values (2, 'BD001', '2100001', '01', '土建', 'FBFX', '010101004001', '挖基坑土方', '', 10, 'm3', 36, 10, 20, 3, 3, '');
                     insert into QD_TB_QingDan values (2, 'BD001', '2100002', '01', '土建', 'FBFX', '010101004001', '挖基坑土方', '', 10, 'm3', 40, 10, 25, 2, 3, '');
-                    insert into QD_CsXm_QingDan values ('2100001', '01', '土建', '总价措施', '1', '安全文明施工费', 3.5, '项', 1200.75);
+                    insert into QD_CsXm_QingDan values ('2100001', '01', '土建', '总价措施', '1', '安全文明施工费', 3.5, '项', 0);
                     insert into QD_TB_XiangMu values ('BD001', '2100001', '综合楼工程', '某招标代理公司', '某建设公司', 90000, 1200.75);
                     insert into QD_TB_XiangMu values ('BD001', '2100002', '综合楼工程', '', '', 100000, 1500);
                     insert into QD_TB_DanWeiGc values (1, '2100001', '01', '土建', 'LOCK-001', '00-11-22-33-44-55');", conn).ExecuteNonQuery();

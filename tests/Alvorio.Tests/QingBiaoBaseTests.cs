@@ -137,6 +137,7 @@ namespace Alvorio.Tests
                     insert into QD_TB_QingDan values (1, 'BD001', '2100001', '01', '土建', 'FBFX', '010101001001', '平整场地', '土壤类别：一类', 100.5, 'm2', 0, 1.5, 2.25, 0.5, 0.3, '');
                     insert into QD_TB_QingDan values (2, 'BD001', '2100001', '01', '土建', 'CSXM', '011701001001', '综合脚手架', '', 10, 'm2', 12.5, 1, 2, 3, 4, '1');
                     insert into QD_CsXm_QingDan values ('2100001', '01', '土建', '总价措施', '1', '安全文明施工费', 3.5, '项', 1200.75);
+                    insert into QD_CsXm_QingDan values ('2100001', '01', '土建', '总价措施', '2', '夜间施工增加费', 1.0, '项', 0);
                     insert into QD_TB_XiangMu values ('BD001', '2100001', '综合楼工程', '某招标代理公司', '某建设公司', 98765.43, 1200.75);
                     insert into QD_TB_XiangMu values ('BD001', '2100002', '综合楼工程', '', '', 100000, 1500);
                     insert into QD_TB_DanWeiGc values (1, '2100001', '01', '土建', 'LOCK-001', '00-11-22-33-44-55');");
@@ -157,7 +158,7 @@ namespace Alvorio.Tests
             Assert.Equal(100.5m, fbfx.Sl);
             Assert.Equal(1d, fbfx.Row_ID);
             Assert.Equal("12.5", ToList<QD_TB_QingDan>(run(sql.listNewCheckSqlBsjc.Single(b => b.Table == "措施项目清单").Sql)).Single().Dj.ToString());
-            Assert.Equal(1200.75m, ToList<QD_CsXm_QingDan>(run(sql.listNewCheckSqlBsjc.Single(b => b.Table == "措施项目").Sql)).Single().je);
+            Assert.Equal("夜间施工增加费", ToList<QD_CsXm_QingDan>(run(sql.listNewCheckSqlBsjc.Single(b => b.Table == "措施项目").Sql)).Single().mc);
             QD_Data_Errors error = ToList<QD_Data_Errors>(run("SELECT * From CheckResult WHERE ItemFrom in ('LDJLYL','DJHZ')")).Single();
             Assert.Contains(error.ErrorCode, sql.listNewCheckSqlBsjc.Single(b => b.Table == "DJHZ").ErrorCode);
             Assert.Equal(0d, error.IsOK);

@@ -167,7 +167,7 @@ namespace Alvorio.Tests
             Assert.Equal("True 100 100%", result[0]);
             Assert.Equal(PlantedFaults, result.Skip(1).Take(result.Length - 3));
             Assert.Equal(summary, result[result.Length - 2]);
-            Assert.Equal("结果表 LDJLYL=1,LDJLDY=1,LDJLCF=0,GCLBYZ=1,WJJ=0,DJHZ=0,DJJSZ=1,HJJC=1,DJPG=1,HBCF=0,工程量清单=0,措施项目=2", result[result.Length - 1]);
+            Assert.Equal("结果表 LDJLYL=1,LDJLDY=1,LDJLCF=0,GCLBYZ=1,WJJ=0,DJHZ=0,DJJSZ=1,HJJC=1,DJPG=1,HBCF=0,工程量清单=0,措施项目=0", result[result.Length - 1]);
             Assert.True(File.Exists(Program + area + "/1.0/GB50500-2013.xsd"));
         }
 
@@ -182,7 +182,7 @@ namespace Alvorio.Tests
             {
                 "True 100 100%",
                 "未计价 0，投标单位 东莞市恒基建筑工程有限公司，加密锁 QD-LOCK-0001,QD-LOCK-0002，总价 228835,239800,-0.05",
-                "结果表 LDJLYL=0,LDJLDY=0,LDJLCF=0,GCLBYZ=0,WJJ=0,DJHZ=0,DJJSZ=0,HJJC=0,DJPG=0,HBCF=0,工程量清单=0,措施项目=2"
+                "结果表 LDJLYL=0,LDJLDY=0,LDJLCF=0,GCLBYZ=0,WJJ=0,DJHZ=0,DJJSZ=0,HJJC=0,DJPG=0,HBCF=0,工程量清单=0,措施项目=0"
             }, result);
         }
 

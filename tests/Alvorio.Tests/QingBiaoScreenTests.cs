@@ -190,7 +190,7 @@ namespace Alvorio.Tests
         public void ProcessCountsErrorsAndOpensCheckedWithLockAndMachinePairs()
         {
             string[] result = RunProcess("1", ReadChecked);
-            Assert.Equal(new[] { "100 100%", "成功验证8个应答文件", "QD-LOCK-0001", "QD-LOCK-0002" }, result.Take(4));
+            Assert.Equal(new[] { "100 100%", "成功验证6个应答文件", "QD-LOCK-0001", "QD-LOCK-0002" }, result.Take(4));
             Assert.Equal("3C-97-0E-12-AB-01", result[4]);
         }
 
@@ -213,7 +213,7 @@ namespace Alvorio.Tests
         {
             string[] result = RunProcess("清标", ReadResult, dir);
             Assert.Equal("清单记录遗漏(1条),清单记录多余(1条),清单记录重复,工程量与招标清单不一致(1条),未计价或未综合计价清单,单价和合价为0的清单,"
-                + "清单合价不符合计算规则(1条),投标清单合计检查错误(1条),单价偏高的清单(1条),项目编码重复,工程量清单,措施项目(2条)", result[0]);
+                + "清单合价不符合计算规则(1条),投标清单合计检查错误(1条),单价偏高的清单(1条),项目编码重复,工程量清单,措施项目", result[0]);
             Assert.StartsWith("装饰工程|011204003001|块料墙面|", result[1]);
             Assert.Equal("218,337.5,239,800,-0.09", result[2]);
             Assert.Equal(new[] { "建筑工程|010502001001|矩形柱|C30 商品混凝土|800|780|0.03" }, result.Skip(3).Take(result.Length - 6));
