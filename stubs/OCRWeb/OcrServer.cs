@@ -12,52 +12,24 @@ using System.Web.Script.Serialization;
 
 namespace OCRWeb
 {
-    public class OcrServer
+    public class OcrServer : Stubs.LoopbackServer
     {
-        private readonly HttpListener listener = new HttpListener();
 
         /// <param name="prefix">e.g. http://127.0.0.1:3579/OCRWeb/</param>
         public OcrServer(string prefix)
+            : base(prefix)
         {
-            listener.Prefixes.Add(prefix);
         }
 
         public static void Main(string[] args)
         {
             string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:3579/OCRWeb/";
             OcrServer server = new OcrServer(prefix);
-            server.Start();
-            Console.WriteLine("OCRWeb stand-in listening on " + prefix);
-            if (Console.ReadLine() == null)
-            {
-                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
-            }
-            server.Stop();
+            server.Run("OCRWeb stand-in listening on " + prefix);
         }
 
-        public void Start()
+        protected override void Answer(HttpListenerContext ctx)
         {
-            listener.Start();
-            listener.BeginGetContext(OnRequest, null);
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        private void OnRequest(IAsyncResult ar)
-        {
-            HttpListenerContext ctx;
-            try
-            {
-                ctx = listener.EndGetContext(ar);
-                listener.BeginGetContext(OnRequest, null);
-            }
-            catch (Exception)
-            {
-                return;
-            }
             string answer;
             try
             {
@@ -71,10 +43,7 @@ namespace OCRWeb
                 answer = new JavaScriptSerializer().Serialize(new Dictionary<string, object> { { "error", ex.Message } });
                 ctx.Response.StatusCode = 500;
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(answer);
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            Reply(ctx, ctx.Response.StatusCode, "application/json; charset=utf-8", answer);
         }
 
         /// <summary>识别图片中的文字；资质模板（zzgg）另给出证书编号</summary>

@@ -11,55 +11,27 @@ using System.Web.Script.Serialization;
 
 namespace PMQuery
 {
-    public class PMQueryServer
+    public class PMQueryServer : Stubs.LoopbackServer
     {
-        private readonly HttpListener listener = new HttpListener();
         private readonly string dataFile;
 
         /// <param name="prefix">e.g. http://127.0.0.1:3580/api/</param>
         /// <param name="dataFile">JSON array of the projects</param>
         public PMQueryServer(string prefix, string dataFile)
+            : base(prefix)
         {
             this.dataFile = dataFile;
-            listener.Prefixes.Add(prefix);
         }
 
         public static void Main(string[] args)
         {
             string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:3580/api/";
             PMQueryServer server = new PMQueryServer(prefix, args.Length > 1 ? args[1] : "pm-projects.json");
-            server.Start();
-            Console.WriteLine("PMQuery stand-in listening on " + prefix + ", answering from " + Path.GetFullPath(server.dataFile));
-            if (Console.ReadLine() == null)
-            {
-                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
-            }
-            server.Stop();
+            server.Run("PMQuery stand-in listening on " + prefix + ", answering from " + Path.GetFullPath(server.dataFile));
         }
 
-        public void Start()
+        protected override void Answer(HttpListenerContext ctx)
         {
-            listener.Start();
-            listener.BeginGetContext(OnRequest, null);
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        private void OnRequest(IAsyncResult ar)
-        {
-            HttpListenerContext ctx;
-            try
-            {
-                ctx = listener.EndGetContext(ar);
-                listener.BeginGetContext(OnRequest, null);
-            }
-            catch (Exception)
-            {
-                return;
-            }
             JavaScriptSerializer json = new JavaScriptSerializer();
             string answer;
             try
@@ -87,10 +59,7 @@ namespace PMQuery
                 answer = json.Serialize(new Dictionary<string, object> { { "error", ex.Message } });
                 ctx.Response.StatusCode = 500;
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(answer);
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            Reply(ctx, ctx.Response.StatusCode, "application/json; charset=utf-8", answer);
         }
     }
 }

@@ -16,17 +16,16 @@ using Newtonsoft.Json.Linq;
 
 namespace QingBiaoRest
 {
-    public class RestServer
+    public class RestServer : Stubs.LoopbackServer
     {
-        private readonly HttpListener listener = new HttpListener();
         private readonly string folder;
 
         /// <param name="prefix">the REST_URL of the client, e.g. http://127.0.0.1:8732/rest/</param>
         /// <param name="folder">the data folder</param>
         public RestServer(string prefix, string folder)
+            : base(prefix)
         {
             this.folder = folder;
-            listener.Prefixes.Add(prefix);
             ZipStrings.CodePage = Encoding.GetEncoding("gbk").CodePage;
         }
 
@@ -34,38 +33,11 @@ namespace QingBiaoRest
         {
             string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8732/rest/";
             RestServer server = new RestServer(prefix, args.Length > 1 ? args[1] : "QingBiaoData");
-            server.Start();
-            Console.WriteLine("QingBiao REST stand-in listening on " + prefix + ", data in " + Path.GetFullPath(server.folder));
-            if (Console.ReadLine() == null)
-            {
-                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
-            }
-            server.Stop();
+            server.Run("QingBiao REST stand-in listening on " + prefix + ", data in " + Path.GetFullPath(server.folder));
         }
 
-        public void Start()
+        protected override void Answer(HttpListenerContext ctx)
         {
-            listener.Start();
-            listener.BeginGetContext(OnRequest, null);
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        private void OnRequest(IAsyncResult ar)
-        {
-            HttpListenerContext ctx;
-            try
-            {
-                ctx = listener.EndGetContext(ar);
-                listener.BeginGetContext(OnRequest, null);
-            }
-            catch (Exception)
-            {
-                return;
-            }
             string path = Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath);
             string method = path.EndsWith("/") ? "" : path.Substring(path.LastIndexOf('/') + 1);
             try
@@ -268,11 +240,7 @@ namespace QingBiaoRest
 
         private static void Reply(HttpListenerContext ctx, int status, string text)
         {
-            byte[] data = Encoding.UTF8.GetBytes(text);
-            ctx.Response.StatusCode = status;
-            ctx.Response.ContentType = "application/json;charset=UTF-8";
-            ctx.Response.OutputStream.Write(data, 0, data.Length);
-            ctx.Response.Close();
+            Reply(ctx, status, "application/json;charset=UTF-8", text);
         }
     }
 }

@@ -10,58 +10,30 @@ using System.Xml.Linq;
 
 namespace ZTBTools_ErrorInfo
 {
-    public class SupportServer
+    public class SupportServer : Stubs.LoopbackServer
     {
         private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
         private static readonly XNamespace Ns = "http://alvorio.com.cn";
-        private readonly HttpListener listener = new HttpListener();
         private readonly string folder;
 
         /// <param name="prefix">e.g. http://127.0.0.1:8731/webTest/</param>
         /// <param name="folder">where the reports are stored, one sub-folder per RowGuid</param>
         public SupportServer(string prefix, string folder)
+            : base(prefix)
         {
             this.folder = folder;
             Directory.CreateDirectory(folder);
-            listener.Prefixes.Add(prefix);
         }
 
         public static void Main(string[] args)
         {
             string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8731/webTest/";
             SupportServer server = new SupportServer(prefix, args.Length > 1 ? args[1] : "SupportData");
-            server.Start();
-            Console.WriteLine("ZTBTools_ErrorInfo stand-in listening on " + prefix + ", storing in " + Path.GetFullPath(server.folder));
-            if (Console.ReadLine() == null)
-            {
-                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
-            }
-            server.Stop();
+            server.Run("ZTBTools_ErrorInfo stand-in listening on " + prefix + ", storing in " + Path.GetFullPath(server.folder));
         }
 
-        public void Start()
+        protected override void Answer(HttpListenerContext ctx)
         {
-            listener.Start();
-            listener.BeginGetContext(OnRequest, null);
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        private void OnRequest(IAsyncResult ar)
-        {
-            HttpListenerContext ctx;
-            try
-            {
-                ctx = listener.EndGetContext(ar);
-                listener.BeginGetContext(OnRequest, null);
-            }
-            catch (Exception)
-            {
-                return;
-            }
             try
             {
                 XElement call = XDocument.Load(ctx.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
@@ -119,11 +91,7 @@ namespace ZTBTools_ErrorInfo
         private static void Reply(HttpListenerContext ctx, int status, XElement body)
         {
             XElement envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", body));
-            byte[] bytes = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + envelope.ToString(SaveOptions.DisableFormatting));
-            ctx.Response.StatusCode = status;
-            ctx.Response.ContentType = "text/xml; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            Reply(ctx, status, "text/xml; charset=utf-8", "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + envelope.ToString(SaveOptions.DisableFormatting));
         }
     }
 }
