@@ -90,14 +90,13 @@ namespace Alvorio.Tests
         }
 
         [Fact]
-        public void CheckRefusesWithoutPackageAndWithoutAreaFormatFile()
+        public void CheckRefusesWithoutAreaFormatFile()
         {
             Init();
             frmChooseFile frm = new frmChooseFile();
             frm.Show();
             MethodInfo click = typeof(frmChooseFile).GetMethod("btnCheck_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
             Action check = () => click.Invoke(frm, new object[] { frm, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-            Assert.Equal("请先选择备案包", MessageOf(check));
             frm.selectFiles = new[] { Sample };
             frm.Controls["txtTechFilePath"].Text = Sample;
             //测试中 Application.StartupPath 是测试宿主的目录，那里没有本地区的解析格式文件

@@ -32,7 +32,6 @@ namespace Alvorio.QB.ZLGLSenDog5
         private static List<uint> GetLicenseID()
         {
             List<uint> lstLid = new List<uint>();
-            if (GlobalQingBiao.gSet == null) return lstLid;
             //获取锁列表
             if (GlobalQingBiao.gSet.LicenseID != null && !string.IsNullOrEmpty(GlobalQingBiao.gSet.LicenseID.QingBiaoServiceCode))
             {
