@@ -1,4 +1,7 @@
-// Stand-in for iTextSharp2 (iTextSharp 5 under another name): page text in content order, extracted by PdfPig.
+// Stand-in for iTextSharp2 (iTextSharp 5 under another name): page text in content order or by position, extracted by PdfPig.
+using System;
+using System.Linq;
+using System.Text;
 using iTextSharp2.text.pdf.parser;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
@@ -17,6 +20,27 @@ namespace iTextSharp2.text.pdf.parser
         public string GetText(Page page)
         {
             return ContentOrderTextExtractor.GetText(page);
+        }
+    }
+
+    /// <summary>按位置提取文本：自上而下分行，行内自左向右</summary>
+    public class LocationTextExtractionStrategy : ITextExtractionStrategy
+    {
+        public string GetText(Page page)
+        {
+            StringBuilder text = new StringBuilder();
+            double? line = null;
+            foreach (Word word in page.GetWords().OrderByDescending(w => Math.Round(w.BoundingBox.Bottom)).ThenBy(w => w.BoundingBox.Left))
+            {
+                double bottom = Math.Round(word.BoundingBox.Bottom);
+                if (line != null)
+                {
+                    text.Append(line == bottom ? " " : "\n");
+                }
+                text.Append(word.Text);
+                line = bottom;
+            }
+            return text.ToString();
         }
     }
 

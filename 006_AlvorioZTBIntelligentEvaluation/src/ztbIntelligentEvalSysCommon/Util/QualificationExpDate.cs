@@ -9,6 +9,8 @@ using Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
 using Newtonsoft.Json;
 using O2S.Components.PDFRender4NET;
+using iTextSharp2.text.pdf;
+using iTextSharp2.text.pdf.parser;
 
 namespace Alvorio.ZTBIntelligentEvaluation.Util
 {
@@ -163,6 +165,84 @@ namespace Alvorio.ZTBIntelligentEvaluation.Util
             }
         }
 
+        private void RenderImage(iTextSharp2.text.pdf.parser.ImageRenderInfo renderInfo, string imgName)
+        {
+            using (System.Drawing.Image image = renderInfo.GetImage().GetDrawingImage())
+            {
+                if (image != null)
+                {
+                    using (MemoryStream stream = new MemoryStream())
+                    {
+                        image.Save(stream, ImageFormat.Tiff);
+                        new Bitmap(image).Save(ziZhiFilePath + "\\Imgs" + imgName);
+                    }
+                }
+            }
+        }
+
+        private void ParseAreaText(string fileName)
+        {
+            iTextSharp2.text.pdf.PdfReader reader = new iTextSharp2.text.pdf.PdfReader(fileName);
+            //开始解析
+            int num = 0;
+            for (int i = 1; i <= reader.NumberOfPages; i++)
+            {
+                string text = "";
+                iTextSharp2.text.pdf.parser.ITextExtractionStrategy Strategy = new iTextSharp2.text.pdf.parser.LocationTextExtractionStrategy();
+                text = iTextSharp2.text.pdf.parser.PdfTextExtractor.GetTextFromPage(reader, i, Strategy);
+
+                foreach (Match match in new Regex(@"[\n\t\s\r ]*", RegexOptions.Singleline).Matches(text))
+                {
+                    text = text.Replace(match.Value, "");
+                }
+
+                iTextSharp2.text.pdf.PdfDictionary pg = reader.GetPageN(i);
+
+                //提取图片;
+                iTextSharp2.text.pdf.PdfDictionary resources = (iTextSharp2.text.pdf.PdfDictionary)iTextSharp2.text.pdf.PdfReader.GetPdfObject(pg.Get(iTextSharp2.text.pdf.PdfName.RESOURCES));
+                if (resources != null)
+                {
+                    iTextSharp2.text.pdf.PdfDictionary xobject = (iTextSharp2.text.pdf.PdfDictionary)iTextSharp2.text.pdf.PdfReader.GetPdfObject(resources.Get(iTextSharp2.text.pdf.PdfName.XOBJECT));
+                    if (xobject != null)
+                    {
+                        foreach (iTextSharp2.text.pdf.PdfName name in xobject.Keys)
+                        {
+                            iTextSharp2.text.pdf.PdfObject obj = xobject.Get(name);
+                            if (obj.IsIndirect())
+                            {
+                                iTextSharp2.text.pdf.PdfDictionary tg = (iTextSharp2.text.pdf.PdfDictionary)iTextSharp2.text.pdf.PdfReader.GetPdfObject(obj);
+                                iTextSharp2.text.pdf.PdfName subtype = (iTextSharp2.text.pdf.PdfName)iTextSharp2.text.pdf.PdfReader.GetPdfObject(tg.Get(iTextSharp2.text.pdf.PdfName.SUBTYPE));
+                                if (!string.IsNullOrEmpty(text) && text.Contains("有效期"))
+                                {
+                                    #region
+                                    if (iTextSharp2.text.pdf.PdfName.IMAGE.Equals(subtype))
+                                    {
+                                        int xrefIdx = ((iTextSharp2.text.pdf.PRIndirectReference)obj).Number;
+                                        iTextSharp2.text.pdf.PdfObject pdfObj = reader.GetPdfObject(xrefIdx);
+                                        iTextSharp2.text.pdf.PdfStream pdfStrem = (iTextSharp2.text.pdf.PdfStream)pdfObj;
+
+                                        iTextSharp2.text.pdf.parser.Matrix matrix = new iTextSharp2.text.pdf.parser.Matrix(float.Parse(pdfStrem.Get(new PdfName("Width")).ToString()), float.Parse(pdfStrem.Get(new PdfName("Height")).ToString()));
+
+
+                                        try
+                                        {
+                                            iTextSharp2.text.pdf.parser.ImageRenderInfo renderInfo = iTextSharp2.text.pdf.parser.ImageRenderInfo.CreateForXObject(matrix, (PRIndirectReference)obj, tg);
+                                            //保存文件
+                                            this.RenderImage(renderInfo, Guid.NewGuid() + ".jpg");
+                                        }
+                                        catch
+                                        {
+                                        }
+                                    }
+                                    #endregion
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
         public QualificationInfoEntity GetQualificationInfoByImgPath(string imgFilePath)
         {
             QualificationInfoEntity ent = null;
@@ -285,6 +365,67 @@ namespace Alvorio.ZTBIntelligentEvaluation.Util
             }
 
             return Convert.ToBase64String(arr);//将字节数组转换为字符串
+        }
+
+        private void ParseAreaText(iTextSharp2.text.pdf.PdfReader reader, int i, ref string imgText)
+        {
+            // 指定解析模式为解析全文  
+            // SimpleTextExtractionStrategy 文本解析模式,只读取一般文本,无法读取描红文本  
+            // LocationTextExtractionStrategy 文本解析模式,只能读取描红文本  
+            iTextSharp2.text.pdf.parser.ITextExtractionStrategy strategy = new iTextSharp2.text.pdf.parser.LocationTextExtractionStrategy();
+            // 获取当前解析出来的文本  
+            imgText = iTextSharp2.text.pdf.parser.PdfTextExtractor.GetTextFromPage(reader, i, strategy);
+            string str = string.Empty;
+            foreach (Match match in new Regex(@"[\n\t\s\r ]*", RegexOptions.Singleline).Matches(imgText))
+            {
+                str = match.Value;
+                imgText = imgText.Replace(str, "");
+            }
+
+            iTextSharp2.text.pdf.PdfDictionary pg = reader.GetPageN(i);
+            //提取图片;
+            iTextSharp2.text.pdf.PdfDictionary resources = (iTextSharp2.text.pdf.PdfDictionary)iTextSharp2.text.pdf.PdfReader.GetPdfObject(pg.Get(iTextSharp2.text.pdf.PdfName.RESOURCES));
+            if (resources != null)
+            {
+                iTextSharp2.text.pdf.PdfDictionary xobject = (iTextSharp2.text.pdf.PdfDictionary)iTextSharp2.text.pdf.PdfReader.GetPdfObject(resources.Get(iTextSharp2.text.pdf.PdfName.XOBJECT));
+                if (xobject != null)
+                {
+                    foreach (iTextSharp2.text.pdf.PdfName name in xobject.Keys)
+                    {
+                        iTextSharp2.text.pdf.PdfObject obj = xobject.Get(name);
+                        if (obj.IsIndirect())
+                        {
+                            iTextSharp2.text.pdf.PdfDictionary tg = (iTextSharp2.text.pdf.PdfDictionary)iTextSharp2.text.pdf.PdfReader.GetPdfObject(obj);
+                            iTextSharp2.text.pdf.PdfName subtype = (iTextSharp2.text.pdf.PdfName)iTextSharp2.text.pdf.PdfReader.GetPdfObject(tg.Get(iTextSharp2.text.pdf.PdfName.SUBTYPE));
+                            if (!string.IsNullOrEmpty(imgText) && imgText.Contains("有效期"))
+                            {
+                                #region
+                                if (iTextSharp2.text.pdf.PdfName.IMAGE.Equals(subtype))
+                                {
+                                    int xrefIdx = ((iTextSharp2.text.pdf.PRIndirectReference)obj).Number;
+                                    iTextSharp2.text.pdf.PdfObject pdfObj = reader.GetPdfObject(xrefIdx);
+                                    iTextSharp2.text.pdf.PdfStream pdfStrem = (iTextSharp2.text.pdf.PdfStream)pdfObj;
+
+                                    iTextSharp2.text.pdf.parser.Matrix matrix = new iTextSharp2.text.pdf.parser.Matrix(float.Parse(pdfStrem.Get(new PdfName("Width")).ToString()), float.Parse(pdfStrem.Get(new PdfName("Height")).ToString()));
+
+
+                                    try
+                                    {
+                                        iTextSharp2.text.pdf.parser.ImageRenderInfo renderInfo = iTextSharp2.text.pdf.parser.ImageRenderInfo.CreateForXObject(matrix, (PRIndirectReference)obj, tg);
+                                        //保存文件
+                                        this.RenderImage(renderInfo, Guid.NewGuid() + ".jpg");
+                                    }
+                                    catch
+                                    {
+                                    }
+                                }
+                                #endregion
+                            }
+                        }
+                    }
+                }
+            }
+
         }
     }
 }
