@@ -16,6 +16,14 @@ namespace Alvorio.ZTBIntelligentEvaluation.Entity
         }
 
         /// <summary>
+        /// 按字段名与值（字符串类型）
+        /// </summary>
+        public DBCmdParameter(string p_sFieldName, object p_Value)
+            : this(p_sFieldName, DbType.String, p_Value)
+        {
+        }
+
+        /// <summary>
         /// 字段名
         /// </summary>
         private string _FieldName = string.Empty;

@@ -34,6 +34,17 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
         }
     }
 
+    /// <summary>
+    /// 新记录的主键值
+    /// </summary>
+    public class EValueStore
+    {
+        public static Guid Get()
+        {
+            return Guid.NewGuid();
+        }
+    }
+
     public class StringHelper
     {
         /// <summary>

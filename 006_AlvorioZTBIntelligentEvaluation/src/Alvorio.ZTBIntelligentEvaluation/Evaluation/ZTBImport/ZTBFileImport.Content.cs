@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Xml;
 using Alvorio.ZTBIntelligentEvaluation.Common;
+using Alvorio.ZTBIntelligentEvaluation.DataBase;
 using Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
 
@@ -29,6 +30,22 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
         protected static string GetRelativePath(string p_sFilePath)
         {
             return "." + p_sFilePath.Substring(PingBiao.Common.StaticMethod.Attachment.GetAttachDir().Length);
+        }
+
+        /// <summary>
+        /// 评标的数据库
+        /// </summary>
+        protected DBOperateBase GetDataBase(ZTBIntelEvalHelper p_ziEvalHelper)
+        {
+            return p_ziEvalHelper.DBOperater;
+        }
+
+        /// <summary>
+        /// 评分点的节点编号：本标段已有的评分点数加一
+        /// </summary>
+        protected virtual string GetPFDNodeNum(PingBiao_PFD p_PFD)
+        {
+            return (ziEvalHelper.DBOperater.ExecuteToInt("select count(*) from PingBiao_PFD where LinkBDInfo='" + m_sBiaoDuanGuid + "'") + 1).ToString();
         }
 
         /// <summary>

@@ -3,12 +3,10 @@ using System.Xml;
 using Alvorio.ZTBIntelligentEvaluation.Evaluation;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.SQLite;
-using Alvorio.ZTBIntelligentEvaluation.DataBase.DBSqlDAO;
 using Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity;
 using Alvorio.ZTBIntelligentEvaluation.Common;
 using Newtonsoft.Json.Linq;
 using ICSharpCode.SharpZipLib.Zip;
-using Alvorio.ZTBIntelligentEvaluation.Common.DLLCaller;
 
 namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
 {

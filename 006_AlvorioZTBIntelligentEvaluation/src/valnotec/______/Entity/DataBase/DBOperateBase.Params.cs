@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Alvorio.ZTBIntelligentEvaluation.Entity;
 
 namespace Alvorio.ZTBIntelligentEvaluation.DataBase
 {
@@ -39,6 +40,19 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase
             {
                 CloseConn();
             }
+        }
+
+        /// <summary>
+        /// 执行带参数的SQL语句
+        /// </summary>
+        public void ExecuteNonQuery(string strSql, params DBCmdParameter[] parameters)
+        {
+            IDataParameter[] dataParameters = new IDataParameter[parameters.Length];
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                dataParameters[i] = CreateParameter(parameters[i].FieldName, parameters[i].DbType, parameters[i].Value);
+            }
+            ExecuteSql(strSql, dataParameters);
         }
     }
 }

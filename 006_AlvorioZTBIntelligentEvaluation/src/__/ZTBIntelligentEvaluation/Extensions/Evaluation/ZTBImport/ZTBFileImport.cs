@@ -11,6 +11,69 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
 {
     public partial class ZTBFileImport
     {
+        protected virtual PingBiao_PFD InitReadPFDInfo(XmlNode node)
+        {
+            PingBiao_PFD pfdNodeAO = new PingBiao_PFD();
+            pfdNodeAO.PFDGuid = EValueStore.Get().ToString();
+
+            pfdNodeAO.PFDCode = GetPFDNodeNum(pfdNodeAO);
+
+            pfdNodeAO.LinkBDInfo = m_sBiaoDuanGuid;
+            pfdNodeAO.QPGz = CommonFunctions.GetAttributeName(node, "CriterionId", "");
+            pfdNodeAO.ScoreType = CommonFunctions.GetAttributeName(node, "ScoreType", "");
+            pfdNodeAO.SerialNum = Convert.ToInt32(CommonFunctions.GetAttributeName(node, "ScoreGroupNum", "0"));
+            pfdNodeAO.ScoreMethod = Convert.ToInt32(CommonFunctions.GetAttributeName(node, "ScoreMethod", "0"));
+            pfdNodeAO.Weight = Convert.ToDecimal(CommonFunctions.GetAttributeName(node, "Weight", "0"));
+            pfdNodeAO.MaxScore = Convert.ToDecimal(CommonFunctions.GetAttributeName(node, "MaxScore", "0"));
+            pfdNodeAO.AverageAsStrategy = CommonFunctions.GetAttributeName(node, "AverageAsStrategy", "AverageAsStrategy");
+            pfdNodeAO.WinBidScope = CommonFunctions.GetAttributeName(node, "WinBidScope", "");
+            pfdNodeAO.PFDMethod = CommonFunctions.GetAttributeName(node, "PFDMethod", "");
+            pfdNodeAO.ScoreStandard = CommonFunctions.GetAttributeName(node, "ScoreStandard", "");
+            pfdNodeAO.ScoreRange = CommonFunctions.GetAttributeName(node, "ScoreRange", "");
+            pfdNodeAO.ParentGuid = CommonFunctions.GetAttributeName(node, "ParentGuid", "");
+            pfdNodeAO.PFDLevel = Convert.ToInt32(CommonFunctions.GetAttributeName(node, "Level", "0"));
+            if (node.Attributes["FZName"] != null && !string.IsNullOrEmpty(node.Attributes["FZName"].Value))
+            {
+                pfdNodeAO.PFDName = node.Attributes["FZName"].Value;
+            }
+            else
+            {
+                pfdNodeAO.PFDName = node.Attributes["ScoreItemName"] == null ? "" : node.Attributes["ScoreItemName"].Value;
+            }
+            pfdNodeAO.IsCalculate = CommonFunctions.GetAttributeName(node, "IsCalculate", "1");
+            pfdNodeAO.DecimalDigits = Convert.ToInt32(CommonFunctions.GetAttributeName(node, "DecimalDigits", "2"));
+            pfdNodeAO.ManagerBylaw = CommonFunctions.GetAttributeName(node, "ManagerBylaw", "");
+            pfdNodeAO.CheckChangeRate = CommonFunctions.GetAttributeName(node, "ChangeRate", "");
+
+            return pfdNodeAO;
+        }
+
+        /// <summary>
+        /// 初始化流废标项
+        /// </summary>
+        /// <param name="p_sTech_ZbFilePath"></param>
+        protected virtual void ImportFeiBiaoReason(string p_sTech_ZbFilePath)
+        {
+            XmlDocument techDoc = new XmlDocument();
+            techDoc.XmlResolver = null;
+            techDoc.Load(p_sTech_ZbFilePath);
+            XmlNodeList longZBFeiBiaoNodeList = techDoc.SelectNodes("/TBFile/TechZbFile/LongZbFile/ZBFB");
+
+            //先清空原来的流废标记录
+            ziEvalHelper.DBOperater.ExecuteNonQuery("DELETE FROM PingBiao_ZB_FBTK WHERE LinkBDInfo=@LinkBDInfo",
+                new DBCmdParameter("LinkBDInfo", m_sBiaoDuanGuid));
+
+            for (int i = 0; i < longZBFeiBiaoNodeList.Count; i++)
+            {
+                PingBiao_ZB_FBTK fbtkAO = new PingBiao_ZB_FBTK();
+                fbtkAO.Guid = EValueStore.Get().ToString();
+                fbtkAO.LinkBDInfo = m_sBiaoDuanGuid;
+                fbtkAO.SerialNum = Convert.ToInt32(longZBFeiBiaoNodeList[i].Attributes["SerialNum"].Value);
+                fbtkAO.Reason = longZBFeiBiaoNodeList[i].Attributes["Reason"].Value;
+                fbtkAO.Insert(ziEvalHelper.DBOperater);
+            }
+        }
+
         /// <summary>
         /// 导入招标信息明细
         /// </summary>

@@ -8,7 +8,7 @@ using Alvorio.ZTBIntelligentEvaluation.Entity;
 
 namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
 {
-    internal class PingBiao_ZB_FBTK : BaseDBEntity
+    internal partial class PingBiao_ZB_FBTK : BaseDBEntity
     {
         private object _biaoDuanGuid;
 
