@@ -95,7 +95,8 @@ namespace QdBill
         {
             CreateTables(conn);
             XmlElement info = BaseInfo(doc);
-            string bd = info.GetAttribute("BdBh");
+            //检查库只放一个标段，其 BiaoDuanGuid 为 BD001（清标读人材机单价时按它取），与清单的标段编号 BdBh 无关
+            string bd = "BD001";
             object rowId = Scalar(conn, "SELECT IFNULL(MAX(Row_ID), 0) FROM QD_TB_QingDan WHERE DanWeiGuid=@p0", danWeiGuid);
             double row = Convert.ToDouble(rowId);
             int dwRow = Convert.ToInt32(Scalar(conn, "SELECT COUNT(*) FROM QD_TB_DanWeiGc WHERE DanWeiGuid=@p0", danWeiGuid));

@@ -108,6 +108,7 @@ namespace Alvorio.Tests
         public void PackageBehindDongleIsSplitCheckedAndItsFaultsWritten()
         {
             Init();
+            File.Delete(new EvteLio.AnBiaoOptimization.Bizlogic.Common().GetNewDBPath());
             frmChooseFile frm = NewChooseFile(Sample);
             string msg = null;
             List<string> rows = null;
@@ -129,6 +130,12 @@ namespace Alvorio.Tests
             frm.Close();
             Assert.Equal("检查完成", msg);
             Assert.Equal(new[] { "dwName 技术标.xml 4", "font 技术标.xml 2", "fontSize 技术标.xml 3", "headerFooter 技术标.xml 0" }, rows);
+            //新建的 AnBiao.db 上只检查一次：编号计数等于行数
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + new EvteLio.AnBiaoOptimization.Bizlogic.Common().GetNewDBPath()))
+            {
+                conn.Open();
+                Assert.Equal(4L, new SQLiteCommand("select seq from sqlite_sequence where name = 'check_point_error'", conn).ExecuteScalar());
+            }
         }
 
         [Fact]

@@ -33,7 +33,7 @@ namespace Alvorio.Tests
         /// <summary>
         /// 工作表的数据行（第1行为表名，第2行为列名）：按列名取值
         /// </summary>
-        private static List<Dictionary<string, string>> Rows(IWorkbook book, string sheetName)
+        internal static List<Dictionary<string, string>> Rows(IWorkbook book, string sheetName)
         {
             ISheet sheet = book.GetSheet(sheetName);
             Assert.True(sheet != null, "缺少工作表：" + sheetName);
@@ -46,7 +46,7 @@ namespace Alvorio.Tests
             return rows;
         }
 
-        private static IWorkbook Open(string file)
+        internal static IWorkbook Open(string file)
         {
             using (FileStream fs = File.OpenRead(file))
             {

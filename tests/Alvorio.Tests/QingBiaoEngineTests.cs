@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
+using Alvorio.QB.QingBiaoBizlogic;
 using Alvorio.QB.QingBiaoCommon;
 using Alvorio.QB.QingBiaoHelper;
 using Alvorio.QB.QingBiaoModel;
@@ -313,6 +314,34 @@ namespace Alvorio.Tests
             info.tmpPath = Path.Combine(work, "eco");
             string eco = info.GetEcoXml(Path.Combine(work, "samples", "tb.E6"));
             Assert.EndsWith("document.xml", eco);
+        }
+
+        /// <summary>在程序应用域里清标（同 QBPrepareInProgram），再按地区的设置一键导出到第 6 个参数的文件</summary>
+        private static void ExportInProgram()
+        {
+            QBPrepareInProgram();
+            string[] a = (string[])AppDomain.CurrentDomain.GetData("args");
+            GlobalQingBiao.InitQBProInfo(GlobalQingBiao.gInfo.listQingBiaoInfo.Single(q => q.AreaCode == a[0]));
+            new ImportExcel().ImportAll(a[5], 1);
+        }
+
+        /// <summary>
+        /// 标段编号不是 BD001 的清单：新库导出的人材机单价比较（RcjDj）有各清单项；导出不平衡报价的地区（广州，旧库）的不平衡报价表有数值
+        /// </summary>
+        [Fact]
+        public void BillOfAnotherBiaoDuanExportsLaborPricesAndUnbalancedBid()
+        {
+            StartServer();
+            string[] files = new[] { "zb.xml", "tb.xml", "kzj.xml" }.Select(f => Path.Combine(work, "samples", f)).Concat(new[] { Path.Combine(work, "qb.xls") }).ToArray();
+            foreach (string file in files.Take(3))
+            {
+                File.WriteAllText(file, File.ReadAllText(file).Replace("BdBh=\"BD001\"", "BdBh=\"HZ-2025-031\""));
+            }
+            RunInProgram(ExportInProgram, new[] { "AREA_CODE", "441900" }.Concat(files).ToArray());
+            Assert.Equal(7, ExportExcelTests.Rows(ExportExcelTests.Open(files[3]), "RcjDj").Count);
+
+            RunInProgram(ExportInProgram, new[] { "AREACODE1", "440100" }.Concat(files).ToArray());
+            Assert.Equal("178774.50|81.88%|39500.00|18.09%|2.56%|26000.00|11.91%", string.Join("|", ExportExcelTests.Rows(ExportExcelTests.Open(files[3]), "不平衡报价").Select(r => r["数值"])));
         }
     }
 }

@@ -74,8 +74,9 @@ namespace EvteLio.AnBiaoOptimization
 
         private void ShowResult()
         {
-            this.panelResult.Controls.Add(this.result);
+            //先列出检查点再放入面板：控件载入时已有检查点，不再重复检查
             this.result.ShowCheckPoints();
+            this.panelResult.Controls.Add(this.result);
         }
 
         private void lblClose_MouseClick(object sender, MouseEventArgs e)

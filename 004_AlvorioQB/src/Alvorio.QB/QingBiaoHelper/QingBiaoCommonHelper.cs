@@ -2,12 +2,15 @@ using Alvorio.QB.QingBiaoBizlogic;
 using Alvorio.QB.QingBiaoCommon;
 using Alvorio.QB.QingBiaoModel;
 using Alvorio.ZTBIntelligentEvaluation.Common;
+using Alvorio.ZTBIntelligentEvaluation.Common.ClmSpace;
+using Alvorio.ZTBIntelligentEvaluation.DataBase;
 using DataBaseInterFace;
 using DSkin.Controls;
 using DSkin.Forms;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -63,7 +66,7 @@ namespace Alvorio.QB.QingBiaoHelper
                 GlobalQingBiao.gPro.DBPath = AppDomain.CurrentDomain.BaseDirectory + dbPath;
                 if (!GlobalQingBiao.gPro.IsNewQb)
                 {
-                    return new OldQingDanPlug(bar, msgLb, percentLb, showForm, dbPath, areaCode, zbQDFile, tbQDFile, kzjQDFile, projectType, "").StartQingBiao();
+                    return new OldQingDanPlug(bar, msgLb, percentLb, showForm, dbPath, areaCode, zbQDFile, tbQDFile, kzjQDFile, projectType, "").StartQingBiao() && GetBphBjInfo();
                 }
 
                 //新库清标前先做清单XSD校验
@@ -85,7 +88,7 @@ namespace Alvorio.QB.QingBiaoHelper
                 NewQingDanPlug plug = new NewQingDanPlug(bar, msgLb, percentLb, showForm, "Data Source=" + GlobalQingBiao.gPro.DBPath, areaCode,
                     Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QdHandle"), zbQDFile, tbQDFile, kzjQDFile, projectType);
                 plug.InitFunsDB(DbProviderType.SQLite);
-                return plug.StartQingBiao();
+                return plug.StartQingBiao() && GetBphBjInfo();
             }
             catch (Exception ex)
             {
@@ -119,6 +122,37 @@ namespace Alvorio.QB.QingBiaoHelper
                 throw new Exception("文件解压失败：" + qdFile);
             }
             return file;
+        }
+
+        /// <summary>
+        /// 不平衡报价（两种引擎清标后都从检查库取）：投标的分部分项合价之和、措施费合计及各占投标总价的比例；单价偏高（DJPG）的清单项
+        /// 合价之和为不平衡报价，其占投标总价的比例为不平衡报价比例，这些清单项按工程量计高出控制价的比例为偏高比例。
+        /// 读取出错只记日志，不影响清标结果
+        /// </summary>
+        private static bool GetBphBjInfo()
+        {
+            try
+            {
+                DataRow row = NewQingBiaoDataHelper.GetDataTable(new DBOperateBase("Data Source=" + GlobalQingBiao.gPro.DBPath, ProviderType.Sqlite),
+                    "SELECT x.Zj, (SELECT SUM(Hj) FROM QD_TB_QingDan WHERE DanWeiGuid = '2100001' AND QdLb = 'FBFX'), x.CsfHj, SUM(t.Hj), SUM(t.Sl * t.Dj), SUM(t.Sl * c.StrRight) "
+                    + "FROM QD_TB_XiangMu x LEFT JOIN CheckResult c ON c.ItemFrom = 'DJPG' LEFT JOIN QD_TB_QingDan t ON t.DanWeiGuid = '2100001' AND t.DanWeiGCNo = c.DanWeiGCNo AND t.Bh = c.Bh "
+                    + "WHERE x.DanWeiGuid = '2100001'").Rows[0];
+                double[] v = row.ItemArray.Select(o => o == DBNull.Value ? 0 : Convert.ToDouble(o)).ToArray();
+                Func<double, double, string> ratio = (a, b) => b == 0 ? "--" : (a / b).ToString("0.00%");
+                BphInfo bph = GlobalQingBiao.gDate.BphBjInfo;
+                bph.FBFXBJ = v[1].ToString("0.00");
+                bph.FBFXRatio = ratio(v[1], v[0]);
+                bph.CSXMBJ = v[2].ToString("0.00");
+                bph.CSXMRatio = ratio(v[2], v[0]);
+                bph.BphBJPrice = v[3].ToString("0.00");
+                bph.BphBJRatio = ratio(v[3], v[0]);
+                bph.HightRatio = ratio(v[4] - v[5], v[5]);
+            }
+            catch (Exception ex)
+            {
+                Log.Write2LogFiles("读取不平衡报价出错：" + ex.Message + Environment.NewLine + ex.StackTrace);
+            }
+            return true;
         }
 
         /// <summary>
