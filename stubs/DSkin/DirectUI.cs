@@ -23,6 +23,9 @@ namespace DSkin.DirectUI
 
         /// <summary>被点击的对象（树节点的点击为该节点）</summary>
         public object DuiObject { get; private set; }
+
+        /// <summary>引发事件的对象（同 DuiObject）</summary>
+        public object OriginalSource { get { return DuiObject; } }
     }
 
     /// <summary>各边框的颜色与宽度</summary>

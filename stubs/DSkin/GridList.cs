@@ -213,6 +213,7 @@ namespace DSkin.Controls
 
         public Borders Borders { get; private set; }
         public DuiBaseControl ColumnHeader { get; private set; }
+        public DuiBaseControl InnerColumnHeadBaseControl { get { return ColumnHeader; } }
         public DuiBaseControl InnerDuiControl { get; private set; }
         public DuiListBox InnerListBox { get; private set; }
         public DuiScrollBar InnerScrollBar { get; private set; }

@@ -21,11 +21,26 @@ namespace Alvorio.QB.QingBiaoBizlogic
                 string f = (string)k.Table;
                 switch (f)
                 {
-                    case "工程量清单":
+                    case PublicCs.ZB_TD_BK:
+                        table = Sheet_jscwjc();
+                        break;
+                    case PublicCs.ZB_TD_WLY:
                         table = Sheet_qddjwlylb();
                         break;
-                    case "措施项目":
+                    case PublicCs.ZB_TD_XMFH:
+                        table = Sheet_qtxmfhxjc();
+                        break;
+                    case PublicCs.ZB_TD_CSXMFH:
+                        table = Sheet_csxmfhxjc();
+                        break;
+                    case PublicCs.ZB_TD_CSDJW:
                         table = Sheet_csdjwljc();
+                        break;
+                    case PublicCs.ZB_TD_QF:
+                        table = Sheet_qfjc();
+                        break;
+                    case PublicCs.ZB_TD_QDFH:
+                        table = Sheet_qdfhxjc(k.Mc);
                         break;
                     default:
                         table = Sheet_qdfhxjc(k.Mc);

@@ -18,7 +18,7 @@ namespace Alvorio.QB.QingBiaoHelper
     /// <summary>
     /// 清标公共方法：清标的准备与执行、结果列表的列与数据、单位名称比较等
     /// </summary>
-    public static class QingBiaoCommonHelper
+    public class QingBiaoCommonHelper
     {
         #region 清标
 

@@ -290,6 +290,11 @@ namespace Alvorio.QB.QingBiaoModel
         /// </summary>
         public string CheckType { get; set; }
 
+        /// <summary>
+        /// 暗标一致性检查基础信息来源（基础设置，1：取自暗标一致性检查结果文件）
+        /// </summary>
+        public int ABYHInfoSource { get; set; }
+
 
         public QingBiao_Pro()
         {

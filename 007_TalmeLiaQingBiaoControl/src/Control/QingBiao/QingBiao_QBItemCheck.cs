@@ -651,19 +651,19 @@ namespace TalmeLia.QingBiao.Control.Component
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDialogFileName(object dialog, object fileName)
         {
-            ((Microsoft.Win32.FileDialog)dialog).FileName = (string)fileName;
+            ((FileDialog)dialog).FileName = (string)fileName;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDialogRestoreDirectory(object dialog, bool restoreDirectory)
         {
-            ((Microsoft.Win32.FileDialog)dialog).RestoreDirectory = restoreDirectory;
+            ((FileDialog)dialog).RestoreDirectory = restoreDirectory;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDialogFilter(object dialog, object filter)
         {
-            ((Microsoft.Win32.FileDialog)dialog).Filter = (string)filter;
+            ((FileDialog)dialog).Filter = (string)filter;
         }
     }
 }

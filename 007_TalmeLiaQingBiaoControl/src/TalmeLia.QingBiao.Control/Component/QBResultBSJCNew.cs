@@ -19,6 +19,7 @@ namespace TalmeLia.QingBiao.Control.Component
         public QBResultBSJCNew()
         {
             InitializeComponent();
+            qbCommonHelper = new QingBiaoCommonHelper();
             TableDic = new Dictionary<string, string>();
             formHelper = new DskinFormHelper();
             formControlShow = new DskinFormControlShow();
@@ -113,6 +114,11 @@ namespace TalmeLia.QingBiao.Control.Component
                     new MessageForm("未获取到暗标一致性检查结果文件,请先使用资格审查模块 => 暗标一致性检查 生成结果文件", 2).ShowDialog(this);
                     return;
                 }
+                if (GlobalQingBiao.gPro.ABYHInfoSource.ToString() != "1")
+                {
+                    new MessageForm("暗标一致性检查基础信息来源设置有误", 2).ShowDialog(this);
+                    return;
+                }
                 string text2 = GlobalQingBiao.gPro.TechDocFilePath + "\\PotentialRiskCheck";
                 if (!Directory.Exists(text2))
                 {
@@ -156,6 +162,8 @@ namespace TalmeLia.QingBiao.Control.Component
         private Dictionary<string, string> TableDic;
 
         public DskinFormHelper formHelper;
+
+        public QingBiaoCommonHelper qbCommonHelper;
 
         private DskinFormControlShow formControlShow;
 
