@@ -152,38 +152,24 @@ namespace Alvorio.Tests
         }
 
         /// <summary>
-        /// 新库（QdHandle）、旧库（地区清单插件 + 旧版清标）与分册清单导入（南宁 .bdcqd）：结果都恰为埋下的六处错误；XSD 由清标时下载
+        /// 新库（QdHandle）、旧库（地区清单插件 + 旧版清标）与分册清单导入（南宁 .bdcqd）：结果都恰为埋下的六处错误，无错的投标清单不报错；XSD 由清标时下载
         /// </summary>
         [Theory]
         [InlineData("AREA_CODE", "441900", "zb.xml", "tb.E6", "未计价 0，投标单位 东莞市恒基建筑工程有限公司，加密锁 QD-LOCK-0001,QD-LOCK-0002，总价 218337.5,239800,-0.09")]
         [InlineData("AREACODE1", "440100", "zb.xml", "tb.xml", "未计价 0，投标单位 东莞市恒基建筑工程有限公司，加密锁 QD-LOCK-0001,QD-LOCK-0002，总价 218337.5,239800,-0.09")]
         [InlineData("A06A0122", "450100", "multi/zb.bdcqd", "multi/tb/ZBDJInfo.XML", "未计价 0，投标单位 ，加密锁 QD-LOCK-0001,QD-LOCK-0002，总价 218337.5,239800,-0.09")]
-        public void QBPrepareFindsExactlyThePlantedFaults(string area, string city, string zb, string tb, string summary)
+        [InlineData("AREA_CODE", "441900", "zb.xml", "tb-clean.xml", "未计价 0，投标单位 东莞市恒基建筑工程有限公司，加密锁 QD-LOCK-0001,QD-LOCK-0002，总价 228835,239800,-0.05", false)]
+        public void QBPrepareFindsExactlyThePlantedFaults(string area, string city, string zb, string tb, string summary, bool planted = true)
         {
             StartServer();
             string samples = Path.Combine(work, "samples");
             string[] result = QBPrepare(area, city, Path.Combine(samples, zb), Path.Combine(samples, tb), Path.Combine(samples, "kzj.xml"));
 
             Assert.Equal("True 100 100%", result[0]);
-            Assert.Equal(PlantedFaults, result.Skip(1).Take(result.Length - 3));
+            Assert.Equal(planted ? PlantedFaults : new string[0], result.Skip(1).Take(result.Length - 3));
             Assert.Equal(summary, result[result.Length - 2]);
-            Assert.Equal("结果表 LDJLYL=1,LDJLDY=1,LDJLCF=0,GCLBYZ=1,WJJ=0,DJHZ=0,DJJSZ=1,HJJC=1,DJPG=1,HBCF=0,工程量清单=0,措施项目=0", result[result.Length - 1]);
+            Assert.Equal("结果表 LDJLYL=1,LDJLDY=1,LDJLCF=0,GCLBYZ=1,WJJ=0,DJHZ=0,DJJSZ=1,HJJC=1,DJPG=1,HBCF=0,工程量清单=0,措施项目=0".Replace("=1", planted ? "=1" : "=0"), result[result.Length - 1]);
             Assert.True(File.Exists(Program + area + "/1.0/GB50500-2013.xsd"));
-        }
-
-        [Fact]
-        public void CleanBidGivesNoFaults()
-        {
-            StartServer();
-            string samples = Path.Combine(work, "samples");
-            string[] result = QBPrepare("AREA_CODE", "441900", Path.Combine(samples, "zb.xml"), Path.Combine(samples, "tb-clean.xml"), Path.Combine(samples, "kzj.xml"));
-
-            Assert.Equal(new[]
-            {
-                "True 100 100%",
-                "未计价 0，投标单位 东莞市恒基建筑工程有限公司，加密锁 QD-LOCK-0001,QD-LOCK-0002，总价 228835,239800,-0.05",
-                "结果表 LDJLYL=0,LDJLDY=0,LDJLCF=0,GCLBYZ=0,WJJ=0,DJHZ=0,DJJSZ=0,HJJC=0,DJPG=0,HBCF=0,工程量清单=0,措施项目=0"
-            }, result);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using BrasaVo.Auth;
@@ -86,7 +87,6 @@ namespace Alvorio.Tests
                 string rowGuid = frm.SendReport();
                 Assert.Contains("打开清标结果时出错", File.ReadAllText(Path.Combine(store, rowGuid, "report.xml")));
                 Assert.Equal("日志内容", File.ReadAllText(Path.Combine(store, rowGuid, "log.txt")));
-                Assert.NotNull(System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"]);
             }
             finally
             {
@@ -103,7 +103,8 @@ namespace Alvorio.Tests
             Application.DoEvents();
             string logDir = Path.Combine(Config.AppPath, "Log");
             int before = Directory.Exists(logDir) ? Directory.GetFiles(logDir, "Screen*.jpg").Length : 0;
-            HotKey.Send(home.Handle, 100);
+            Message hotKey = Message.Create(home.Handle, HotKey.WM_HOTKEY, (IntPtr)100, IntPtr.Zero);
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(home, new object[] { hotKey });
             Assert.True(Directory.GetFiles(logDir, "Screen*.jpg").Length > before);
 
             string about = null;

@@ -65,26 +65,15 @@ namespace Alvorio.Tests
         }
 
         [Fact]
-        public void NewSessionWritesTemplateDatabaseWithSectionAndBidder()
-        {
-            ZTBIntelEvalHelper helper = NewSession();
-            string biaoDuanGuid = helper.BiaoDuan.Value;
-            Assert.True(File.Exists(Path.Combine(AppDir, "TempFiles", helper.DanWei.Value, biaoDuanGuid, "Config", "CalculatePrice.db")));
-            Assert.Equal(1, Query(helper, "select * from PingBiao_BiaoDuan where BiaoDuanGuid='" + biaoDuanGuid + "'").Count);
-            DataView bidder = Query(helper, "select DanWeiGuid, DanWeiName from PingBiao_KaiBiaoTouBiao where BiaoDuanGuid='" + biaoDuanGuid + "'");
-            Assert.Equal(helper.DanWei.Value, bidder[0]["DanWeiGuid"]);
-            Assert.Equal("评标专家", bidder[0]["DanWeiName"]);
-        }
-
-        [Fact]
         public void ExecValuationImportsTenderBidAndSectionFiles()
         {
             ZTBIntelEvalHelper helper = NewSession();
             string biaoDuanGuid = helper.BiaoDuan.Value;
             helper.ZTBFileIntelEvalModel.ExecValuation(Sample("zb.xml"), Sample("tb.zip"), Sample("bd.xml"));
 
-            Assert.Equal("综合评估法", Query(helper, "select ReviewMethod from PingBiao_BiaoDuan")[0][0]);
-            DataView bidder = Query(helper, "select DanWeiName, TouBiaoTotal, WeiTuoRenName, IsBid from PingBiao_KaiBiaoTouBiao");
+            Assert.True(File.Exists(Path.Combine(AppDir, "TempFiles", helper.DanWei.Value, biaoDuanGuid, "Config", "CalculatePrice.db")));
+            Assert.Equal("综合评估法", Query(helper, "select ReviewMethod from PingBiao_BiaoDuan where BiaoDuanGuid='" + biaoDuanGuid + "'")[0][0]);
+            DataView bidder = Query(helper, "select DanWeiName, TouBiaoTotal, WeiTuoRenName, IsBid from PingBiao_KaiBiaoTouBiao where DanWeiGuid='" + helper.DanWei.Value + "'");
             Assert.Equal(Company, bidder[0]["DanWeiName"]);
             Assert.Equal("9456000.00", bidder[0]["TouBiaoTotal"]);
             Assert.Equal("李明", bidder[0]["WeiTuoRenName"]);

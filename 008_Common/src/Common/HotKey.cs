@@ -49,7 +49,12 @@ namespace ZaldaLio.Common
                 {
                     if (r.key == key && r.modifiers == mods)
                     {
-                        Send(r.hWnd, r.id);
+                        Control target = Control.FromHandle(r.hWnd);
+                        if (target != null)
+                        {
+                            Message msg = Message.Create(r.hWnd, WM_HOTKEY, (IntPtr)r.id, IntPtr.Zero);
+                            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { msg });
+                        }
                         return true;
                     }
                 }
@@ -59,21 +64,6 @@ namespace ZaldaLio.Common
 
         private static readonly List<Registration> registrations = new List<Registration>();
         private static Filter filter;
-
-        /// <summary>
-        /// 向窗口发送WM_HOTKEY
-        /// </summary>
-        public static void Send(IntPtr hWnd, int id)
-        {
-            Control target = Control.FromHandle(hWnd);
-            if (target == null)
-            {
-                return;
-            }
-            Message msg = Message.Create(hWnd, WM_HOTKEY, (IntPtr)id, IntPtr.Zero);
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            wndProc.Invoke(target, new object[] { msg });
-        }
 
         public static bool RegisterHotKey(IntPtr hWnd, int id, KeyModifiers fsModifiers, Keys vk)
         {
