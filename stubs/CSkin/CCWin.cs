@@ -38,11 +38,6 @@ namespace CCWin
         public Color TitleColor { get; set; }
         public Point TitleOffset { get; set; }
 
-        public CCSkinMain()
-        {
-            FormBorderStyle = FormBorderStyle.None;
-        }
-
         /// <summary>
         /// 画标题栏：底色与标题文字
         /// </summary>

@@ -52,6 +52,9 @@ namespace Alvorio.Tests
             string[] parts = token.Split('@');
             Assert.False(TokenAuth.Check(parts[0] + "@" + parts[1] + "@" + Base64URLSafe.Encode("9999999999"), "secret"));
             Assert.False(TokenAuth.Check(TokenAuth.CreateToken(mac, -10), "secret"));
+            // App.config 登记的客户端应用：程序自己的令牌通过，未登记的 AppKey 被拒
+            Assert.Equal("", TokenAuth.Check(new Alvorio.QB.ZLGLCommon.Function().CreateToken()));
+            Assert.Equal("Token验证失败，AppKey不正确。", TokenAuth.Check(token));
         }
 
         [Fact]
