@@ -29,8 +29,6 @@ namespace DSkin.Core
 {
     public enum DVerticalAlignment
     {
-        Top,
-        Center,
-        Bottom
+        Top
     }
 }

@@ -14,24 +14,17 @@ namespace DSkin.Controls
 {
     public enum TabStyle
     {
-        Default,
         Custom
     }
 
     public enum ePageImagePosition
     {
-        Left,
-        Top,
-        Right,
-        Bottom
+        Top
     }
 
     public enum DGradientMode
     {
-        Horizontal,
-        Vertical,
-        ForwardDiagonal,
-        BackwardDiagonal
+        Vertical
     }
 
     public class TabStyleCustom
@@ -52,7 +45,6 @@ namespace DSkin.Controls
             }
         }
 
-        public bool IsDrawText { get; set; }
         public Padding TextPadding { get; set; }
         public int TextPixelHeightPadding { get; set; }
         public bool TransparentChildControls { get; set; }
@@ -160,30 +152,17 @@ namespace DSkin.Controls
             get { return new Rectangle(0, 22, Width, Math.Max(Height - 22, 0)); }
         }
 
-        public bool BitmapCache { get; set; }
         public Image SkinImage { get; set; }
         public TabStyle TabStyle { get; set; }
         public TabStyleCustom TabStyleCustom { get; set; }
         public ePageImagePosition TitleItemBackgroundImagePosition { get; set; }
         public bool TitleItemLeftSplitLine { get; set; }
         public bool TitleItemRightSplitLine { get; set; }
-        public ePageImagePosition PageImagePosition { get; set; }
-        public Image ItemBackgroundImage { get; set; }
-        public Image ItemBackgroundImageHover { get; set; }
-        public Image ItemBackgroundImageSelected { get; set; }
-        public Color[] NormalBackColors { get; set; }
-        public Color[] HoverBackColors { get; set; }
-        public Color[] SelectedBackColors { get; set; }
-        public Color UpdownBtnArrowNormalColor { get; set; }
-        public Color UpdownBtnArrowPressColor { get; set; }
-        public Color UpdownBtnBackColor { get; set; }
-        public Color UpdownBtnBorderColor { get; set; }
     }
 
     public class DSkinTabPage : TabPage
     {
         public Color BorderColor { get; set; }
-        public Image TabItemImage { get; set; }
     }
 
     /// <summary>下拉框：各项为 DuiLabel，显示并比较其文字</summary>
@@ -195,11 +174,6 @@ namespace DSkin.Controls
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
         }
-
-        public bool AutoDrawSelecedItem { get; set; }
-        public Color ItemHoverBackColor { get; set; }
-        public int PaddingLeft { get; set; }
-        public bool ShowArrow { get; set; }
 
         /// <summary>选项变了即文字变了（Mono 的下拉列表选择时不发 TextChanged）</summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -227,15 +201,7 @@ namespace DSkin.Controls
         }
 
         public Borders Borders { get; private set; }
-        public bool BitmapCache { get; set; }
-        public Color BorderColor { get; set; }
-        public Color FocusedBorderColor { get; set; }
-        public Color HoverBorderColor { get; set; }
-        public Color TransparencyKey { get; set; }
-        public Color WaterColor { get; set; }
-        public Font WaterFont { get; set; }
         public string WaterText { get; set; }
-        public Point WaterTextOffset { get; set; }
     }
 
     public class DSkinProgressBar : ProgressBar

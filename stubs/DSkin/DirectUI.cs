@@ -9,7 +9,6 @@ namespace DSkin.DirectUI
 {
     public enum TextEffects
     {
-        None,
         Glow
     }
 
@@ -90,8 +89,6 @@ namespace DSkin.DirectUI
     /// <summary>容器元素（树节点的行、表格的内部控件）</summary>
     public class DuiBaseControl : Control
     {
-        private string toolTip;
-
         public DuiBaseControl()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
@@ -100,12 +97,6 @@ namespace DSkin.DirectUI
 
         public Borders Borders { get; private set; }
         public bool BitmapCache { get; set; }
-
-        public string ToolTip
-        {
-            get { return toolTip; }
-            set { toolTip = value; DuiToolTip.Set(this, value); }
-        }
 
         public new event EventHandler<DuiMouseEventArgs> MouseClick;
 
@@ -141,8 +132,6 @@ namespace DSkin.DirectUI
 
         public bool DesignModeCanResize { get; set; }
         public TextRenderingHint TextRenderMode { get; set; }
-        public bool BitmapCache { get; set; }
-        public Color BorderColor { get; set; }
         public Color EffectColor { get; set; }
 
         public string ToolTip
@@ -161,7 +150,6 @@ namespace DSkin.DirectUI
     public class DuiButton : Button
     {
         public Color BaseColor { get { return BackColor; } set { BackColor = value; } }
-        public bool BitmapCache { get; set; }
         public Color ButtonBorderColor { get; set; }
         public Color HoverColor { get; set; }
         public bool IsPureColor { get; set; }
@@ -219,11 +207,9 @@ namespace DSkin.DirectUI
         public Color ArrowNormalColor { get; set; }
         public Color ArrowHoverColor { get; set; }
         public Color ArrowPressColor { get; set; }
-        public Color ArrowPressedColor { get; set; }
         public Color ThumbNormalColor { get; set; }
         public Color ThumbHoverColor { get; set; }
         public Color ThumbPressColor { get; set; }
-        public Color ThumbPressedColor { get; set; }
     }
 
     public class DuiListBox : DuiBaseControl

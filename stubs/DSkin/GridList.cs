@@ -14,17 +14,12 @@ namespace DSkin.Controls
 {
     public enum DSkinGridListBorderStyle
     {
-        None,
-        FixedSingle,
         Custom
     }
 
     public enum GridLineShowModes
     {
-        None,
-        Horizontal,
-        Vertical,
-        Both
+        None
     }
 
     /// <summary>一列：表头文字在 Item.Text（未设时用 Name）</summary>
@@ -122,15 +117,6 @@ namespace DSkin.Controls
         }
     }
 
-    public class DSkinListSortEventArgs : EventArgs
-    {
-        public int Order { get; internal set; }
-        public object XValue { get; internal set; }
-        public object YValue { get; internal set; }
-        public int Result { get; set; }
-        public bool Handled { get; set; }
-    }
-
     public class DSkinGridList : DataGridView
     {
         private object dataSource;
@@ -209,8 +195,6 @@ namespace DSkin.Controls
             }
         }
 
-        public new event EventHandler<DSkinListSortEventArgs> SortCompare;
-
         public Borders Borders { get; private set; }
         public DuiBaseControl ColumnHeader { get; private set; }
         public DuiBaseControl InnerColumnHeadBaseControl { get { return ColumnHeader; } }
@@ -231,7 +215,6 @@ namespace DSkin.Controls
         public DSkinBrush ColumnHeaderBrush { get; set; }
         public DSkinBrush ColumnHeaderPressBrush { get; set; }
         public DSkinBrush ColumnHeaderHoverBrush { get; set; }
-        public bool ColumnHeaderPress { get; set; }
         public int ColumnHeight { get { return ColumnHeadersHeight; } set { ColumnHeadersHeight = value; } }
         public int RowHeight { get { return base.RowTemplate.Height; } set { base.RowTemplate.Height = value; } }
         public Font HeaderFont { get { return ColumnHeadersDefaultCellStyle.Font; } set { ColumnHeadersDefaultCellStyle.Font = value; } }
@@ -270,28 +253,6 @@ namespace DSkin.Controls
                 }
                 base.Rows.Add(values);
             }
-        }
-
-        protected override void OnSortCompare(DataGridViewSortCompareEventArgs e)
-        {
-            EventHandler<DSkinListSortEventArgs> handler = SortCompare;
-            if (handler != null)
-            {
-                DSkinListSortEventArgs args = new DSkinListSortEventArgs
-                {
-                    Order = SortOrder == System.Windows.Forms.SortOrder.Descending ? -1 : 1,
-                    XValue = e.CellValue1,
-                    YValue = e.CellValue2
-                };
-                handler(this, args);
-                if (args.Handled)
-                {
-                    e.SortResult = args.Result;
-                    e.Handled = true;
-                    return;
-                }
-            }
-            base.OnSortCompare(e);
         }
 
         /// <summary>列集合：增删即同步到表格的列并重新填行</summary>

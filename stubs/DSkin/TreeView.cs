@@ -78,15 +78,8 @@ namespace DSkin.Controls
         public Collection<DSkinTreeViewNode> Nodes { get; private set; }
 
         public Image OpenNormal { get; set; }
-        public Image OpenHover { get; set; }
-        public Image OpenPressed { get; set; }
         public Image CloseNormal { get; set; }
-        public Image CloseHover { get; set; }
-        public Image ClosePressed { get; set; }
-        public Color ItemBackColorHover { get; set; }
-        public Color ItemBorderColorHover { get; set; }
         public Color ItemSelectedBackColor { get; set; }
-        public Color ItemSelectedBorderColor { get; set; }
 
         void ISupportInitialize.BeginInit()
         {
@@ -194,7 +187,6 @@ namespace DSkin.Controls
         public string Text { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public object Value { get; set; }
         public int Level { get; set; }
 
         /// <summary>是否展开</summary>

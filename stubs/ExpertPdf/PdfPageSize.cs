@@ -1,5 +1,5 @@
 // Stand-in for ExpertPdf.HtmlToPdf: only the page-size enum that Alvorio.Common.HtmlPrintSetting names.
 namespace ExpertPdf.HtmlToPdf
 {
-    public enum PdfPageSize { A4, A3, A5, Letter }
+    public enum PdfPageSize { A4 }
 }

@@ -18,8 +18,6 @@ namespace DataBaseInterFace
     /// <summary>业务数据库的种类</summary>
     public enum DbProviderType
     {
-        SqlServer,
-        Oracle,
         SQLite
     }
 }

@@ -13,7 +13,6 @@ namespace Alvorio.QB.ZLGLSenDog5
         public uint version;
         public uint flag;
         public callback pfn;
-        public uint timeout;
         public byte[] password;
     }
 
@@ -21,7 +20,6 @@ namespace Alvorio.QB.ZLGLSenDog5
     {
         public uint size;
         public uint license_id;
-        public uint timeout;
         public uint login_mode;
         public uint login_flag;
         public byte[] sn;
@@ -29,14 +27,11 @@ namespace Alvorio.QB.ZLGLSenDog5
 
     public enum LIC_USER_DATA_TYPE
     {
-        ROM = 0,
-        RAW = 1,
-        PUB = 2
+        ROM = 0
     }
 
     public enum INFO_FORMAT_TYPE
     {
-        JSON = 2,
         STRUCT = 3
     }
 
