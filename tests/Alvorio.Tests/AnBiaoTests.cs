@@ -12,6 +12,7 @@ using DSkin.Controls;
 using EvteLio.AnBiaoOptimization;
 using EvteLio.AnBiaoOptimization.CheckControl;
 using NPOI.XSSF.UserModel;
+using TalmeLia.QingBiao.Control.Component;
 using Xunit;
 
 namespace Alvorio.Tests
@@ -61,13 +62,15 @@ namespace Alvorio.Tests
         }
 
         /// <summary>
-        /// 运行 action，返回其间弹出的提示框的文字（没有提示框时为 null）
+        /// 运行 action，返回其间弹出的提示框的文字（没有提示框时为 null，之后的提示框不再处理）
         /// </summary>
         private static string MessageOf(Action action)
         {
             string msg = null;
-            ShellTests.OnDialog(f => { msg = f.Controls["lblInfo"]?.Text; f.Close(); return true; });
+            bool done = false;
+            ShellTests.OnDialog(f => { if (!done) { msg = f.Controls["lblInfo"]?.Text; f.Close(); } return true; });
             action();
+            done = true;
             return msg;
         }
 
@@ -90,13 +93,14 @@ namespace Alvorio.Tests
         }
 
         [Fact]
-        public void CheckRefusesWithoutAreaFormatFile()
+        public void CheckRefusesWithoutPackageOrAreaFormatFile()
         {
             Init();
             frmChooseFile frm = new frmChooseFile();
             frm.Show();
             MethodInfo click = typeof(frmChooseFile).GetMethod("btnCheck_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
             Action check = () => click.Invoke(frm, new object[] { frm, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.Equal("请先选择备案包", MessageOf(check));
             frm.selectFiles = new[] { Sample };
             frm.Controls["txtTechFilePath"].Text = Sample;
             //测试中 Application.StartupPath 是测试宿主的目录，那里没有本地区的解析格式文件
@@ -203,7 +207,11 @@ namespace Alvorio.Tests
             Assert.Equal("【不合规】1 处", points["字体"]);
             Assert.Equal("【合规】", points["图片"]);
 
-            string xlsx = Path.Combine(Path.GetTempPath(), "alvorio-ab-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            //清标结果的标书检查：点“暗标一致性检查”，显示程序目录 AnBiaoCheck 下本地区的检查结果工作簿与暗标一致性结果文件
+            string folder = Path.Combine(Application.StartupPath, "AnBiaoCheck");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "技术标暗标一致性.docx"), "");
+            string xlsx = Path.Combine(folder, "AREA_CODE.xlsx");
             XSSFWorkbook book = new XSSFWorkbook();
             NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("安标表");
             string[][] table = { new[] { "检查点编号", "检查结果" }, new[] { "字体：正文字体统一使用宋体", "【不合规】" }, new[] { "图片：不得插入图片", "【合规】" } };
@@ -216,10 +224,19 @@ namespace Alvorio.Tests
             {
                 book.Write(fs);
             }
-            result = new checkResult();
-            result.setFilePaths(new[] { "技术标暗标一致性.docx" });
-            result.setXlsx(xlsx);
-            Assert.Equal(new Dictionary<string, string> { { "字体", "【不合规】" }, { "图片", "【合规】" } }, ShowEmbedded(result));
+            GlobalQingBiao.InitQBProInfo(new Alvorio.ZTBIntelligentEvaluation.Entity.QingBiaoInfo { AreaCode = "AREA_CODE" });
+            QingBiaoCommonHelper.GetShowQBCheckPoint("AREA_CODE");
+            QBResultBSJCNew bsjc = new QBResultBSJCNew();
+            Form host = new Form();
+            host.Controls.Add(bsjc);
+            host.Show();
+            string msg = MessageOf(() => QingBiaoScreenTests.ClickNode(QingBiaoScreenTests.Field<DSkinTreeView>(bsjc, "BSJCTreeVeiw"), "暗标一致性检查"));
+            string shown = string.Concat(QingBiaoScreenTests.Field<DSkinPanel>(bsjc, "panelABYH").Controls.OfType<checkResult>().Select(r => r.Controls["lblFiles"].Text + "|"
+                + string.Join(",", r.Controls["lbCheckList"].Controls.OfType<CheckPoint>().Select(p => p.CheckName + p.Controls["lblResult"].Text))));
+            host.Close();
+            Directory.Delete(folder, true);
+            Assert.Null(msg);
+            Assert.Equal("检查文件：技术标暗标一致性.docx|字体【不合规】,图片【合规】", shown);
         }
 
         [Fact]

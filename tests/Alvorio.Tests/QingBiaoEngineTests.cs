@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using Alvorio.QB.QingBiaoBizlogic;
 using Alvorio.QB.QingBiaoCommon;
@@ -312,7 +313,7 @@ namespace Alvorio.Tests
         }
 
         /// <summary>
-        /// 标段编号不是 BD001 的清单：新库导出的人材机单价比较（RcjDj）有各清单项；导出不平衡报价的地区（广州，旧库）的不平衡报价表有数值
+        /// 标段编号不是 BD001 的清单：新库导出的人材机单价比较（RcjDj）有各清单项；导出不平衡报价的地区（广州，旧库）的不平衡报价表有数值，重复编码的清单行各计一次
         /// </summary>
         [Fact]
         public void BillOfAnotherBiaoDuanExportsLaborPricesAndUnbalancedBid()
@@ -326,6 +327,9 @@ namespace Alvorio.Tests
             RunInProgram(ExportInProgram, new[] { "AREA_CODE", "441900" }.Concat(files).ToArray());
             Assert.Equal(7, ExportExcelTests.Rows(ExportExcelTests.Open(files[3]), "RcjDj").Count);
 
+            //同一单位工程里同一编码的清单列作两行（矩形柱分作两半）：不平衡报价按行计，数值不变
+            string half = "<QingDan Xh=\"3\" Lb=\"FBFX\" Bh=\"010502001001\" Mc=\"矩形柱\" Xmtz=\"C30 商品混凝土\" Dw=\"m3\" Sl=\"16.25\" Dj=\"800.00\" Hj=\"13000.00\" />";
+            File.WriteAllText(files[1], Regex.Replace(File.ReadAllText(files[1]), "<QingDan [^>]*Dj=\"800.00\"[^>]*>", half + half));
             RunInProgram(ExportInProgram, new[] { "AREACODE1", "440100" }.Concat(files).ToArray());
             Assert.Equal("178774.50|81.88%|39500.00|18.09%|2.56%|26000.00|11.91%", string.Join("|", ExportExcelTests.Rows(ExportExcelTests.Open(files[3]), "不平衡报价").Select(r => r["数值"])));
         }

@@ -50,7 +50,7 @@ namespace Alvorio.Tests
             return string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text));
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
@@ -72,7 +72,7 @@ namespace Alvorio.Tests
         }
 
         /// <summary>点树节点：点在节点的模板上（与用户点击一样）</summary>
-        private static void ClickNode(DSkinTreeView tree, string text)
+        internal static void ClickNode(DSkinTreeView tree, string text)
         {
             ClickControl(tree.Nodes.SelectMany(n => n.Nodes.Concat(new[] { n })).Single(n => n.Text == text).Item.Controls[0]);
         }

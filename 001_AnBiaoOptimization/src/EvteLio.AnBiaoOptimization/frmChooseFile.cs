@@ -53,7 +53,7 @@ namespace EvteLio.AnBiaoOptimization
             {
                 return;
             }
-            if (this.txtTechFilePath.Text.Equals(""))
+            if (this.selectFiles == null || this.txtTechFilePath.Text.Equals(""))
             {
                 new MessageForm("请先选择备案包", 2).ShowDialog(this);
                 return;

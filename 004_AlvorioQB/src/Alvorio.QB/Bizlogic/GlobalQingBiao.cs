@@ -169,6 +169,9 @@ namespace Alvorio.QB.QingBiaoModel
         {
             gDate = new QingBiao_Date();
             gPro = new QingBiao_Pro();
+            //暗标一致性检查基础信息来源取自设置，其结果文件在程序目录下（AnBiaoCheck 或 PotentialRiskCheck）
+            gPro.ABYHInfoSource = Convert.ToInt32(ConfigurationManager.AppSettings["ABYHInfoSource"]);
+            gPro.TechDocFilePath = System.Windows.Forms.Application.StartupPath;
             QingBiaoInfo oSI;
 
             if (gInfo.CurQBInfo != null)

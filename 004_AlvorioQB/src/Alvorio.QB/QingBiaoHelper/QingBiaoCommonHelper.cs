@@ -135,7 +135,7 @@ namespace Alvorio.QB.QingBiaoHelper
             {
                 DataRow row = NewQingBiaoDataHelper.GetDataTable(new DBOperateBase("Data Source=" + GlobalQingBiao.gPro.DBPath, ProviderType.Sqlite),
                     "SELECT x.Zj, (SELECT SUM(Hj) FROM QD_TB_QingDan WHERE DanWeiGuid = '2100001' AND QdLb = 'FBFX'), x.CsfHj, SUM(t.Hj), SUM(t.Sl * t.Dj), SUM(t.Sl * c.StrRight) "
-                    + "FROM QD_TB_XiangMu x LEFT JOIN CheckResult c ON c.ItemFrom = 'DJPG' LEFT JOIN QD_TB_QingDan t ON t.DanWeiGuid = '2100001' AND t.DanWeiGCNo = c.DanWeiGCNo AND t.Bh = c.Bh "
+                    + "FROM QD_TB_XiangMu x LEFT JOIN CheckResult c ON c.ItemFrom = 'DJPG' LEFT JOIN QD_TB_QingDan t ON t.DanWeiGuid = '2100001' AND t.DanWeiGCNo = c.DanWeiGCNo AND t.Bh = c.Bh AND t.Row_ID = CAST(c.Xh AS REAL) "
                     + "WHERE x.DanWeiGuid = '2100001'").Rows[0];
                 double[] v = row.ItemArray.Select(o => o == DBNull.Value ? 0 : Convert.ToDouble(o)).ToArray();
                 Func<double, double, string> ratio = (a, b) => b == 0 ? "--" : (a / b).ToString("0.00%");
