@@ -22,9 +22,9 @@ namespace EvteLio.AnBiaoOptimization.Bizlogic
                     {
                         Process x = null;
                         if (ShowDialog)
-                            x = System.Diagnostics.Process.Start(UpdataClient, "\"1\" " + mainfrm.Handle + " " + "\"" + GetVersion() + "\" " + UpdateConfig);
+                            x = System.Diagnostics.Process.Start(UpdataClient, "\"1\" " + mainfrm.Handle + " " + "\"" + GetVersion() + "\" " + "\"" + UpdateConfig + "\"");
                         else
-                            x = System.Diagnostics.Process.Start(UpdataClient, "\"0\" " + mainfrm.Handle + " " + "\"" + GetVersion() + "\" " + UpdateConfig);
+                            x = System.Diagnostics.Process.Start(UpdataClient, "\"0\" " + mainfrm.Handle + " " + "\"" + GetVersion() + "\" " + "\"" + UpdateConfig + "\"");
 
                         if (x == null)
                             return;
