@@ -324,6 +324,10 @@ namespace Alvorio.Data
                 {
                     db.ExecuteNonQuery(cmdInsert, (DbTransaction)mTrans);
                 }
+                else if (DBProviderType == global::Alvorio.Data.ProviderType.Access2007)
+                {
+                    cmdInsert.ExecuteNonQuery();
+                }
                 else
                 {
                     db.ExecuteNonQuery(cmdInsert);
@@ -342,8 +346,10 @@ namespace Alvorio.Data
                 {
                     //Access2007 不支持多语句插入，且需要独立查询自增值
                     const string sql = "SELECT @@IDENTITY";
-                    var cmd = db.GetSqlStringCommand(sql);
-                    var result = (int) db.ExecuteScalar(cmd);
+                    IDbCommand cmd = (mTrans != null ? mTrans.Connection : conn).CreateCommand();
+                    cmd.CommandText = sql;
+                    if (mTrans != null) cmd.Transaction = mTrans;
+                    var result = Convert.ToInt32(cmd.ExecuteScalar());
                     mKeyField.FieldValue = result;
                     mAllFields[mKeyField.FieldName].FieldValue = mKeyField.FieldValue;
                 }
@@ -413,6 +419,7 @@ namespace Alvorio.Data
 
             strSql.Append("Update " + mTableName + " Set ");
             bool blnHasSaveFields = false;
+            bool blnHasClobFields = false;
 
             foreach (System.Collections.Generic.KeyValuePair<string, DataField> kvPair in mSaveFields)
             {
@@ -428,8 +435,20 @@ namespace Alvorio.Data
                     strSql.Append(strKey + "=@" + kvPair.Value.FieldName + ",");
                     blnHasSaveFields = true;
                 }
+                else if ((mAllFields.ContainsKey(kvPair.Key)) && (kvPair.Key != mKeyField.FieldName) && (IsOracleClobField(db, kvPair.Value)))
+                {
+                    blnHasClobFields = true;
+                }
             }
-            if (blnHasSaveFields == false) return false;
+            if (blnHasSaveFields == false)
+            {
+                if (blnHasClobFields)
+                {
+                    WriteClobFields();
+                    return true;
+                }
+                return false;
+            }
 
             strSql = new StringBuilder(RemoveLastChar(strSql.ToString(), ","));
             strSql.Append(" Where " + mKeyField.FieldName + "=@" + mKeyField.FieldName);
@@ -490,6 +509,7 @@ namespace Alvorio.Data
         {
             var db = DatabaseFactory.CreateDatabase(mConnectionString, mProviderName);
             string strSql = string.Format("select {0} From {1} where {0}=@{0} {2}",fieldName,tableName,where);
+            if (DBProviderType == global::Alvorio.Data.ProviderType.OracleClient) strSql = strSql.Replace("@", ":");
            DbCommand cmd = db.GetSqlStringCommand(strSql);
             DbType type = DataTypeConverter.GetDbType(fieldValue.GetType());
             db.AddInParameter(cmd,fieldName,type,fieldValue);
@@ -505,6 +525,12 @@ namespace Alvorio.Data
             System.Data.OracleClient.OracleConnection myConnection = new System.Data.OracleClient.OracleConnection(ConnectionString);
             System.Data.OracleClient.OracleCommand myCommand = new System.Data.OracleClient.OracleCommand();
             myCommand.Connection = myConnection;
+            if (mTrans != null)
+            {
+                var oraTrans = (System.Data.OracleClient.OracleTransaction)mTrans;
+                myCommand.Connection = oraTrans.Connection;
+                myCommand.Transaction = oraTrans;
+            }
 
             strSql.Append("Update " + mTableName + " Set ");
 
@@ -556,7 +582,7 @@ namespace Alvorio.Data
 
             try
             {
-                myConnection.Open();
+                if (mTrans == null) myConnection.Open();
                 myCommand.ExecuteNonQuery();
 
             }
