@@ -1,5 +1,6 @@
 using System;
 using System.Data.Common;
+using System.Reflection;
 using Alvorio.Data;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -48,7 +49,7 @@ namespace Alvorio.Data
                 foreach (System.Collections.Generic.KeyValuePair<string, DataField> kvPair in R_AllFields)
                 {
                     tempValue = EntityHelper.GetPropertyValue<T>(POCO_Entity, kvPair.Key);
-                    if (tempValue != null)
+                    if (tempValue != null || (R_HasFilled && typeof(T).GetProperty(kvPair.Key, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) != null))
                     {
                         this[kvPair.Value.FieldName] = tempValue;
                     }
