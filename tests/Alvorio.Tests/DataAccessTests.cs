@@ -36,6 +36,9 @@ namespace Alvorio.Tests
             Assert.Equal("钢筋", table.Rows[0]["Name"]);
             Assert.Equal(3, db.ExecuteToInt("select Qty from Item where Code = 'A'"));
             Assert.Empty(db.ExecuteDataView("select * from Item where Code = 'none'"));
+            // 文字里的 true 不是布尔值，原样存入
+            db.ExecuteNonQuery("insert into Item (Code, Name, Qty) values ('T', 'truest', 1)");
+            Assert.Equal("truest", db.ExecuteToString("select Name from Item where Code = 'T'"));
         }
 
         [Fact]

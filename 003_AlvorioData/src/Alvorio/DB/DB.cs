@@ -6,6 +6,7 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Alvorio.Data
 {
@@ -184,7 +185,7 @@ namespace Alvorio.Data
             {
                 OleDbCommand cmd = new OleDbCommand(strSql, connection_oledb);
                 result = cmd.ExecuteScalar();
-                int IdValue = Convert.ToInt32(result);
+                int IdValue = result == DBNull.Value ? 0 : Convert.ToInt32(result);
                 return IdValue;
             }
             catch (System.Data.OleDb.OleDbException e)
@@ -234,7 +235,7 @@ namespace Alvorio.Data
         {
             OracleCommand cmd = new OracleCommand(strSql, connection_oracle);
             object result = cmd.ExecuteScalar();
-            int IdValue = Convert.ToInt32(result);
+            int IdValue = result == DBNull.Value ? 0 : Convert.ToInt32(result);
             return IdValue;
         }
         internal string ExecuteToString_Oracle(string strSql)
@@ -304,7 +305,7 @@ namespace Alvorio.Data
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(strSql, connection_sql);
             object result = cmd.ExecuteScalar();
-            int IdValue = Convert.ToInt32(result);
+            int IdValue = result == DBNull.Value ? 0 : Convert.ToInt32(result);
             return IdValue;
         }
         internal string ExecuteToString_SQL(string strSql)
@@ -356,7 +357,7 @@ namespace Alvorio.Data
         {
             SQLiteCommand cmd = new SQLiteCommand(strSql, connection_sqlite);
             object result = cmd.ExecuteScalar();
-            int IdValue = Convert.ToInt32(result);
+            int IdValue = result == DBNull.Value ? 0 : Convert.ToInt32(result);
             return IdValue;
         }
         internal string ExecuteToString_Sqlite(string strSql)
@@ -701,12 +702,12 @@ namespace Alvorio.Data
                 case ProviderType.Access2007:
                     strsql = strsql.Replace("'True'", "true").Replace("'False'", "false");
                     strsql = strsql.Replace("'true'", "true").Replace("'false'", "false");
-                    strsql = strsql.Replace("length", "len");
+                    strsql = Regex.Replace(strsql, @"'(?:[^']|'')*'|\blength(?=\s*\()", m => m.Value == "length" ? "len" : m.Value);
                     break;
                 case ProviderType.Sqlite:
                     strsql = strsql.Replace("len(", "length(");
                     strsql = strsql.Replace("'true'", "'True'").Replace("'false'", "'False'");
-                    strsql = strsql.Replace("true", "'True'").Replace("false", "'False'");
+                    strsql = Regex.Replace(strsql, @"'(?:[^']|'')*'|\b(?:true|false)\b", m => m.Value == "true" ? "'True'" : m.Value == "false" ? "'False'" : m.Value);
                     strsql = strsql.Replace("=True", "='True'").Replace("=False", "='False'");
                     break;
             }
