@@ -168,7 +168,9 @@ namespace Alvorio.QB.QingBiaoModel
         public static void InitQB()
         {
             gDate = new QingBiao_Date();
+            bool isInitSuccess = gPro != null && gPro.IsInitSuccess;
             gPro = new QingBiao_Pro();
+            gPro.IsInitSuccess = isInitSuccess;
             //暗标一致性检查基础信息来源取自设置，其结果文件在程序目录下（AnBiaoCheck 或 PotentialRiskCheck）
             gPro.ABYHInfoSource = Convert.ToInt32(ConfigurationManager.AppSettings["ABYHInfoSource"]);
             gPro.TechDocFilePath = System.Windows.Forms.Application.StartupPath;
