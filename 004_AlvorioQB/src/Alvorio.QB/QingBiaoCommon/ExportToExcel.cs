@@ -128,7 +128,7 @@ namespace Alvorio.QB.QingBiaoCommon
                     {
                         if (index != 0)
                         {
-                            sheet = (HSSFSheet)workbook.CreateSheet(dtSource.TableName);
+                            sheet = (HSSFSheet)workbook.CreateSheet(dtSource.TableName + workbook.NumberOfSheets);
                         }
                         index = 2;
                     }
@@ -151,7 +151,7 @@ namespace Alvorio.QB.QingBiaoCommon
                                 DateTime.TryParse(drValue, out dateV);
                                 cell.SetCellValue(dateV);
 
-                                dateStyle.DataFormat = format.GetFormat("$#,##0.00");//格式化显示
+                                dateStyle.DataFormat = format.GetFormat("yyyy-mm-dd");//格式化显示
                                 break;
                             case "System.Boolean":
                                 bool boolV = false;
@@ -179,12 +179,15 @@ namespace Alvorio.QB.QingBiaoCommon
                                 cell.SetCellValue("");
                                 break;
                         }//end switch                    
-                        cell.CellStyle = dateStyle;
+                        if (strDataType == "System.DateTime")
+                        {
+                            cell.CellStyle = dateStyle;
+                        }
                     }
                     index++;
                 }
             }
-            using (MemoryStream ms = new System.IO.MemoryStream())
+            MemoryStream ms = new System.IO.MemoryStream();
             {
                 workbook.Write(ms);
                 ms.Flush();
@@ -243,8 +246,13 @@ namespace Alvorio.QB.QingBiaoCommon
                                 }
                                 else if (j != lastCellNum)
                                 {
-                                    sheet.GetRow(i).GetCell(j).SetCellType(CellType.String);
-                                    dr[j] = Convert.ToDouble(sheet.GetRow(i).GetCell(j).StringCellValue);
+                                    ICell cellJ = sheet.GetRow(i).GetCell(j);
+                                    if (cellJ != null)
+                                    {
+                                        cellJ.SetCellType(CellType.String);
+                                        double numV;
+                                        dr[j] = double.TryParse(cellJ.StringCellValue, out numV) ? (object)numV : cellJ.StringCellValue;
+                                    }
                                 }
                                 else
                                 {
