@@ -171,13 +171,17 @@ namespace Alvorio.QB.QingBiaoCommon
             OleDbConnection cn = null;
             try
             {
-                string connectionString = @"Provider=Microsoft.Ace.OleDb.12.0;Data Source=" + TestAccess + ";JET OLEDB:DatabasePassword=" + passWord + ";";
+                string connectionString = @"Provider=Microsoft.Ace.OleDb.12.0;Data Source=" + TestAccess + ";JET OLEDB:Database Password=" + passWord + ";";
 
                 cn = new OleDbConnection();
                 cn.ConnectionString = connectionString;
                 cn.Open();
             }
             catch (InvalidOperationException)
+            {
+                return false;
+            }
+            catch (OleDbException)
             {
                 return false;
             }
