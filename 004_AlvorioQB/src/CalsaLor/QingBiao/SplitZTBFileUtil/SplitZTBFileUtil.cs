@@ -145,7 +145,7 @@ namespace Alvorio.QB.QingBiaoCommon
                 XmlNode root = doc.SelectSingleNode("DOCUMENT");
                 if (root != null)
                 {
-                    if (!string.IsNullOrEmpty(root.Attributes["Encode"].Value) && root.Attributes["Encode"].Value.ToLower() == "base64")
+                    if (root.Attributes["Encode"] != null && !string.IsNullOrEmpty(root.Attributes["Encode"].Value) && root.Attributes["Encode"].Value.ToLower() == "base64")
                     {
                         byte[] content = Convert.FromBase64String(root.InnerXml);
                         System.IO.FileStream fileStream = null;
