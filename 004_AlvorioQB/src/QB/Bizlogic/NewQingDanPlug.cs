@@ -95,13 +95,13 @@ namespace Alvorio.QB.QingBiaoBizlogic
                     Success = ImportZB(_zbQDFile);
                     Log.Write2LogFiles("导入招标清单完成");
                     ImportProgressBar("正在导入投标清单格式....", 40, "");
-                    Success = ImportTB(_tbQDFile);
+                    Success = ImportTB(_tbQDFile) && Success;
                     Log.Write2LogFiles("导入投标清单完成");
                     isHasKzj = false;
                     if (!string.IsNullOrEmpty(_kzjQDFile) && File.Exists(_kzjQDFile))
                     {
                         ImportProgressBar("正在导入控制价清单格式....", 50, "");
-                        Success = ImportKZJ(_kzjQDFile);
+                        Success = ImportKZJ(_kzjQDFile) && Success;
                         isHasKzj = true;
                         Log.Write2LogFiles("导入控制价清单完成");
                     }
@@ -133,6 +133,7 @@ namespace Alvorio.QB.QingBiaoBizlogic
             catch (Exception ee)
             {
                 Log.Write2LogFiles("青标计算信息异常:" + ee.Message + Environment.NewLine + ee.StackTrace);
+                return false;
             }
 
             GlobalQingBiao.gDate.AnBiaoInfo.ErrCnt = 0;
