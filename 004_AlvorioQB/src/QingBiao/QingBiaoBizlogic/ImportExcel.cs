@@ -121,9 +121,9 @@ namespace Alvorio.QB.QingBiaoBizlogic
             dr["GCType"] = gctype;
 
 
-            string ZJFLName = ((IRow)worksheet.GetRow(3)).GetCell(2).ToString();
+            string ZJFLName = ((IRow)worksheet.GetRow(6)).GetCell(2).ToString();
             dr["ZJFLName"] = ZJFLName;
-            string BiaoDuanFl = ((IRow)worksheet.GetRow(3)).GetCell(2).ToString();
+            string BiaoDuanFl = ((IRow)worksheet.GetRow(6)).GetCell(2).ToString();
             dr["BiaoDuanFl"] = BiaoDuanFl;
 
             string GCLevel = ((IRow)worksheet.GetRow(7)).GetCell(2).ToString();
@@ -158,10 +158,10 @@ namespace Alvorio.QB.QingBiaoBizlogic
 
             string IsXmglzb = ((IRow)worksheet.GetRow(10)).GetCell(2).ToString();
             dr["IsXmglzb"] = IsXmglzb;
-            Alvorio.QB.QingBiaoModel.GlobalQingBiao.bIsXmglzb = (!IsXmglzb.Equals("是"));
-
             Alvorio.QB.QingBiaoModel.GlobalQingBiao.bIsXmglzb = (!(Alvorio.QB.QingBiaoModel.GlobalQingBiao.gMyProject.BiaoDuanType
                  == BiaoDuanKind.BiaoDuanFenLeiKind.安装工程.ToString()));
+
+            Alvorio.QB.QingBiaoModel.GlobalQingBiao.bIsXmglzb = IsXmglzb.Equals("是");
 
             string Dllx = ((IRow)worksheet.GetRow(11)).GetCell(2).ToString();//电缆类型
             dr["Dllx"] = Dllx;
