@@ -126,7 +126,7 @@ namespace Alvorio.QB.QingBiaoHelper
             {
             }
 
-            m = Regex.Matches(tempIpInfo, "<ul class=\"list\"><li>.*IP</li></ul>", RegexOptions.IgnoreCase);
+            m = Regex.Matches(tempIpInfo, "<ul class=\"list\"><li>(?<ads>.*)IP</li></ul>", RegexOptions.IgnoreCase);
             if (m.Count > 0)
                 return m[0].Groups["ads"].Value;
 
