@@ -72,7 +72,7 @@ namespace Alvorio.QB.ZLGLCommon
         {
             if ((byteArrayIn == null) || !byteArrayIn.Any<Byte>())
                 return null;
-            using (MemoryStream ms = new MemoryStream(byteArrayIn))
+            MemoryStream ms = new MemoryStream(byteArrayIn);
             {
                 Image returnImage = Image.FromStream(ms);
                 ms.Flush();
@@ -264,8 +264,8 @@ namespace Alvorio.QB.ZLGLCommon
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(Url);
                 var response = httpWebRequest.GetResponse();
                 response.GetResponseStream();
-                SaveBinaryFile(response, FileName);//下载文件
-                fileSize = response.ContentLength;
+                if (SaveBinaryFile(response, FileName))//下载文件
+                    fileSize = response.ContentLength;
             }
             catch (Exception)
             {
