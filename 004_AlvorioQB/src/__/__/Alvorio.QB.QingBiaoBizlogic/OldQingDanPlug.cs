@@ -191,6 +191,8 @@ namespace Alvorio.QB.QingBiaoBizlogic
             catch (Exception ex)
             {
                 Log.Write2LogFiles(string.Concat("清标出错：", ex.Message, Environment.NewLine, ex.StackTrace));
+                new Alvorio.CommonUI.Forms.MessageForm("清标失败！", 2).ShowDialog();
+                return false;
             }
 
             GlobalQingBiao.gDate.AnBiaoInfo.ErrCnt = 0;
