@@ -87,7 +87,7 @@ namespace Alvorio.XSDHelper.Bizlogic
                                 foreach (string strState in lstrResultStateDescAtt) { strResultText += strState + "; "; }
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception ex) { strResultText += ex.Message + "; "; }
                         finally { if (stream2 != null) { stream2.Close(); } }
                     }
 
@@ -114,7 +114,7 @@ namespace Alvorio.XSDHelper.Bizlogic
                                 }
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception ex) { strResultText += ex.Message + "; "; }
                         finally { if (stream3 != null) { stream3.Close(); } }
                     }
                 }
@@ -151,7 +151,7 @@ namespace Alvorio.XSDHelper.Bizlogic
 
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception ex) { strResultText += ex.Message + "; "; }
                         finally { if (stream2 != null) { stream2.Close(); } }
                     }
 
@@ -178,12 +178,23 @@ namespace Alvorio.XSDHelper.Bizlogic
                                 }
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception ex) { strResultText += ex.Message + "; "; }
                         finally { if (stream4 != null) { stream4.Close(); } }
                     }
                 }
 
             } catch (Exception) { strResultText = "内部错误"; }
+            try
+            {
+                if (Directory.Exists(TempPath))
+                {
+                    Directory.Delete(TempPath, true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Write2LogFiles("错误ValidateQdPackage" + ex.Message + Environment.NewLine + ex.StackTrace);
+            }
             return string.IsNullOrEmpty(strResultText);
         }
 
