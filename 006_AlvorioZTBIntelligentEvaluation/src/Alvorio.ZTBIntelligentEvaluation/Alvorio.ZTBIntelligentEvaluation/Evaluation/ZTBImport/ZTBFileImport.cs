@@ -98,7 +98,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                         PingBiao_EPL EPL2 = new PingBiao_EPL();
                         EPL2.sID = Guid.NewGuid().ToString();
                         EPL2.iPara_IndexID = int.Parse(xmln2.Attributes["nCode"].Value);
-                        EPL2.sPara_GUID = EPL.sID;
+                        EPL2.sPara_GUID = _EPL.sPara_GUID;
                         EPL2.iPara_Order = i;
                         EPL2.sPara_Value1 = Alvorio.ZTBIntelligentEvaluation.Common.CommonFunctions.GetAttributeName(xmln2, "sDescription", "");
                         InsertEntity(EPL2, GetDataBase(ziEvalHelper));
