@@ -43,7 +43,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common
             using (Stream st = response.GetResponseStream())
             {
                 if (encoding == null)
-                    encoding = response.ContentType.ToLower().Contains("charset") ? Encoding.UTF8 : !response.ContentType.ToLower().Contains("gb2312") ? Encoding.UTF8 : Encoding.GetEncoding("gb2312");
+                    encoding = !response.ContentType.ToLower().Contains("gb2312") ? Encoding.UTF8 : Encoding.GetEncoding("gb2312");
                 using (StreamReader fm = new StreamReader(st, encoding))
                 {
                     return fm.ReadToEnd();
