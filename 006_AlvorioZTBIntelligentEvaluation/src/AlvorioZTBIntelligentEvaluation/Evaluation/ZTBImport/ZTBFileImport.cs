@@ -142,6 +142,8 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
 
                 XmlTextWriter xtwTech = new XmlTextWriter(Tech_TbFilePath, System.Text.Encoding.Unicode);
 
+                bool bTechWritten = false;
+
                 try
                 {
                     while (xmlReader.Read())
@@ -179,8 +181,11 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                             }
                             else if (xmlReader.Name == "filenode")
                             {
-                                xtwTech.WriteNode(xmlReader.ReadSubtree(), true);
+                                xmlReader.ReadSubtree().Close();
 
+                                if (!bTechWritten)
+                                {
+                                bTechWritten = true;
                                 using (XmlReader xmlReader2 = XmlReader.Create(p_sBDFilePath, xmlReaderSettings))
                                 {
                                     while (xmlReader2.Read())
@@ -199,6 +204,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
 
 
                                 xtwTech.WriteEndElement();
+                                }
 
                             }
                             else if (xmlReader.Name == "showinfo")
