@@ -349,7 +349,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
 
             if (curPos >= prog.Length - 1)
             {
-                tokenVal = null;
+                tokenVal = "\0";
                 token = Token.FINISHED;
                 token_type = Token_Type.DELIMITER;
                 return;
@@ -361,11 +361,11 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
                 curPos++;
             }
 
-            if (prog[curPos] == '\r')  // crlf
+            if (prog[curPos] == '\r' || prog[curPos] == '\n')  // crlf or lf
             {
-                curPos += 2;
+                tokenVal = (prog[curPos] == '\r' && prog[curPos + 1] == '\n') ? "\r\n" : prog.Substring(curPos, 1);
+                curPos += tokenVal.ToString().Length;
                 token = Token.EOL;
-                tokenVal = "\r\n";
                 token_type = Token_Type.DELIMITER;
                 return;
             }
@@ -469,7 +469,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
         // Return a token to the input stream.
         private void putback()
         {
-            if (tokenVal != null)
+            if (tokenVal != null && token != Token.FINISHED)
                 curPos -= tokenVal.ToString().Length;
         }
 
@@ -684,8 +684,8 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
         {
             char op = '\0';
 
-            if ((token_type == Token_Type.DELIMITER && tokenVal.ToString()[0] == '+')
-                || tokenVal.ToString()[0] == '-')
+            if (token_type == Token_Type.DELIMITER && (tokenVal.ToString()[0] == '+'
+                || tokenVal.ToString()[0] == '-'))
             {
                 op = tokenVal.ToString()[0];
                 get_token();
@@ -703,7 +703,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
             if (tokenVal.ToString()[0] == '(' && token_type == Token_Type.DELIMITER)
             {
                 get_token();
-                level2(ref result);
+                level05(ref result);
                 if (tokenVal.ToString()[0] != ')')
                     serror(1);
                 get_token();
@@ -768,6 +768,11 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
                     get_token();
                     level2(ref arg);
                     parList.Add(arg);
+                    if (tokenVal.ToString()[0] == ')')
+                    {
+                        get_token();
+                        break;
+                    }
                 }
 
                 if (OutFunction != null)
@@ -887,7 +892,10 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
                 case '/':
                     if (r.GetType().Equals(typeof(Int32)))
                     {
-                        r = (int)r / Convert.ToInt32(h);
+                        if (Convert.ToInt32(h) == 0)
+                            serror(13);
+                        else
+                            r = (int)r / Convert.ToInt32(h);
                     }
                     else
                     {
@@ -897,7 +905,10 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
                 case '%':
                     if (r.GetType().Equals(typeof(Int32)))
                     {
-                        r = (int)r % Convert.ToInt32(h);
+                        if (Convert.ToInt32(h) == 0)
+                            serror(13);
+                        else
+                            r = (int)r % Convert.ToInt32(h);
                     }
                     else
                     {
@@ -1042,6 +1053,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
                 else
                 {
                     putback();
+                    result = null;
                     get_exp(ref result);
                     get_token();
 
@@ -1103,11 +1115,18 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
                 return;
 
             // otherwise look for an eligible ELSEIF, ELSE or ENDIF keyword
-            while (token != Token.ELSE && token != Token.ELSEIF
-                && token != Token.ENDIF && token != Token.FINISHED)
+            int depth = 0;
+            while (token != Token.FINISHED)
             {
                 get_token();
-                if (token == Token.ELSEIF)
+                if (token == Token.IF)
+                    depth++;
+                else if (depth > 0)
+                {
+                    if (token == Token.ENDIF)
+                        depth--;
+                }
+                else if (token == Token.ELSEIF)
                 {
                     exec_elseif();
                     return;
@@ -1128,6 +1147,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
         private void exec_elseif()
         {
             object result;
+            int depth = 0;
 
             if (ifstack.Count == 0)
             {
@@ -1137,8 +1157,14 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
 
             if ((bool)ifstack.Pop())  // last if statement was true, skip to ENDIF
             {
-                while (token != Token.ENDIF && token != Token.FINISHED)
+                while (token != Token.FINISHED)
+                {
                     get_token();
+                    if (token == Token.IF)
+                        depth++;
+                    else if (token == Token.ENDIF && depth-- == 0)
+                        break;
+                }
 
                 find_eol();
                 return;
@@ -1153,11 +1179,17 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
             if ((bool)result)
                 return;
 
-            while (token != Token.ELSE && token != Token.ELSEIF
-                && token != Token.ENDIF && token != Token.FINISHED)
+            while (token != Token.FINISHED)
             {
                 get_token();
-                if (token == Token.ELSEIF)
+                if (token == Token.IF)
+                    depth++;
+                else if (depth > 0)
+                {
+                    if (token == Token.ENDIF)
+                        depth--;
+                }
+                else if (token == Token.ELSEIF)
                 {
                     exec_elseif();
                     return;
@@ -1188,8 +1220,15 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
             result = ifstack.Pop();
             if ((bool)result) // if last if was true, skip else block
             {
-                while (token != Token.ENDIF && token != Token.FINISHED)
+                int depth = 0;
+                while (token != Token.FINISHED)
+                {
                     get_token();
+                    if (token == Token.IF)
+                        depth++;
+                    else if (token == Token.ENDIF && depth-- == 0)
+                        break;
+                }
 
                 find_eol();
             }
@@ -1290,7 +1329,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
             else
                 putback();
 
-            if (Convert.ToInt32(variables[s1].Val) > stckvar.target)
+            if (stckvar.step >= 0 ? Convert.ToInt32(variables[s1].Val) > stckvar.target : Convert.ToInt32(variables[s1].Val) < stckvar.target)
             {
                 // skip the loop body
                 while (token != Token.NEXT && token != Token.FINISHED)
@@ -1321,7 +1360,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
 
             // update loop variable
             variables[stckvar.varname].Val = x + stckvar.step; // set value
-            if (x + stckvar.step <= stckvar.target)
+            if (stckvar.step >= 0 ? x + stckvar.step <= stckvar.target : x + stckvar.step >= stckvar.target)
             {
                 forstack.Push(stckvar);
 
