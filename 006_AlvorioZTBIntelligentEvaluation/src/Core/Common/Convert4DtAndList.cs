@@ -19,7 +19,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common
         {
             var props = typeof(T).GetProperties();
             var dt = new DataTable();
-            dt.Columns.AddRange(props.Select(p => new DataColumn(p.Name, p.PropertyType)).ToArray());
+            dt.Columns.AddRange(props.Select(p => new DataColumn(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType)).ToArray());
             if (collection.Count() > 0)
             {
                 for (var i = 0; i < collection.Count(); i++)
