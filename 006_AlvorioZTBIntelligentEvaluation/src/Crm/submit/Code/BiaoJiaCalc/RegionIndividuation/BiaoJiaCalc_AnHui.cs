@@ -254,7 +254,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc.RegionIndividua
 
                 if (count < 5)
                 {
-                    dValue = (price * weight + sum / count * (1 - weight)) * factor;
+                    dValue = (price * weight + (count == 0 ? 0 : sum / count) * (1 - weight)) * factor;
                 }
                 else
                 {
@@ -363,7 +363,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc.RegionIndividua
                 if (m_dvDanWeiList.Count >= maxCount)
                 {
                     //去掉最低的若干个不同值
-                    int removeCount = (int)Math.Round(m_dvDanWeiList.Count * 0.1, 0);
+                    int removeCount = (int)Math.Round(m_dvDanWeiList.Count * 0.1, 0, MidpointRounding.AwayFromZero);
                     while (removeCount != 0 && values.Count != 1)
                     {
                         decimal removed = values[0];
@@ -514,7 +514,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc.RegionIndividua
                 }
                 else
                 {
-                    int index = (int)Math.Round(m_dvDanWeiList.Count * 0.1, 0);
+                    int index = (int)Math.Round(m_dvDanWeiList.Count * 0.1, 0, MidpointRounding.AwayFromZero);
                     List<decimal> values = new List<decimal>();
 
                     foreach (DataRowView row in m_dvDanWeiList)
