@@ -97,7 +97,16 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common.ScriptCalc
 				}
 				else if (char.IsNumber(current) || (pos == 0 && current == '-') || (pos > 0 && Expression[pos - 1] == '(' && current == '-'))
 				{
-					postfix = postfix + GetNum(Expression, ref pos) + "|";
+					string number = GetNum(Expression, ref pos);
+					if (number == "-")
+					{
+						postfix = postfix + "0|";
+						operators.Push("-");
+					}
+					else
+					{
+						postfix = postfix + number + "|";
+					}
 				}
 				else if (current == '(')
 				{
