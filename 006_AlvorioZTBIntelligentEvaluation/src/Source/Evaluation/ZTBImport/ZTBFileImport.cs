@@ -110,7 +110,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
 
                                 FileHelper.WriteFileContent(xmlTempDir, xmlvalue);
 
-                                if (FileHelper.IsExistedFilePath(node["FilePath"]))
+                                if (FileHelper.IsExistedFilePath(node["FilePath"]) && Path.GetFullPath(node["FilePath"]).StartsWith(Path.GetFullPath(p_sBiaoShuDirPath).TrimEnd('\\') + "\\", StringComparison.OrdinalIgnoreCase))
                                 {
                                     FileHelper.DeleteFile(node["FilePath"]);
                                 }
@@ -136,8 +136,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
                                 XmlNode xmlNodeForHeader = docForXml.SelectSingleNode("root/rowsheader");
                                 XmlNode xmlNodeForTable = docForXml.SelectSingleNode("root/rows");
 
-                                if (xmlNodeForHeader == null)
-                                    continue;
+                                if (xmlNodeForHeader != null)
 
                                 try
                                 {
