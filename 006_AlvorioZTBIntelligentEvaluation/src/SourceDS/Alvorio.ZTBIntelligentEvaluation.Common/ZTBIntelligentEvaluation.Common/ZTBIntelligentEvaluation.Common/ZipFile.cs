@@ -65,7 +65,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common
                 zipPath = zipPath.Substring(0, zipPath.Length - 1);
             }
 
-            zipPath = zipPath.Substring(0, zipPath.LastIndexOf(@"\"));
+            zipPath = zipPath.Substring(0, Math.Max(zipPath.LastIndexOf(@"\"), 0));
 
             Zip(zipedFileName, zipPath, zipLevel, fileOrDirectory);
 
@@ -111,7 +111,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common
                         {
                             byte[] buffer = new byte[fs.Length];
                             fs.Read(buffer, 0, buffer.Length);
-                            String tempfile = file.Replace(currentDirectory, "");
+                            String tempfile = currentDirectory.Length > 0 ? file.Replace(currentDirectory, "") : file;
                             if (tempfile.StartsWith(@"/"))
                                 tempfile = tempfile.Substring(1);
                             ZipEntry entry = new ZipEntry(tempfile);
@@ -256,6 +256,11 @@ namespace Alvorio.ZTBIntelligentEvaluation.Common
                                     if (!(Directory.Exists(Path.GetDirectoryName(directoryName))))
                                     {
                                         Directory.CreateDirectory(Path.GetDirectoryName(directoryName));
+                                    }
+
+                                    if (theEntry.IsDirectory)
+                                    {
+                                        continue;
                                     }
 
                                     //文件的情况
