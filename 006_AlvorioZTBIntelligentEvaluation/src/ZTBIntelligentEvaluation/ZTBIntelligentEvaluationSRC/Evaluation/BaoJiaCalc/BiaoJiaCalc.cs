@@ -42,13 +42,15 @@ namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
 
             DataView dataView = new DataView(dv.Table);
 
-            decimal resultValue = Convert.ToDecimal(dataView[0][valueField]);
+            dataView.RowFilter = dv.RowFilter;
 
             dataView.Sort = cxfValue + " " + sequenceDirection;
 
+            decimal resultValue = Convert.ToDecimal(dataView[0][valueField]);
 
 
-            for (int i = 0; i < assignedRow; i++)
+
+            for (int i = 0; i < assignedRow && i < dataView.Count; i++)
 
             {
 
