@@ -47,6 +47,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Model
             string v_Area = (string)ZTBIntelligentEvaluationGlobalCache.Instance.AreaCode;
             if(v_Area == "GDHZ")
             {
+                m_ztbFileImport = new ZTBFileImport(p_ztbIntelEvalHelper);
             }
             else
             {
