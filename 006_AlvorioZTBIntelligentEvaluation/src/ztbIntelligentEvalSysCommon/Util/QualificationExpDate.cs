@@ -297,7 +297,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.Util
                         }
                     }
                 }
-                ent.ZiZhiExpDate = date.ToString("yyyy年MM月dd日");
+                ent.ZiZhiExpDate = strMatches.Count > 0 ? date.ToString("yyyy年MM月dd日") : "未识到";
                 ent.IfOutDate = date < DateTime.Now ? true : false;
             }
             return ent;
