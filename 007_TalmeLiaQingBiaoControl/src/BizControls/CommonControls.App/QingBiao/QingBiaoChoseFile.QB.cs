@@ -103,6 +103,9 @@ namespace TalmeLia.QingBiao.Control.App
                 catch (Exception ex)
                 {
                     Alvorio.ZTBIntelligentEvaluation.Common.Log.Write2LogFiles(string.Concat("清标控件发生错误：", ex.Message, Environment.NewLine, ex.StackTrace));
+                    if (!Visible)
+                        Show();
+                    new MessageForm(string.Concat("清标控件发生错误：", ex.Message), 2).ShowDialog(this);
                 }
             }
         }
