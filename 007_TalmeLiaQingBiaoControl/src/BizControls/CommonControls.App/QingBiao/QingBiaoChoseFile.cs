@@ -70,9 +70,9 @@ namespace TalmeLia.QingBiao.Control.App
                 string[] arr = new string[5];
                 arr[0] = "classb2,classb3,classb4,classb5,classb6,classb7,qbclassb2,qbclassb3,qbclassb4,qbclassb5,qbclassb6,qbclassb7,tclassb2,tclassb3,";
                 arr[1] = ",";
-                arr[2] = qbInfo.ZBSuffix;
+                arr[2] = qbInfo?.ZBSuffix;
                 arr[3] = ",";
-                arr[4] = qbInfo.ZBFileSuffix;
+                arr[4] = qbInfo?.ZBFileSuffix;
                 string FilterName = GetFilterName(string.Concat(arr));
 
                 OpenFileDialog dialog = new OpenFileDialog();
@@ -97,7 +97,7 @@ namespace TalmeLia.QingBiao.Control.App
         {
             if (e.Button == MouseButtons.Left)
             {
-                string FilterName = GetFilterName(qbInfo.TBSuffix + "," + qbInfo.UnencryptedTBFileSuffix);
+                string FilterName = GetFilterName(qbInfo?.TBSuffix + "," + qbInfo?.UnencryptedTBFileSuffix);
                 OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Multiselect = false;
                 dialog.Title = "请选择投标文件所在位置";
@@ -121,7 +121,7 @@ namespace TalmeLia.QingBiao.Control.App
         {
             if (e.Button == MouseButtons.Left)
             {
-                string FilterName = GetFilterName(qbInfo.KZJSuffix);
+                string FilterName = GetFilterName(qbInfo?.KZJSuffix ?? "");
                 OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Multiselect = false;
                 dialog.Title = "请选择控制价文件所在位置";
