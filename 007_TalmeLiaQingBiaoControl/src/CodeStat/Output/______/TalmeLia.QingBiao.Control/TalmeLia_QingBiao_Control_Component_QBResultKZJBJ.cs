@@ -412,7 +412,7 @@ namespace TalmeLia.QingBiao.Control.Component
 
         internal static void DisposeUserControl(System.Object d, global::System.Boolean e)
         {
-            ((global::DSkin.Controls.DSkinUserControl)d).Dispose(e);
+            ((QBResultKZJBJ)d).Dispose(e);
         }
 
         internal static void SuspendControlLayout(System.Object d)
