@@ -269,12 +269,16 @@ namespace TalmeLia.QingBiao.Control.Component
             if (e.Order == 0)
                 e.Handled = false;
 
-            decimal x1 = decimal.Parse(e.XValue.ToString());
-            decimal x2 = decimal.Parse(e.YValue.ToString());
+            decimal x1, x2;
+            if (!decimal.TryParse(Convert.ToString(e.XValue), out x1) || !decimal.TryParse(Convert.ToString(e.YValue), out x2))
+            {
+                e.Handled = false;
+                return;
+            }
 
             int result = x1.CompareTo(x2);
             if (result == 0)
-                e.Result = e.Order;
+                e.Result = 0;
             else
                 e.Result = result * e.Order;
             e.Handled = true;
