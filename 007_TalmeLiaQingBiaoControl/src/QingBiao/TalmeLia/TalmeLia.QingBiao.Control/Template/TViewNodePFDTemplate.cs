@@ -121,7 +121,7 @@ namespace TalmeLia.QingBiao.Control.Template
                     foreach (var item in template.Controls)
                     {
                         DuiLabel obj = item as DuiLabel;
-                        if (obj != null && obj.Name == "is_show")
+                        if (obj != null && obj.Name == "BordenLbl")
                         {
                             obj.Visible = false;
                         }
