@@ -73,8 +73,8 @@ namespace TalmeLia.QingBiao.Control.App
                 QBMACLblText3.Text = listBidFeature[2].MachineMac;
                 QBJMSNOLblText4.Text = listBidFeature[3].Qdjmssh;
                 QBMACLblText4.Text = listBidFeature[3].MachineMac;
-                QBJMSNOLblText5.Text = "示例单位";
-                QBMACLblText5.Text = "无";
+                QBJMSNOLblText5.Text = listBidFeature.Count >= 5 ? listBidFeature[4].Qdjmssh : "示例单位";
+                QBMACLblText5.Text = listBidFeature.Count >= 5 ? listBidFeature[4].MachineMac : "无";
             }
             else if (listBidFeature.Count == 3)
             {
