@@ -54,6 +54,7 @@ namespace TalmeLia.QingBiao.Control.Template
             this.BordenLbl.Name = "BordenLbl";
             this.BordenLbl.AutoSize = true;
             this.BordenLbl.Size = new Size(2, 39);
+            this.BordenLbl.Visible = false;
             // 
             // DownLinePBox
             // 
@@ -94,7 +95,7 @@ namespace TalmeLia.QingBiao.Control.Template
             // BSJCTViewNodePointLightTemplate
             // 
             this.AutoOffset = false;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(248)))), ((int)(((byte)(255)))));
+            this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.NormalPictureBoxBtn);
             this.Controls.Add(this.NormalLinePictureBox);
             this.Controls.Add(this.NormalLbl);
