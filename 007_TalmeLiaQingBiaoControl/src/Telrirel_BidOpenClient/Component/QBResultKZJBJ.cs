@@ -80,7 +80,7 @@ namespace TalmeLia.QingBiao.Control.Component
 			{
 				try
 				{
-					if (!double.TryParse(XFLRCJXYTBox.Text, out double num))
+					if (XFLRCJXYTBox.Text != "" && !double.TryParse(XFLRCJXYTBox.Text, out double num))
 					{
 						new MessageForm("请填写有效的数据！", 2).ShowDialog();
 						return;
@@ -119,7 +119,7 @@ namespace TalmeLia.QingBiao.Control.Component
 			{
 				try
 				{
-					if (!double.TryParse(XFLRCJDYTBox.Text, out double num))
+					if (XFLRCJDYTBox.Text != "" && !double.TryParse(XFLRCJDYTBox.Text, out double num))
 					{
 						new MessageForm("请填写有效的数据！", 2).ShowDialog();
 						return;
