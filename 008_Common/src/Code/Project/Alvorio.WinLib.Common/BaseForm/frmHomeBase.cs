@@ -56,6 +56,7 @@ namespace ZaldaLio.Common.BaseForm
             this.Load += new System.EventHandler(this.frmHome_Load);
             this.Activated += new System.EventHandler(this.frmHome_Activated);
             this.Leave += new EventHandler(frmHome_Leave);
+            this.Deactivate += new EventHandler(frmHome_Leave);
             this.FormClosed += new FormClosedEventHandler(frmHome_FormClosed);
             this.FormClosing += new FormClosingEventHandler(frmHome_FormClosing);
         }
@@ -569,7 +570,7 @@ namespace ZaldaLio.Common.BaseForm
             if (_f != null)
             {
                 int pos = menuText.IndexOf("&");
-                if (pos > -1)//去掉&符
+                if (pos > 0 && pos + 3 <= menuText.Length)//去掉&符
                 {
                     menuText = menuText.Remove(pos - 1, 4);
                 }
@@ -736,7 +737,10 @@ namespace ZaldaLio.Common.BaseForm
                         break;
 
                     case 101://Ctrl+Q快捷键
-                        MsgBox.ShowQuestionYesNo("确定强制退出系统吗？");
+                        if (MsgBox.ShowQuestionYesNo("确定强制退出系统吗？"))
+                        {
+                            ExitApplication();
+                        }
                         break;
 
                     case 119:
