@@ -3,6 +3,7 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 using System.Drawing;
+using System.Globalization;
 
 namespace ZaldaLio.Common
 {
@@ -57,11 +58,24 @@ namespace ZaldaLio.Common
         public static bool CheckVersion(string newver, string curVer)
         {
             bool b = false;
-            if (Utils.StrToLong(newver.Replace(".", "")) > Utils.StrToLong(curVer.Replace(".", "")))
+            if (CompareVersionParts(newver, curVer) > 0)
             {
                 b = true;
             }
             return b;
+        }
+
+        private static int CompareVersionParts(string a, string b)
+        {
+            string[] pa = a.Split('.');
+            string[] pb = b.Split('.');
+            for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+            {
+                long x = i < pa.Length ? Utils.StrToLong(pa[i]) : 0;
+                long y = i < pb.Length ? Utils.StrToLong(pb[i]) : 0;
+                if (x != y) return x.CompareTo(y);
+            }
+            return 0;
         }
 
         public static string ConfigGetValue(string appKey)
@@ -206,7 +220,13 @@ namespace ZaldaLio.Common
             }
             else
             {
-                return Color.FromName(colstr);
+                Color c = Color.FromName(colstr);
+                int argb;
+                if (!c.IsKnownColor && int.TryParse(colstr, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb))
+                {
+                    return Color.FromArgb(argb);
+                }
+                return c;
             }
         }
 
