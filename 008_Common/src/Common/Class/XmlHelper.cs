@@ -129,9 +129,9 @@ namespace ZaldaLio.Common
             {
                 return nl[0].Attributes[0].Value;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return e.Message;
+                return "";
             }
 
 
@@ -247,7 +247,7 @@ namespace ZaldaLio.Common
 
             if (File.Exists(pathAndFileName))
             {
-                FileStream fileStream = new FileStream(fileName, FileMode.Open);
+                FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 try
                 {
                     XmlDataDocument xmlDoc = new XmlDataDocument();
