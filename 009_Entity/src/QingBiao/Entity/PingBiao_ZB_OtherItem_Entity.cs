@@ -271,7 +271,10 @@ namespace Alvorio.PingBiao.QingBiao.Entity
 					}
 					catch
 					{
-						orderNumOtherItemTable[otherItem.OrderNum].Isduplicate = true;
+						if (otherItem.OrderNum != null)
+						{
+							orderNumOtherItemTable[otherItem.OrderNum].Isduplicate = true;
+						}
 						otherItem.Isduplicate = true;
 					}
 				}
@@ -389,7 +392,10 @@ namespace Alvorio.PingBiao.QingBiao.Entity
                 }
                 catch
                 {
-                    rslt[otherItem.OrderNum].Isduplicate = true;
+                    if (otherItem.OrderNum != null)
+                    {
+                        rslt[otherItem.OrderNum].Isduplicate = true;
+                    }
                     otherItem.Isduplicate = true;
                 }
             }
