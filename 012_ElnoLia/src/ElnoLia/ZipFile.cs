@@ -34,7 +34,6 @@ namespace ElnoLia
                 Regex re = new Regex("^(([a-zA-Z]:)|(\\\\{2}\\w+)\\$?)(\\\\(\\w[\\w   ]*.*))|^/.+");
                 if (!re.Match(Zipedfiledname).Success)
                 {
-                    File.Delete(Zipedfiledname);
                     return "压缩文件的路径有误!";
                 }
                 List<string> tmps = new List<string>(filenameToZip);
