@@ -318,7 +318,8 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase
         {
             try
             {
-                return Convert.ToInt32(new OleDbCommand(strSql, (OleDbConnection)connection).ExecuteScalar());
+                object result = new OleDbCommand(strSql, (OleDbConnection)connection).ExecuteScalar();
+                return result == DBNull.Value ? 0 : Convert.ToInt32(result);
             }
             catch (OleDbException ex)
             {
@@ -382,7 +383,8 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase
         /// <returns></returns>
         internal int ExecuteToInt_SQLite(string strSql)
         {
-            return Convert.ToInt32(new SQLiteCommand(strSql, (SQLiteConnection)connection).ExecuteScalar());
+            object result = new SQLiteCommand(strSql, (SQLiteConnection)connection).ExecuteScalar();
+            return result == DBNull.Value ? 0 : Convert.ToInt32(result);
         }
 
         /// <summary>
@@ -434,7 +436,8 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase
         /// <returns></returns>
         internal int ExecuteToInt_SQL(string strSql)
         {
-            return Convert.ToInt32(new SqlCommand(strSql, (SqlConnection)connection).ExecuteScalar());
+            object result = new SqlCommand(strSql, (SqlConnection)connection).ExecuteScalar();
+            return result == DBNull.Value ? 0 : Convert.ToInt32(result);
         }
 
         /// <summary>
