@@ -84,6 +84,9 @@ namespace Alvorio.Tests
                 Assert.IsType<BiaoJiaCalc_AnHui>(helper.KouFenBaoJiaCalc);
                 Assert.Equal(new[] { 950000M, 26.32M, 29.47M, 17.89M }, r);
                 Assert.False(string.IsNullOrEmpty(steps));
+                // 没有不低于参数价 90% 的报价：基准价只取参数价的加权
+                r = Calc("安徽去极加权(A,B,C)", "A:1400000,B:50,C:1", "安徽偏差率(A)", "A:0.5", out helper, out steps);
+                Assert.Equal(700000M, r[0]);
             }
             finally
             {
@@ -125,6 +128,7 @@ namespace Alvorio.Tests
                 }
             };
             Assert.Equal(18M, ScriptCalc.CalcStr("(A+满分)*2-MAX(A,3)/3", handler));
+            Assert.Equal(-20M, ScriptCalc.CalcStr("-(A+满分)*2", handler));
 
             ScriptCalc calc = new ScriptCalc();
             calc.Variable += handler;
@@ -157,6 +161,12 @@ namespace Alvorio.Tests
             Assert.Equal("", basic.ErrOutPut);
             Assert.Equal("s= 16 t= 18", basic.OutPut);
             Assert.Equal(6, basic.Variables["i"].Val);
+
+            // 只用 LF 换行、末行不换行；倒数的循环；跳过的块里有嵌套的 if
+            basic = new BasicInterpreter("n = 0\nfor k = 3 to 1 step -1\nif k = 2 then\nif n = 0 then\nn = 100\nendif\nelse\nn = n + k\nendif\nnext\nm = n");
+            basic.Run();
+            Assert.Equal("", basic.ErrOutPut);
+            Assert.Equal(4, basic.Variables["m"].Val);
         }
 
         [Fact]
