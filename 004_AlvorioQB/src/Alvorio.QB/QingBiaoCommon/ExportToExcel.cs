@@ -188,12 +188,10 @@ namespace Alvorio.QB.QingBiaoCommon
                 }
             }
             MemoryStream ms = new System.IO.MemoryStream();
-            {
-                workbook.Write(ms);
-                ms.Flush();
-                ms.Position = 0;
-                return ms;
-            }
+            workbook.Write(ms);
+            ms.Flush();
+            ms.Position = 0;
+            return ms;
         }
 
         /// <summary>

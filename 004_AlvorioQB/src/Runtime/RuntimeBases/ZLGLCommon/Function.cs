@@ -73,11 +73,9 @@ namespace Alvorio.QB.ZLGLCommon
             if ((byteArrayIn == null) || !byteArrayIn.Any<Byte>())
                 return null;
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            {
-                Image returnImage = Image.FromStream(ms);
-                ms.Flush();
-                return returnImage;
-            }
+            Image returnImage = Image.FromStream(ms);
+            ms.Flush();
+            return returnImage;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
