@@ -1,6 +1,0 @@
-namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport
-{
-    public partial class ZTBFileImport
-    {
-    }
-}

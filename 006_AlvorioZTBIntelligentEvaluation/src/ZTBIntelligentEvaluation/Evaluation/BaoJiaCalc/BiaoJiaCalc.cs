@@ -1,6 +1,0 @@
-namespace Alvorio.ZTBIntelligentEvaluation.Evaluation.BaoJiaCalc
-{
-    public partial class BiaoJiaCalc
-    {
-    }
-}

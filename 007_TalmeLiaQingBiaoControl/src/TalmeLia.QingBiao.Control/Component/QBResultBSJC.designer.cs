@@ -1,6 +1,0 @@
-namespace TalmeLia.QingBiao.Control.Component
-{
-	public partial class QBResultBSJC : DSkin.Controls.DSkinUserControl
-	{
-	}
-}
