@@ -5,7 +5,7 @@ namespace StartupSupport
         /// <summary>
         /// 构造时的初始化（无字段需要设置，无需另做处理）
         /// </summary>
-        private static void FBVFW4h204EBhmi1laI(ModuleInitializer initializer)
+        private static void InitializeFields(ModuleInitializer initializer)
         {
         }
     }

@@ -15,7 +15,7 @@ namespace StartupSupport
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ModuleInitializer()
         {
-            FBVFW4h204EBhmi1laI(this);
+            InitializeFields(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,7 +5,7 @@ namespace EmbeddedAssemblies
         /// <summary>
         /// 构造时的初始化（字段均取默认值，无需另做处理）
         /// </summary>
-        private static void io43hohQGm8yd6PTetI(EmbeddedAssemblyResolver resolver)
+        private static void InitializeFields(EmbeddedAssemblyResolver resolver)
         {
         }
     }

@@ -19,7 +19,7 @@ namespace EmbeddedAssemblies
         public EmbeddedAssemblyResolver()
         {
 
-            io43hohQGm8yd6PTetI(this);
+            InitializeFields(this);
             AppDomain domain = (AppDomain)GetCurrentDomain();
             AddAssemblyResolve(domain, new ResolveEventHandler(OnAssemblyResolve));
         }
