@@ -22,69 +22,69 @@ namespace Alvorio.PingBiao.QingBiao
 			{
 				ErrorType = ErrorType.Substring(0, ErrorType.Length - 1);
 			}
-			if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(6))
+			if (ErrorType == StringTable.ComFunctionStrings.Get(6))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(172);
+				text = StringTable.ComFunctionStrings.Get(172);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(24))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(24))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(180);
+				text = StringTable.ComFunctionStrings.Get(180);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(38))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(38))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(188);
+				text = StringTable.ComFunctionStrings.Get(188);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(48))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(48))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(196);
+				text = StringTable.ComFunctionStrings.Get(196);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(54))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(54))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(202);
+				text = StringTable.ComFunctionStrings.Get(202);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(68))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(68))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(208);
+				text = StringTable.ComFunctionStrings.Get(208);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(78))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(78))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(214);
+				text = StringTable.ComFunctionStrings.Get(214);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(88))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(88))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(220);
+				text = StringTable.ComFunctionStrings.Get(220);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(102))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(102))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(228);
+				text = StringTable.ComFunctionStrings.Get(228);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(112))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(112))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(236);
+				text = StringTable.ComFunctionStrings.Get(236);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(122))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(122))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(244);
+				text = StringTable.ComFunctionStrings.Get(244);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(128))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(128))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(252);
+				text = StringTable.ComFunctionStrings.Get(252);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(138))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(138))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(258);
+				text = StringTable.ComFunctionStrings.Get(258);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(144))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(144))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(264);
+				text = StringTable.ComFunctionStrings.Get(264);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(150))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(150))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(270);
+				text = StringTable.ComFunctionStrings.Get(270);
 			}
-			else if (ErrorType == StringTable.efp81lYQDylqghB7Ct.jf(158))
+			else if (ErrorType == StringTable.ComFunctionStrings.Get(158))
 			{
-				text = StringTable.efp81lYQDylqghB7Ct.jf(278);
+				text = StringTable.ComFunctionStrings.Get(278);
 			}
 			return text + "标" + ErrorType.Split(new char[]
 			{
@@ -149,7 +149,7 @@ namespace Alvorio.PingBiao.QingBiao
 			string result;
 			if (flag)
 			{
-				result = StrValue.Replace("①", "").Replace("②", "").Replace("③", "").Replace(StringTable.efp81lYQDylqghB7Ct.jf(350), StringTable.efp81lYQDylqghB7Ct.jf(356)).Replace(StringTable.efp81lYQDylqghB7Ct.jf(362), StringTable.efp81lYQDylqghB7Ct.jf(368)).Replace(StringTable.efp81lYQDylqghB7Ct.jf(374), StringTable.efp81lYQDylqghB7Ct.jf(380)).Replace(StringTable.efp81lYQDylqghB7Ct.jf(386), StringTable.efp81lYQDylqghB7Ct.jf(392)).Replace(StringTable.efp81lYQDylqghB7Ct.jf(398), StringTable.efp81lYQDylqghB7Ct.jf(404)).Replace(StringTable.efp81lYQDylqghB7Ct.jf(410), StringTable.efp81lYQDylqghB7Ct.jf(416)).Replace(" ", "").Trim();
+				result = StrValue.Replace("①", "").Replace("②", "").Replace("③", "").Replace(StringTable.ComFunctionStrings.Get(350), StringTable.ComFunctionStrings.Get(356)).Replace(StringTable.ComFunctionStrings.Get(362), StringTable.ComFunctionStrings.Get(368)).Replace(StringTable.ComFunctionStrings.Get(374), StringTable.ComFunctionStrings.Get(380)).Replace(StringTable.ComFunctionStrings.Get(386), StringTable.ComFunctionStrings.Get(392)).Replace(StringTable.ComFunctionStrings.Get(398), StringTable.ComFunctionStrings.Get(404)).Replace(StringTable.ComFunctionStrings.Get(410), StringTable.ComFunctionStrings.Get(416)).Replace(" ", "").Trim();
 			}
 			else
 			{

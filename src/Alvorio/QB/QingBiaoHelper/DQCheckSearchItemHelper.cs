@@ -7,16 +7,16 @@ namespace Alvorio.QB.QingBiaoHelper {
     using Alvorio.QB.Properties;
     using System;
 
-    using EncryptedStrings = global::a.jlu9VlUx8l7734CVMZ;
+    using EncryptedStrings = global::StringTable.QingBiaoStrings;
 
     public class DQCheckSearchItemHelper {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetAppPath() {
             string appDomain = "";
-            if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith(EncryptedStrings.ZZjUuhaX4(13096)))
+            if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith(EncryptedStrings.Get(13096)))
                 appDomain = AppDomain.CurrentDomain.BaseDirectory;
             else
-                appDomain = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, EncryptedStrings.ZZjUuhaX4(13106));
+                appDomain = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, EncryptedStrings.Get(13106));
             return appDomain;
         }
 
@@ -39,17 +39,17 @@ namespace Alvorio.QB.QingBiaoHelper {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<QingBiao_Sql_BSJC> GetOldBSJCSql(XmlHelper xDoc) {
             try {
-                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.ZZjUuhaX4(13116));
+                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.Get(13116));
                 List<QingBiao_Sql_BSJC> list = new List<QingBiao_Sql_BSJC>();
                 foreach (object obj in xmlNodeList) {
                     XmlElement xmlElement = (XmlElement)((XmlNode)obj);
                     QingBiao_Sql_BSJC item;
                     item = new QingBiao_Sql_BSJC {
-                        Xh = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13220)),
-                        Mc = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13228)),
-                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13236))),
-                        Table = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13264)),
-                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13278)),
+                        Xh = xmlElement.GetAttribute(EncryptedStrings.Get(13220)),
+                        Mc = xmlElement.GetAttribute(EncryptedStrings.Get(13228)),
+                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.Get(13236))),
+                        Table = xmlElement.GetAttribute(EncryptedStrings.Get(13264)),
+                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.Get(13278)),
                         Sql = xmlElement.InnerText
                     };
                     list.Add(item);
@@ -63,18 +63,18 @@ namespace Alvorio.QB.QingBiaoHelper {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<QingBiao_Sql_KZJ> GetOldKZJSql(XmlHelper xDoc) {
             try {
-                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.ZZjUuhaX4(13292));
+                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.Get(13292));
                 List<QingBiao_Sql_KZJ> list = new List<QingBiao_Sql_KZJ>();
                 foreach (object obj in xmlNodeList) {
                     XmlElement xmlElement = (XmlElement)((XmlNode)obj);
                     QingBiao_Sql_KZJ item;
                     item = new QingBiao_Sql_KZJ {
-                        Xh = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13392)),
-                        Mc = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13400)),
-                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13408))),
-                        Type = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13436)),
-                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13448)),
-                        Key = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13462)),
+                        Xh = xmlElement.GetAttribute(EncryptedStrings.Get(13392)),
+                        Mc = xmlElement.GetAttribute(EncryptedStrings.Get(13400)),
+                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.Get(13408))),
+                        Type = xmlElement.GetAttribute(EncryptedStrings.Get(13436)),
+                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.Get(13448)),
+                        Key = xmlElement.GetAttribute(EncryptedStrings.Get(13462)),
                         Sql = xmlElement.InnerText
                     };
                     list.Add(item);
@@ -88,18 +88,18 @@ namespace Alvorio.QB.QingBiaoHelper {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<QingBiao_Sql_TBTZ> GetOldTBTZSql(XmlHelper xDoc) {
             try {
-                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.ZZjUuhaX4(13472));
+                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.Get(13472));
                 List<QingBiao_Sql_TBTZ> list = new List<QingBiao_Sql_TBTZ>();
                 foreach (object obj in xmlNodeList) {
                     XmlElement xmlElement = (XmlElement)((XmlNode)obj);
                     QingBiao_Sql_TBTZ item;
                     item = new QingBiao_Sql_TBTZ {
-                        Xh = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13576)),
-                        Mc = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13584)),
-                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13592))),
-                        Type = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13620)),
-                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13632)),
-                        Key = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13646)),
+                        Xh = xmlElement.GetAttribute(EncryptedStrings.Get(13576)),
+                        Mc = xmlElement.GetAttribute(EncryptedStrings.Get(13584)),
+                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.Get(13592))),
+                        Type = xmlElement.GetAttribute(EncryptedStrings.Get(13620)),
+                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.Get(13632)),
+                        Key = xmlElement.GetAttribute(EncryptedStrings.Get(13646)),
                         Sql = xmlElement.InnerText
                     };
                     list.Add(item);
@@ -129,18 +129,18 @@ namespace Alvorio.QB.QingBiaoHelper {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<QingBiao_Sql_BSJC> GetNewBSJCSql(XmlHelper xDoc) {
             try {
-                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.ZZjUuhaX4(13656));
+                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.Get(13656));
                 List<QingBiao_Sql_BSJC> list = new List<QingBiao_Sql_BSJC>();
                 foreach (object obj in xmlNodeList) {
                     XmlElement xmlElement = (XmlElement)((XmlNode)obj);
                     QingBiao_Sql_BSJC item;
                     item = new QingBiao_Sql_BSJC {
-                        Xh = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13760)),
-                        Mc = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13768)),
-                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13776))),
-                        Table = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13804)),
-                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13818)),
-                        ErrorCode = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13832)),
+                        Xh = xmlElement.GetAttribute(EncryptedStrings.Get(13760)),
+                        Mc = xmlElement.GetAttribute(EncryptedStrings.Get(13768)),
+                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.Get(13776))),
+                        Table = xmlElement.GetAttribute(EncryptedStrings.Get(13804)),
+                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.Get(13818)),
+                        ErrorCode = xmlElement.GetAttribute(EncryptedStrings.Get(13832)),
                         Sql = xmlElement.InnerText
                     };
                     list.Add(item);
@@ -154,18 +154,18 @@ namespace Alvorio.QB.QingBiaoHelper {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<QingBiao_Sql_KZJ> GetNewKZJSql(XmlHelper xDoc) {
             try {
-                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.ZZjUuhaX4(13854));
+                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.Get(13854));
                 List<QingBiao_Sql_KZJ> list = new List<QingBiao_Sql_KZJ>();
                 foreach (object obj in xmlNodeList) {
                     XmlElement xmlElement = (XmlElement)((XmlNode)obj);
                     QingBiao_Sql_KZJ item;
                     item = new QingBiao_Sql_KZJ {
-                        Xh = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13954)),
-                        Mc = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13962)),
-                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13970))),
-                        Type = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(13998)),
-                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(14010)),
-                        Key = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(14024)),
+                        Xh = xmlElement.GetAttribute(EncryptedStrings.Get(13954)),
+                        Mc = xmlElement.GetAttribute(EncryptedStrings.Get(13962)),
+                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.Get(13970))),
+                        Type = xmlElement.GetAttribute(EncryptedStrings.Get(13998)),
+                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.Get(14010)),
+                        Key = xmlElement.GetAttribute(EncryptedStrings.Get(14024)),
                         Sql = xmlElement.InnerText
                     };
                     list.Add(item);
@@ -179,18 +179,18 @@ namespace Alvorio.QB.QingBiaoHelper {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<QingBiao_Sql_TBTZ> GetNewTBTZSql(XmlHelper xDoc) {
             try {
-                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.ZZjUuhaX4(14034));
+                XmlNodeList xmlNodeList = xDoc.doc.SelectNodes(EncryptedStrings.Get(14034));
                 List<QingBiao_Sql_TBTZ> list = new List<QingBiao_Sql_TBTZ>();
                 foreach (object obj in xmlNodeList) {
                     XmlElement xmlElement = (XmlElement)((XmlNode)obj);
                     QingBiao_Sql_TBTZ item;
                     item = new QingBiao_Sql_TBTZ {
-                        Xh = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(14138)),
-                        Mc = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(14146)),
-                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(14154))),
-                        Type = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(14182)),
-                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(14194)),
-                        Key = xmlElement.GetAttribute(EncryptedStrings.ZZjUuhaX4(14208)),
+                        Xh = xmlElement.GetAttribute(EncryptedStrings.Get(14138)),
+                        Mc = xmlElement.GetAttribute(EncryptedStrings.Get(14146)),
+                        IsVisibility = Convert.ToBoolean(xmlElement.GetAttribute(EncryptedStrings.Get(14154))),
+                        Type = xmlElement.GetAttribute(EncryptedStrings.Get(14182)),
+                        XiaQu = xmlElement.GetAttribute(EncryptedStrings.Get(14194)),
+                        Key = xmlElement.GetAttribute(EncryptedStrings.Get(14208)),
                         Sql = xmlElement.InnerText
                     };
                     list.Add(item);

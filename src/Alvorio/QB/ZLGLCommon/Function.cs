@@ -35,16 +35,16 @@ namespace Alvorio.QB.ZLGLCommon
             System.String str;
             try
             {
-                string configpath = System.IO.Path.GetFullPath(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(634));
-                string logonServerName = ZaldaLio.Common.Utils.IniRead(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(600), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(618), configpath);
+                string configpath = System.IO.Path.GetFullPath(StringTable.QingBiaoStrings.Get(634));
+                string logonServerName = ZaldaLio.Common.Utils.IniRead(StringTable.QingBiaoStrings.Get(600), StringTable.QingBiaoStrings.Get(618), configpath);
                 int flag = Convert.ToInt32(logonServerName);
                 AlvoRioCA.CAInit(flag);
                 str = AlvoRioCA.GetCurrentMachineKey2();
             }
             catch (System.Exception exception)
             {
-                Log.Write2LogFiles(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(658) + exception.Message + System.Environment.NewLine + exception.StackTrace);
-                str = a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(696);
+                Log.Write2LogFiles(StringTable.QingBiaoStrings.Get(658) + exception.Message + System.Environment.NewLine + exception.StackTrace);
+                str = StringTable.QingBiaoStrings.Get(696);
             }
             return str;
         }
@@ -59,7 +59,7 @@ namespace Alvorio.QB.ZLGLCommon
                 System.Diagnostics.Process runningProcess = processesByName[i];
                 if (runningProcess.Id != currentProcess.Id)
                 {
-                    System.Windows.Forms.MessageBox.Show(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(706));
+                    System.Windows.Forms.MessageBox.Show(StringTable.QingBiaoStrings.Get(706));
                     SetForegroundWindow(runningProcess.MainWindowHandle);
                     return true;
                 }
@@ -81,19 +81,19 @@ namespace Alvorio.QB.ZLGLCommon
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetTBExistExePath(string AreaSmallName)
         {
-            string tbExistPath = System.Windows.Forms.Application.StartupPath + a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(724);
+            string tbExistPath = System.Windows.Forms.Application.StartupPath + StringTable.QingBiaoStrings.Get(724);
             string result = "";
             result = string.Format(tbExistPath, AreaSmallName);
             bool rtn = System.IO.File.Exists(result);
             if (!rtn)
             {
-                result = string.Format(tbExistPath, AreaSmallName + a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(786));
+                result = string.Format(tbExistPath, AreaSmallName + StringTable.QingBiaoStrings.Get(786));
                 if (!System.IO.File.Exists(result))
                 {
-                    result = string.Format(tbExistPath, AreaSmallName + a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(792));
+                    result = string.Format(tbExistPath, AreaSmallName + StringTable.QingBiaoStrings.Get(792));
                     if (!System.IO.File.Exists(result))
                     {
-                        result = string.Format(tbExistPath, AreaSmallName + a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(798));
+                        result = string.Format(tbExistPath, AreaSmallName + StringTable.QingBiaoStrings.Get(798));
                         if (!System.IO.File.Exists(result))
                         {
                             return "";
@@ -136,7 +136,7 @@ namespace Alvorio.QB.ZLGLCommon
             StringBuilder enText = new StringBuilder();
             foreach (byte iByte in SHA1Hash)
             {
-                enText.Append(iByte.ToString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(808)));
+                enText.Append(iByte.ToString(StringTable.QingBiaoStrings.Get(808)));
             }
             return enText.ToString();
         }
@@ -148,7 +148,7 @@ namespace Alvorio.QB.ZLGLCommon
             StringBuilder enText = new StringBuilder();
             foreach (byte iByte in SHA1Hash)
             {
-                enText.Append(iByte.ToString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(816)));
+                enText.Append(iByte.ToString(StringTable.QingBiaoStrings.Get(816)));
             }
             return enText.ToString();
         }
@@ -221,15 +221,15 @@ namespace Alvorio.QB.ZLGLCommon
             double speed = size / tms;
             if (speed / 1024 / 1024 > 1)
             {
-                result += (speed / 1024 / 1024).ToString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(824)) + a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(834);
+                result += (speed / 1024 / 1024).ToString(StringTable.QingBiaoStrings.Get(824)) + StringTable.QingBiaoStrings.Get(834);
             }
             else if (speed / 1024 > 1)
             {
-                result += (speed / 1024).ToString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(846)) + a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(856);
+                result += (speed / 1024).ToString(StringTable.QingBiaoStrings.Get(846)) + StringTable.QingBiaoStrings.Get(856);
             }
             else
             {
-                result += speed.ToString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(868)) + a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(878);
+                result += speed.ToString(StringTable.QingBiaoStrings.Get(868)) + StringTable.QingBiaoStrings.Get(878);
             }
             return result;
         }
@@ -346,7 +346,7 @@ namespace Alvorio.QB.ZLGLCommon
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CreateToken()
         {
-            Mac mac = new Mac(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(888), Encoding.UTF8.GetBytes(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(918)));
+            Mac mac = new Mac(StringTable.QingBiaoStrings.Get(888), Encoding.UTF8.GetBytes(StringTable.QingBiaoStrings.Get(918)));
             return TokenAuth.CreateToken(mac, 300L);
         }
 
@@ -355,16 +355,16 @@ namespace Alvorio.QB.ZLGLCommon
         {
             object result;
             ServicePointManager.Expect100Continue = false;
-            if (!wsdl.ToLower().EndsWith(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(952)))
+            if (!wsdl.ToLower().EndsWith(StringTable.QingBiaoStrings.Get(952)))
             {
-                wsdl = wsdl + a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(964);
+                wsdl = wsdl + StringTable.QingBiaoStrings.Get(964);
             }
             result = null;
             var client = new WebClient();
             var stream = client.OpenRead(wsdl);
             var description = ServiceDescription.Read(stream);
             var importer = new ServiceDescriptionImporter();
-            importer.ProtocolName = a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(978);
+            importer.ProtocolName = StringTable.QingBiaoStrings.Get(978);
             importer.Style = ServiceDescriptionImportStyle.Client;
             importer.CodeGenerationOptions = System.Xml.Serialization.CodeGenerationOptions.GenerateProperties | System.Xml.Serialization.CodeGenerationOptions.GenerateNewAsync;
             importer.AddServiceDescription(description, null, null);
@@ -372,14 +372,14 @@ namespace Alvorio.QB.ZLGLCommon
             var unit1 = new CodeCompileUnit();
             unit1.Namespaces.Add(nmspace);
             importer.Import(nmspace, unit1);
-            var csc = CodeDomProvider.CreateProvider(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(990));
+            var csc = CodeDomProvider.CreateProvider(StringTable.QingBiaoStrings.Get(990));
             var cplist = new CompilerParameters(); var cp = cplist;
             cp.GenerateExecutable = false;
             cp.GenerateInMemory = true;
-            cp.ReferencedAssemblies.Add(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(1006));
-            cp.ReferencedAssemblies.Add(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(1030));
-            cp.ReferencedAssemblies.Add(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(1062));
-            cp.ReferencedAssemblies.Add(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(1112));
+            cp.ReferencedAssemblies.Add(StringTable.QingBiaoStrings.Get(1006));
+            cp.ReferencedAssemblies.Add(StringTable.QingBiaoStrings.Get(1030));
+            cp.ReferencedAssemblies.Add(StringTable.QingBiaoStrings.Get(1062));
+            cp.ReferencedAssemblies.Add(StringTable.QingBiaoStrings.Get(1112));
             var results = csc.CompileAssemblyFromDom(cplist, unit1);
             if (results.Errors.HasErrors)
             {

@@ -12,7 +12,7 @@ namespace TalmeLia.QingBiao.Control.Component
     public partial class QBResultBSJC : DSkin.Controls.DSkinUserControl
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static bool IsVisibleForSource(object f) { return IsCheckInfoVisible(f) && StringEquals(GetCheckInfoItemFrom(f), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(12952)); }
+        private static bool IsVisibleForSource(object f) { return IsCheckInfoVisible(f) && StringEquals(GetCheckInfoItemFrom(f), StringTable.QingBiaoStrings.Get(12952)); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool AlwaysTrue() { return true; }

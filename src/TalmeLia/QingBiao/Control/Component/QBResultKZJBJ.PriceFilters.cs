@@ -14,27 +14,27 @@ namespace TalmeLia.QingBiao.Control.Component
 
         private static string GetItemString(object o)=>(string)UISobmPeXAecBcD9wji(o);
 
-        private static string PrependFixedText(object d)=>(string)(d=ConcatStrings(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18404),d));
+        private static string PrependFixedText(object d)=>(string)(d=ConcatStrings(StringTable.QingBiaoStrings.Get(18404),d));
 
-        private bool IsTbPriceBelowInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>ToDoubleValue(ReplaceText(AGvJRfPAySlJfHXaGr6(x),a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18412),""))<ToDoubleValue(ConcatStrings(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18418),GetControlText(xflTextBox)));
+        private bool IsTbPriceBelowInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>ToDoubleValue(ReplaceText(AGvJRfPAySlJfHXaGr6(x),StringTable.QingBiaoStrings.Get(18412),""))<ToDoubleValue(ConcatStrings(StringTable.QingBiaoStrings.Get(18418),GetControlText(xflTextBox)));
 
-        private bool IsTbPriceAboveInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>ToDoubleValue(ReplaceText(AGvJRfPAySlJfHXaGr6(x),a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18424),""))>ToDoubleValue(GetControlText(xflTextBox));
+        private bool IsTbPriceAboveInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>ToDoubleValue(ReplaceText(AGvJRfPAySlJfHXaGr6(x),StringTable.QingBiaoStrings.Get(18424),""))>ToDoubleValue(GetControlText(xflTextBox));
 
-        private bool IsTbPriceEqualInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>ToDoubleValue(ReplaceText(AGvJRfPAySlJfHXaGr6(x),a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18430),""))==ToDoubleValue(GetControlText(xflTextBox));
+        private bool IsTbPriceEqualInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>ToDoubleValue(ReplaceText(AGvJRfPAySlJfHXaGr6(x),StringTable.QingBiaoStrings.Get(18430),""))==ToDoubleValue(GetControlText(xflTextBox));
 
-        private bool IsCsfPriceBelowInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>ToDoubleValue(ReplaceText(ysWN8iPb06FtSM3ANSn(x),a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18436),""))<ToDoubleValue(ConcatStrings(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18442),GetControlText(xflTextBox)));
+        private bool IsCsfPriceBelowInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>ToDoubleValue(ReplaceText(ysWN8iPb06FtSM3ANSn(x),StringTable.QingBiaoStrings.Get(18436),""))<ToDoubleValue(ConcatStrings(StringTable.QingBiaoStrings.Get(18442),GetControlText(xflTextBox)));
 
-        private bool IsCsfPriceAboveInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>ToDoubleValue(ReplaceText(ysWN8iPb06FtSM3ANSn(x),a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18448),""))>ToDoubleValue(GetControlText(xflTextBox));
+        private bool IsCsfPriceAboveInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>ToDoubleValue(ReplaceText(ysWN8iPb06FtSM3ANSn(x),StringTable.QingBiaoStrings.Get(18448),""))>ToDoubleValue(GetControlText(xflTextBox));
 
-        private bool IsCsfPriceEqualInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>ToDoubleValue(ReplaceText(ysWN8iPb06FtSM3ANSn(x),a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18454),""))==ToDoubleValue(GetControlText(xflTextBox));
+        private bool IsCsfPriceEqualInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>ToDoubleValue(ReplaceText(ysWN8iPb06FtSM3ANSn(x),StringTable.QingBiaoStrings.Get(18454),""))==ToDoubleValue(GetControlText(xflTextBox));
 
-        private bool IsTbDifferenceBelowInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>nvmjI5PYwoZ4qN34Tmw(ToDoubleValue(eTxNPqPMyhyuSLlqolP(x))-ToDoubleValue(F4XAWAPCHj9t0HV68Yh(x)))<ToDoubleValue(ConcatStrings(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18460),GetControlText(xflTextBox)));
+        private bool IsTbDifferenceBelowInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>nvmjI5PYwoZ4qN34Tmw(ToDoubleValue(eTxNPqPMyhyuSLlqolP(x))-ToDoubleValue(F4XAWAPCHj9t0HV68Yh(x)))<ToDoubleValue(ConcatStrings(StringTable.QingBiaoStrings.Get(18460),GetControlText(xflTextBox)));
 
         private bool IsTbDifferenceAboveInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>nvmjI5PYwoZ4qN34Tmw(ToDoubleValue(eTxNPqPMyhyuSLlqolP(x))-ToDoubleValue(F4XAWAPCHj9t0HV68Yh(x)))>ToDoubleValue(GetControlText(xflTextBox));
 
         private bool IsTbDifferenceEqualInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_TbDj x)=>nvmjI5PYwoZ4qN34Tmw(ToDoubleValue(eTxNPqPMyhyuSLlqolP(x))-ToDoubleValue(F4XAWAPCHj9t0HV68Yh(x)))==ToDoubleValue(GetControlText(xflTextBox));
 
-        private bool IsCsfDifferenceBelowInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>nvmjI5PYwoZ4qN34Tmw(vo3vSmPsY6LMn5gQT1I(x)-YARhSgPGI5iKQCZafNs(x))<ToDoubleValue(ConcatStrings(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(18466),GetControlText(xflTextBox)));
+        private bool IsCsfDifferenceBelowInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>nvmjI5PYwoZ4qN34Tmw(vo3vSmPsY6LMn5gQT1I(x)-YARhSgPGI5iKQCZafNs(x))<ToDoubleValue(ConcatStrings(StringTable.QingBiaoStrings.Get(18466),GetControlText(xflTextBox)));
 
         private bool IsCsfDifferenceAboveInput(Alvorio.QB.QingBiaoModel.QingBiao_Data_KzjBj_CsfDj x)=>nvmjI5PYwoZ4qN34Tmw(vo3vSmPsY6LMn5gQT1I(x)-YARhSgPGI5iKQCZafNs(x))>ToDoubleValue(GetControlText(xflTextBox));
 

@@ -21,7 +21,7 @@ namespace TalmeLia.QingBiao.Control.Component
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsVisibleItemOfSource(object checkInfo)
         {
-            return IsCheckInfoVisible(checkInfo) && StringEquals(GetCheckInfoItemFrom(checkInfo), a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(3644));
+            return IsCheckInfoVisible(checkInfo) && StringEquals(GetCheckInfoItemFrom(checkInfo), StringTable.QingBiaoStrings.Get(3644));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

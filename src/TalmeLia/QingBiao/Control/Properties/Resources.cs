@@ -57,7 +57,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21210), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21210), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -67,7 +67,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21242), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21242), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -77,7 +77,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21260), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21260), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -87,7 +87,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21288), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21288), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -97,7 +97,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21310), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21310), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -107,7 +107,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21336), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21336), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -117,7 +117,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21348), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21348), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -127,7 +127,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21386), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21386), resourceCulture);
         }
     }
 
@@ -136,7 +136,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21412), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21412), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -146,7 +146,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21424), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21424), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -156,7 +156,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21442), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21442), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -166,7 +166,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21456), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21456), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -176,7 +176,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21472), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21472), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -186,7 +186,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21504), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21504), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -196,7 +196,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21526), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21526), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -206,7 +206,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21554), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21554), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -216,7 +216,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21574), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21574), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -226,7 +226,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21604), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21604), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -236,7 +236,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21618), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21618), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -246,7 +246,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21652), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21652), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -256,7 +256,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21664), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21664), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -266,7 +266,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21680), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21680), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -276,7 +276,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21702), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21702), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -286,7 +286,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21718), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(21718), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -296,7 +296,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21740), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21740), resourceCulture);
         }
     }
 
@@ -305,7 +305,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21752), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21752), resourceCulture);
         }
     }
 
@@ -314,7 +314,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21766), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21766), resourceCulture);
         }
     }
 
@@ -323,7 +323,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21780), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21780), resourceCulture);
         }
     }
 
@@ -332,7 +332,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21794), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21794), resourceCulture);
         }
     }
 
@@ -341,7 +341,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21808), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21808), resourceCulture);
         }
     }
 
@@ -350,7 +350,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21822), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21822), resourceCulture);
         }
     }
 
@@ -359,7 +359,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21836), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21836), resourceCulture);
         }
     }
 
@@ -368,7 +368,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21848), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21848), resourceCulture);
         }
     }
 
@@ -377,7 +377,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21862), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21862), resourceCulture);
         }
     }
 
@@ -386,7 +386,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21876), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21876), resourceCulture);
         }
     }
 
@@ -395,7 +395,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21890), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21890), resourceCulture);
         }
     }
 
@@ -404,7 +404,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21904), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21904), resourceCulture);
         }
     }
 
@@ -413,7 +413,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21918), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21918), resourceCulture);
         }
     }
 
@@ -422,7 +422,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21932), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21932), resourceCulture);
         }
     }
 
@@ -431,7 +431,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21946), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21946), resourceCulture);
         }
     }
 
@@ -440,7 +440,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21960), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21960), resourceCulture);
         }
     }
 
@@ -449,7 +449,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21972), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21972), resourceCulture);
         }
     }
 
@@ -458,7 +458,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(21986), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(21986), resourceCulture);
         }
     }
 
@@ -467,7 +467,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22000), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22000), resourceCulture);
         }
     }
 
@@ -476,7 +476,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22014), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22014), resourceCulture);
         }
     }
 
@@ -485,7 +485,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22028), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22028), resourceCulture);
         }
     }
 
@@ -494,7 +494,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22040), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22040), resourceCulture);
         }
     }
 
@@ -503,7 +503,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22054), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22054), resourceCulture);
         }
     }
 
@@ -512,7 +512,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22068), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22068), resourceCulture);
         }
     }
 
@@ -521,7 +521,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22082), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22082), resourceCulture);
         }
     }
 
@@ -530,7 +530,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22096), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22096), resourceCulture);
         }
     }
 
@@ -539,7 +539,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22108), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22108), resourceCulture);
         }
     }
 
@@ -548,7 +548,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return ResourceManager.GetString(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22122), resourceCulture);
+            return ResourceManager.GetString(StringTable.QingBiaoStrings.Get(22122), resourceCulture);
         }
     }
 
@@ -557,7 +557,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22134), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22134), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -567,7 +567,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22142), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22142), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -577,7 +577,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22156), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22156), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -587,7 +587,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22178), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22178), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -597,7 +597,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22196), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22196), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -607,7 +607,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22214), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22214), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -617,7 +617,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22232), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22232), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -627,7 +627,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22248), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22248), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -637,7 +637,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22280), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22280), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -647,7 +647,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22312), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22312), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -657,7 +657,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22340), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22340), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -667,7 +667,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22364), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22364), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -677,7 +677,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22390), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22390), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -687,7 +687,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22418), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22418), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -697,7 +697,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22446), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22446), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -707,7 +707,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22458), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22458), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -717,7 +717,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22476), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22476), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -727,7 +727,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22486), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22486), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -737,7 +737,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22516), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22516), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -747,7 +747,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22534), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22534), resourceCulture);
             return (Bitmap)@object;
         }
     }
@@ -757,7 +757,7 @@ internal class Resources
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            object @object = ResourceManager.GetObject(a.jlu9VlUx8l7734CVMZ.ZZjUuhaX4(22550), resourceCulture);
+            object @object = ResourceManager.GetObject(StringTable.QingBiaoStrings.Get(22550), resourceCulture);
             return (Bitmap)@object;
         }
     }

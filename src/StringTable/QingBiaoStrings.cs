@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 
-namespace a
+namespace StringTable
 {
     /// <summary>
     /// 混淆器留下的字符串表：按编号取回调用处所用的字符串
     /// </summary>
-    public static class jlu9VlUx8l7734CVMZ
+    public static class QingBiaoStrings
     {
         private static readonly Dictionary<int, string> strings = new Dictionary<int, string>
         {
@@ -80,7 +80,7 @@ namespace a
             #endregion
         };
 
-        public static string ZZjUuhaX4(int id)
+        public static string Get(int id)
         {
             return strings[id];
         }

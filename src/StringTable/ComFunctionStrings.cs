@@ -1,14 +1,14 @@
 namespace StringTable
 {
     /// <summary>
-    /// 混淆器留下的字符串表：jf(偏移) 取出 ComFunction 用的字符串。
+    /// 混淆器留下的字符串表：Get(偏移) 取出 ComFunction 用的字符串。
     /// 原表已丢失，按调用处的用法与偏移推得的长度补写：
     /// GetErrorType 的键为逗号连接的 QingDanErrType 编号组合，值为标记颜色（原文无法还原）；
     /// FormatSpecialStr 把全角标点换成半角。
     /// </summary>
-    internal static class efp81lYQDylqghB7Ct
+    internal static class ComFunctionStrings
     {
-        internal static string jf(int offset)
+        internal static string Get(int offset)
         {
             switch (offset)
             {
