@@ -19,7 +19,7 @@ namespace TalmeLia.QingBiao.Control.Component
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool AlwaysFalse() { return false; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InitializeRuntime() { YC8OC9ybnMTkLRMSm4.j.LTx2A41zRbQAp(); }
+        internal static void InitializeRuntime() { StartupSupport.RuntimeInitializer.Initialize(); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetAsposeLicense(object d, object e) { ((Aspose.Words.License)d).SetLicense((string)e); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -52,7 +52,7 @@ namespace TalmeLia.QingBiao.Control.Component
 
         internal static void InitializeRuntime()
         {
-            YC8OC9ybnMTkLRMSm4.j.LTx2A41zRbQAp();
+            StartupSupport.RuntimeInitializer.Initialize();
         }
 
         internal static System.Object GetComboBoxItems(System.Object d)

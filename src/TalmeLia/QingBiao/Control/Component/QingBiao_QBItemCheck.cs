@@ -39,7 +39,7 @@ namespace TalmeLia.QingBiao.Control.Component
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            YC8OC9ybnMTkLRMSm4.j.LTx2A41zRbQAp();
+            StartupSupport.RuntimeInitializer.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
