@@ -187,6 +187,9 @@ namespace Alvorio.Tests
             List<PingBiao_BiaoDuan> rows = PingBiao_BiaoDuan.QueryList(db, " and BiaoDuanNo='2024-001'");
             Assert.Single(rows);
             Assert.Equal("二标段", rows[0].BiaoDuanName);
+            PingBiao_BiaoDuan loaded = new PingBiao_BiaoDuan { RowGuid = "R1" };
+            loaded.Select(db);
+            Assert.Equal("二标段", loaded.BiaoDuanName);
 
             row.Delete(db);
             Assert.Null(PingBiao_BiaoDuan.QueryOne(db, "", byGuid));

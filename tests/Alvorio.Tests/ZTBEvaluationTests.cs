@@ -5,6 +5,7 @@ using System.IO;
 using Alvorio.ZTBIntelligentEvaluation;
 using Alvorio.ZTBIntelligentEvaluation.Common.ClmSpace;
 using Alvorio.ZTBIntelligentEvaluation.DataBase;
+using Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity;
 using Alvorio.ZTBIntelligentEvaluation.Entity;
 using Alvorio.ZTBIntelligentEvaluation.Evaluation.ZTBImport;
 using Alvorio.ZTBIntelligentEvaluation.Model;
@@ -77,6 +78,9 @@ namespace Alvorio.Tests
             Assert.Equal(Company, bidder[0]["DanWeiName"]);
             Assert.Equal("9456000.00", bidder[0]["TouBiaoTotal"]);
             Assert.Equal("李明", bidder[0]["WeiTuoRenName"]);
+            PingBiao_KaiBiaoTouBiao loaded = new PingBiao_KaiBiaoTouBiao { RowGuid = (string)Query(helper, "select RowGuid from PingBiao_KaiBiaoTouBiao")[0][0] };
+            loaded.Select(helper.DBOptBase);
+            Assert.Equal(Company, loaded.DanWeiName);
             DataView techFiles = Query(helper, "select FilePath from PingBiao_TB_TechFile where MarkGuid='05' and DanWeiGuid='" + helper.DanWei.Value + "'");
             Assert.Equal(1, techFiles.Count);
             Assert.True(File.Exists(AppDir + ((string)techFiles[0][0]).Substring(1)));

@@ -158,7 +158,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
         public override void Select(DBOperateBase dbOptBase)
         {
             DBTableHelper<PingBiao_BiaoDuan> dbOptdic = new DBTableHelper<PingBiao_BiaoDuan>(dbOptBase);
-            dbOptdic.QueryTableEntity(this.kk, "", dicDataCmdParameter["RowGuid"]);
+            dbOptdic.QueryTableEntity(this.kk, InitEntitySqlCmd("", dicDataCmdParameter["RowGuid"]), dicDataCmdParameter["RowGuid"]);
         }
 
         public override void Update(DBOperateBase dbOptBase)

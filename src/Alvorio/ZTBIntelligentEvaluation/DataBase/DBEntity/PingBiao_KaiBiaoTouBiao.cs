@@ -171,7 +171,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
             tableHel.QueryTableEntity((DBTableHelper<PingBiao_KaiBiaoTouBiao>.DBReaderEntityHandle)(dataReader =>
             {
                 return (PingBiao_KaiBiaoTouBiao)FillEntity(dataReader);
-            }), "", dicDataCmdParameter["SelectCmd"]);
+            }), InitEntitySqlCmd("", dicDataCmdParameter["RowGuid"]), dicDataCmdParameter["RowGuid"]);
         }
         public override void Insert(DBOperateBase dbOptBase)
         {

@@ -433,7 +433,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
                 delegate(IDataReader dataReader)
                 {
                     return (PingBiao_PFD)(FillEntity(dataReader));
-                }, "", new DBCmdParameter[]{this.dicDataCmdParameter[PingBiao_PFD.FIELD_RowGuid]});
+                }, InitEntitySqlCmd("", this.dicDataCmdParameter[PingBiao_PFD.FIELD_RowGuid]), new DBCmdParameter[]{this.dicDataCmdParameter[PingBiao_PFD.FIELD_RowGuid]});
         }
 		
 		public override void Insert(DBOperateBase dbOptBase)

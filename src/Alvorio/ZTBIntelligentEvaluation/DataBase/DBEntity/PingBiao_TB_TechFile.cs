@@ -431,7 +431,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
         public override void Select(DBOperateBase dbOptBase)
         {
             var table = new DBTableHelper<PingBiao_TB_TechFile>(dbOptBase);
-            table.QueryTableEntity(dataReader => FillEntity(dataReader) as PingBiao_TB_TechFile, "",
+            table.QueryTableEntity(dataReader => FillEntity(dataReader) as PingBiao_TB_TechFile, InitEntitySqlCmd("", dicDataCmdParameter["RowGuid"]),
                 dicDataCmdParameter["RowGuid"]);
         }
 

@@ -105,7 +105,7 @@ namespace Alvorio.ZTBIntelligentEvaluation.DataBase.DBEntity
         public override void Select(DBOperateBase dbOptBase)
         {
             new DBTableHelper<PingBiao_ZB_TechFile>(dbOptBase).QueryTableEntity(dataReader => { return (PingBiao_ZB_TechFile)this.FillEntity(dataReader); }
-                , "", dicDataCmdParameter[CIQGENGJSP.UJCUWAOJAAAN]);
+                , InitEntitySqlCmd("", dicDataCmdParameter[CIQGENGJSP.UJCUWAOJAAAN]), dicDataCmdParameter[CIQGENGJSP.UJCUWAOJAAAN]);
         }
 
         /// <summary>
